@@ -1,0 +1,14 @@
+using Pro.Common;
+
+namespace Editor.Domain.CommEnum;
+
+/// <summary>
+/// enable is 0, so the default state is enabled.
+/// </summary>
+public enum EPause
+{
+    [AttachBinderData("启用")]
+    enable,
+    [AttachBinderData("暂停")]
+    pause
+}

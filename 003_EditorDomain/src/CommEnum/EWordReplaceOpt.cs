@@ -1,0 +1,12 @@
+namespace Editor.Domain.CommEnum;
+
+/// <summary>
+/// Replace options. Both means case-sensitive and whole word.
+/// </summary>
+public enum EWordReplaceOpt
+{
+    Case,
+    MatchWord,
+    Both,
+    None
+}

@@ -1,0 +1,11 @@
+namespace Editor.Domain.Common;
+
+/// <summary>
+/// Placement of an idea preview.
+/// </summary>
+public enum IdeaPreviewPost
+{
+    Left,
+    LeftLink,
+    Right
+}
