@@ -2,7 +2,10 @@ using Pro.Common.Log;
 
 namespace Editor.Domain
 {
-    class LogHelper
+    /// <summary>
+    /// The editor's one logger (log4net, through Pro.Common.Log.MyLogParent).
+    /// </summary>
+    public class LogHelper
 	{
 		private static readonly string assemblyName;
 		//初始化日志
@@ -29,6 +32,14 @@ namespace Editor.Domain
 				log = new MyLogParent(GetLogLevel(), assemblyName);
 			}
 			return log;
+		}
+
+		/// <summary>
+		/// The logger's printer: Print.Error(ex), Print.Error("text", ex), Print.Error("text").
+		/// </summary>
+		public static log4net.ILog Print
+		{
+			get { return GetLog().Print; }
 		}
 
 		public static void SetLog(MyLogParent o)

@@ -1,5 +1,5 @@
 using Editor.Domain.Error;
-using Jwsem.baiduapi;
+using Privonex.baiduapi;
 using System;
 using System.Collections.Generic;
 namespace Editor.Domain.Common
@@ -25,7 +25,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return result;
         }
@@ -39,7 +39,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return failItem;
         }
@@ -53,7 +53,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return failItemList;
         }
@@ -91,7 +91,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return result;
         }
@@ -110,7 +110,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return 0;
         }
@@ -130,7 +130,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return 0;
         }
@@ -172,7 +172,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return result;
         }
@@ -189,7 +189,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return failItem;
         }
@@ -203,7 +203,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainRef.ApplicationApp.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return failItemList;
         }

@@ -1,7 +1,6 @@
 using Editor.Domain.CommEnum;
 using System;
 using System.Collections.Generic;
-using Editor.Domain.Tools;
 
 namespace Editor.Domain.Common
 {
@@ -29,7 +28,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -55,7 +54,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -76,7 +75,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
 
             return aResult;

@@ -2,7 +2,6 @@ using Editor.Domain.Common.Download;
 using System;
 using System.IO;
 using System.Net;
-using Editor.Domain.Tools;
 
 namespace Editor.Domain.Common
 {
@@ -99,7 +98,7 @@ namespace Editor.Domain.Common
                     CurrentDownLoadRequest.Abort();
                     CurrentDownLoadRequest = null;
                 }
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return result;
         }
@@ -204,7 +203,7 @@ namespace Editor.Domain.Common
                 // logged.
                 if (ex is WebException)
                 {
-                    CommonTools.LogStr.Print.Error("远程文件未找到", ex);
+                    LogHelper.Print.Error("远程文件未找到", ex);
                 }
                 return false;
             }
@@ -227,7 +226,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using Editor.Domain.Tools;
 
 namespace Editor.Domain.Common
 {
@@ -42,7 +41,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return result;
         }
@@ -64,7 +63,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return result;
         }

@@ -5,7 +5,7 @@ namespace Editor.Domain.Common;
 /// </summary>
 public enum IdeaPreviewPost
 {
-    Left,
+    LeftDesc,
     LeftLink,
     Right
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Threading;
-using Editor.Domain.Tools;
 
 namespace Editor.Domain.Common
 {
@@ -55,7 +54,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -95,7 +94,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -124,7 +123,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -148,7 +147,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                CommonTools.LogStr.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion

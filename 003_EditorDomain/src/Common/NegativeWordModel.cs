@@ -1,4 +1,3 @@
-using Editor.Domain.BLL;
 using System.Collections.Generic;
 
 namespace Editor.Domain.Common

@@ -35,7 +35,7 @@ namespace Editor.Domain.Common
 			}
 			catch (Exception ex)
 			{
-				Pro.IO.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 
@@ -127,7 +127,7 @@ namespace Editor.Domain.Common
 			}
 			catch (Exception ex)
 			{
-				Pro.IO.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 
@@ -234,7 +234,7 @@ namespace Editor.Domain.Common
 			}
 			catch (Exception ex)
 			{
-				Pro.IO.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 
@@ -302,7 +302,7 @@ namespace Editor.Domain.Common
 			}
 			catch (Exception ex)
 			{
-				Pro.IO.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 
@@ -353,7 +353,7 @@ namespace Editor.Domain.Common
 			}
 			catch (Exception ex)
 			{
-				Pro.IO.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 
@@ -419,7 +419,7 @@ namespace Editor.Domain.Common
 			}
 			catch (Exception ex)
 			{
-				Pro.IO.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 
@@ -454,7 +454,7 @@ namespace Editor.Domain.Common
 			}
 			catch (Exception ex)
 			{
-				Pro.IO.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 

@@ -1,4 +1,3 @@
-using Editor.Domain.Framework;
 
 namespace Editor.Domain.Common
 {

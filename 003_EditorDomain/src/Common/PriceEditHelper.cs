@@ -62,7 +62,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                Editor.Domain.GlobalObject.GlobalVar.Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return result;
         }

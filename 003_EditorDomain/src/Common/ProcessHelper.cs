@@ -24,7 +24,7 @@ namespace Editor.Domain.Common
                         }
                         catch (Exception ex)
                         {
-                            GlobalObject.GlobalVar.Log.Error("打开浏览器出错",ex);
+                            LogHelper.Print.Error("打开浏览器出错",ex);
                         }
                     });
             }

@@ -84,7 +84,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                GlobalObject.GlobalVar.Log.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }

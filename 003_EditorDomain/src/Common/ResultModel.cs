@@ -24,7 +24,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                PubConstant.hmsPoverty.Print.Error("对象序列化失败：" + value, ex);
+                LogHelper.Print.Error("对象序列化失败：" + value, ex);
                 return string.Empty;
             }
         }
@@ -45,7 +45,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                PubConstant.hmsPoverty.Print.Error("对象反序列化失败：" + value, ex);
+                LogHelper.Print.Error("对象反序列化失败：" + value, ex);
                 // Unlike empty input, a parse failure returns default(T), which is null for
                 // reference types.
                 return default(T);

@@ -1,4 +1,3 @@
-using Editor.Domain.Base;
 using Editor.Domain.CommEnum;
 using System;
 
@@ -52,7 +51,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);                
+                LogHelper.Print.Error(ex);                
                 return null;
             }
         }
@@ -100,7 +99,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -118,7 +117,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -161,7 +160,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -193,7 +192,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }

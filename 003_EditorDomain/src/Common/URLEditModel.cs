@@ -1,4 +1,3 @@
-using Editor.Domain.Base;
 using Editor.Domain.CommEnum;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Editor.Domain.Base;
 using System.Collections.Generic;
 
 namespace Editor.Domain.Common

@@ -1,4 +1,3 @@
-using Editor.Domain.Base;
 using Editor.Domain.CommEnum;
 using System;
 using System.Text.RegularExpressions;
@@ -51,7 +50,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -123,7 +122,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -166,7 +165,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -207,7 +206,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -259,7 +258,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -289,7 +288,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -313,7 +312,7 @@ namespace Editor.Domain.Common
             }
             catch (Exception ex)
             {
-                MainContext.GetContext().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }

@@ -1,9 +1,9 @@
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.Setting;
-using Jwsem.MainSDK;
-using Jwsem.MainSDK.Enums;
-using Jwsem.MainSDK.Models;
+using Privonex.MainSDK;
+using Privonex.MainSDK.Enums;
+using Privonex.MainSDK.Models;
 using System;
 using System.IO;
 
@@ -160,7 +160,7 @@ namespace Editor.Domain.Config
         /// Used as a folder name under the per-user base folder, so changing it moves where
         /// downloads, images, reports and project data are looked up.
         /// </summary>
-        public static string ProductPathIndex = Jwsem.MainSDK.Enums.EProductPathType.Typej.ToString();
+        public static string ProductPathIndex = Privonex.MainSDK.Enums.EProductPathType.Typej.ToString();
         public static ELogonWayType LogonWayType = ELogonWayType.Normal;
         public static EProductUserType ProductUserType = EProductUserType.None;
         public static EProduct ProductType = EProduct.DSASService;

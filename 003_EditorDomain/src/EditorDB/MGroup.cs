@@ -167,7 +167,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             #endregion
         }
@@ -195,7 +195,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -274,7 +274,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             #endregion
         }
@@ -299,7 +299,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -375,7 +375,7 @@ namespace Editor.Domain.EditorDB
                 }
                 catch (Exception ex)
                 {
-                    Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                    LogHelper.Print.Error(ex);
                 }
             }
         }
@@ -396,7 +396,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -606,7 +606,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -638,7 +638,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -715,7 +715,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -744,7 +744,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         public void BaseCopy(MGroup aModel)
@@ -760,7 +760,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                Editor.Domain.DBACache.CUtility.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
     }

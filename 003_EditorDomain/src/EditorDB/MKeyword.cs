@@ -254,7 +254,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         /// <summary>
@@ -277,7 +277,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -493,7 +493,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -519,7 +519,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -607,7 +607,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -627,7 +627,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -873,7 +873,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -900,7 +900,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -919,7 +919,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                ManagerContext.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion

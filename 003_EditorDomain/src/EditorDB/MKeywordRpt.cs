@@ -1,9 +1,7 @@
 using Editor.Domain.CommEnum;
 using Editor.Domain.Config;
-using Editor.Domain.Core;
 using Editor.Domain.Error;
 using Pro.Common;
-using Pro.Common.HelpClass;
 
 namespace Editor.Domain.EditorDB
 {

@@ -1,10 +1,8 @@
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.Config;
-using Editor.Domain.Core;
 using Editor.Domain.Error;
 using Pro.Common;
-using Pro.Common.HelpClass;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -168,7 +166,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -191,7 +189,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -259,7 +257,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -279,7 +277,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -600,7 +598,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -630,7 +628,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -649,7 +647,7 @@ namespace Editor.Domain.EditorDB
             }
             catch (Exception ex)
             {
-                LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Editor.Domain;
-using Pro.Common.Extensions;
-using Pro.Common.SQL;
 
 /**
  * 实体类，table=report_jw_querywordrpt，对应数据表：report_jw_querywordrpt

@@ -20,7 +20,7 @@ namespace Editor.Domain.Common.Report
             {
                 // Failures are logged and an empty string is returned, so callers always get a
                 // string and never an exception.
-                Common.Log.Instance.Print.Error("GetDateRange", ex);
+                LogHelper.Print.Error("GetDateRange", ex);
                 return "";
             }
         }

@@ -37,7 +37,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -54,7 +54,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -80,7 +80,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -95,7 +95,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -118,7 +118,7 @@ namespace Editor.Domain.Common.TaskQueue
                 }
                 catch (Exception ex)
                 {
-                    EditorConfig.Instance.Print.Error(ex);
+                    LogHelper.Print.Error(ex);
                 }
             }
         }

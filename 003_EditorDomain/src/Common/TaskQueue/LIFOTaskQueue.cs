@@ -33,7 +33,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -50,7 +50,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -74,7 +74,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -88,7 +88,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -135,7 +135,7 @@ namespace Editor.Domain.Common.TaskQueue
                 }
                 catch (Exception ex)
                 {
-                    EditorConfig.Instance.Print.Error(ex);
+                    LogHelper.Print.Error(ex);
                 }
             }
 
@@ -158,14 +158,14 @@ namespace Editor.Domain.Common.TaskQueue
                 }
                 catch (Exception ex)
                 {
-                    EditorConfig.Instance.Print.Error(ex);
+                    LogHelper.Print.Error(ex);
                 }
                 // Set even when the work function throws, since that exception is caught above.
                 bFinish = true;
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 

@@ -32,7 +32,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -48,7 +48,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -69,7 +69,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
 
         }
@@ -98,7 +98,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -127,7 +127,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
 
         }
@@ -156,13 +156,13 @@ namespace Editor.Domain.Common.TaskQueue
                 }
                 catch (Exception ex)
                 {
-                    EditorConfig.Instance.Print.Error(ex);
+                    LogHelper.Print.Error(ex);
                 }
 
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             finally
             {

@@ -58,7 +58,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
 
 
@@ -87,7 +87,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
 
         }
@@ -115,7 +115,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -133,7 +133,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             finally
             {

@@ -1,7 +1,4 @@
-using Pro.Common.DBHelper.Interface;
-using Pro.Common.DBHelper.ModelConfig;
-using Pro.Common.DBHelper.Core;
-using SDK = Jwsem.MainSDK;
+using SDK = Privonex.MainSDK;
 using Log = log4net;
 using Pro.Common;
 

@@ -1,8 +1,5 @@
 using System;
-using Pro.Common.DBHelper.Interface;
-using Pro.Common.DBHelper.ModelConfig;
-using Pro.Common.DBHelper.Core;
-using SDK = Jwsem.MainSDK;
+using SDK = Privonex.MainSDK;
 using Log = log4net;
 using Pro.Common;
 
