@@ -110,6 +110,7 @@ namespace Editor.Domain.Common.TaskQueue
                 try
                 {
                     FIFOTaskState state = mTaskList.Take();
+                    mWorkTask = state;
 
                     if (workFun != null)
                     {
