@@ -37,7 +37,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -54,7 +54,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -80,7 +80,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -95,7 +95,7 @@ namespace Editor.Domain.Common.TaskQueue
             }
             catch (Exception ex)
             {
-                EditorConfig.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -110,6 +110,7 @@ namespace Editor.Domain.Common.TaskQueue
                 try
                 {
                     FIFOTaskState state = mTaskList.Take();
+                    mWorkTask = state;
 
                     if (workFun != null)
                     {
@@ -118,7 +119,7 @@ namespace Editor.Domain.Common.TaskQueue
                 }
                 catch (Exception ex)
                 {
-                    EditorConfig.Instance.Print.Error(ex);
+                    LogHelper.Print.Error(ex);
                 }
             }
         }
