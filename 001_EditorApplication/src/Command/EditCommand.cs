@@ -3,7 +3,7 @@ using Editor.Application.Manager;
 using Editor.BLL.EditorDB;
 using Editor.Domain.Common;
 using Editor.Domain.CommEnum;
-using Editor.Domain.Log;
+using Editor.Domain;
 using Privonex.Tracking;
 using Privonex.Tracking.model;
 using Pro.Common;
@@ -32,11 +32,11 @@ namespace Editor.Application.Command
         #region 账户
         public static void Account_Edit(DBKey aKey, string aColumn, Object aValue)
         {
-            TrackingEdit(EDataType.账户);
+            TrackingEdit(EDataType.Account);
 
             // CreateCommand may return null, in which case no dialog is shown and nothing is
             // written; the tracking click above has already been recorded.
-            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新账户数据", new TaskCommand.WorkEventHandler(TaskWork_Account_Edit), ETaskType.创建, true);
+            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新账户数据", new TaskCommand.WorkEventHandler(TaskWork_Account_Edit), ETaskType.Edit, true);
             if (lCommand != null)
             {
                 TaskProgressBar lWindow = new TaskProgressBar(lCommand);
@@ -109,7 +109,7 @@ namespace Editor.Application.Command
             {
                 // Any failure, including a bad cast of the value, is logged and completes with a
                 // null outcome, the same as a cancel, and differs only in the message.
-                Config.Log.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 a.Complate(null, null, "操作失败", 0);
             }
         }
@@ -118,9 +118,9 @@ namespace Editor.Application.Command
         #region 推广计划
         public static void Plan_Edit(DBKey aKey, List<long> aSelectedUuid, string aColumn, Object aValue)
         {
-            TrackingEdit(EDataType.推广计划);
+            TrackingEdit(EDataType.Plan);
 
-            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新推广计划数据", new TaskCommand.WorkEventHandler(TaskWork_Plan_Edit), ETaskType.创建, true);
+            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新推广计划数据", new TaskCommand.WorkEventHandler(TaskWork_Plan_Edit), ETaskType.Edit, true);
             if (lCommand != null)
             {
                 TaskProgressBar lWindow = new TaskProgressBar(lCommand);
@@ -213,7 +213,7 @@ namespace Editor.Application.Command
             }
             catch (Exception ex)
             {
-                Config.Log.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 a.Complate(null, null, "操作失败", 0);
             }
         }
@@ -222,9 +222,9 @@ namespace Editor.Application.Command
         #region 推广单元
         public static void Group_Edit(DBKey aKey, List<long> aSelectedUuid, string aColumn, Object aValue)
         {
-            TrackingEdit(EDataType.推广单元);
+            TrackingEdit(EDataType.Group);
 
-            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新推广单元数据", new TaskCommand.WorkEventHandler(TaskWork_Group_Edit), ETaskType.创建, true);
+            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新推广单元数据", new TaskCommand.WorkEventHandler(TaskWork_Group_Edit), ETaskType.Edit, true);
             if (lCommand != null)
             {
                 TaskProgressBar lWindow = new TaskProgressBar(lCommand);
@@ -305,7 +305,7 @@ namespace Editor.Application.Command
             }
             catch (Exception ex)
             {
-                Config.Log.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 a.Complate(null, null, "操作失败", 0);
             }
         }
@@ -318,9 +318,9 @@ namespace Editor.Application.Command
         /// </summary>
         public static void Idea_Edit(DBKey aKey, List<long> aSelectedUuid, string aColumn, Object aValue)
         {
-            TrackingEdit(EDataType.创意);
+            TrackingEdit(EDataType.Idea);
 
-            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新创意数据", new TaskCommand.WorkEventHandler(TaskWork_Edit_Idea), ETaskType.创建, true);
+            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新创意数据", new TaskCommand.WorkEventHandler(TaskWork_Edit_Idea), ETaskType.Edit, true);
             if (lCommand != null)
             {
                 TaskProgressBar lWindow = new TaskProgressBar(lCommand);
@@ -404,7 +404,7 @@ namespace Editor.Application.Command
             }
             catch (Exception ex)
             {
-                Config.Log.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 a.Complate(null, null, "操作失败", 0);
             }
         }
@@ -413,10 +413,10 @@ namespace Editor.Application.Command
         #region 关键词
         public static void Keyword_Edit(DBKey aKey, List<long> aSelectedUuid, string aColumn, Object aValue)
         {
-            TrackingEdit(EDataType.关键词);
+            TrackingEdit(EDataType.Keyword);
 
 
-            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新关键词数据", new TaskCommand.WorkEventHandler(TaskWork_Self_Edit), ETaskType.创建, true);
+            TaskCommand lCommand = CommandManager.CreateCommand(aKey, "批量更新关键词数据", new TaskCommand.WorkEventHandler(TaskWork_Self_Edit), ETaskType.Edit, true);
             if (lCommand != null)
             {
                 TaskProgressBar lWindow = new TaskProgressBar(lCommand);
@@ -493,7 +493,7 @@ namespace Editor.Application.Command
             }
             catch (Exception ex)
             {
-                Config.Log.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 a.Complate(null, null, "操作失败", 0);
             }
         }

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
-using static Editor.Domain.CommEnum;
+using Editor.Domain.CommEnum;
 
 namespace Editor.Application.Manager {
     /// <summary>
@@ -31,7 +31,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.GeneralCheck异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.GeneralCheck异常！", ex);
                 return false;
             }
         }
@@ -50,7 +50,7 @@ namespace Editor.Application.Manager {
                     aPermissions = AccountManager.GetPermission();
                 }
                 if (aPermissions == null) {
-                    LogHelper.GetLogger().Print.Error("执行CheckManager.ExpiredCheck异常！aPermissions为null");
+                    LogHelper.Print.Error("执行CheckManager.ExpiredCheck异常！aPermissions为null");
                     return false;
                 }
 
@@ -81,7 +81,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.ExpiredCheck异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.ExpiredCheck异常！", ex);
                 return false;
             }
         }
@@ -143,7 +143,7 @@ namespace Editor.Application.Manager {
                 
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.UnPurchasedCheck异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.UnPurchasedCheck异常！", ex);
                 return false;
             }
         }
@@ -159,7 +159,7 @@ namespace Editor.Application.Manager {
                     aPermissions = AccountManager.GetPermission();
                 }
                 if (aPermissions == null) {
-                    LogHelper.GetLogger().Print.Error("执行CheckManager.Left7DaysCheck异常！aPermissions为null");
+                    LogHelper.Print.Error("执行CheckManager.Left7DaysCheck异常！aPermissions为null");
                     return false;
                 }
 
@@ -184,7 +184,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Left7DaysCheck异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Left7DaysCheck异常！", ex);
                 return false;
             }
         }
@@ -216,7 +216,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_ImportSize异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_ImportSize异常！", ex);
                 return false;
             }
         }
@@ -236,7 +236,7 @@ namespace Editor.Application.Manager {
                         // Each source needs its own right. A platform not listed here is always
                         // refused.
                         switch (aPlatformType) {
-                            case EPlatformType.Gaode:
+                            case EPlatformType.QH360:
                                 if (aD.ITQH) {
                                     aRes = true;
                                 }
@@ -246,12 +246,12 @@ namespace Editor.Application.Manager {
                                     aRes = true;
                                 }
                                 break;
-                            case EPlatformType.Tencent:
+                            case EPlatformType.Shenma:
                                 if (aD.ITSM) {
                                     aRes = true;
                                 }
                                 break;
-                            case EPlatformType.GoogleCN:
+                            case EPlatformType.Sogou:
                                 if (aD.ITSG) {
                                     aRes = true;
                                 }
@@ -270,7 +270,7 @@ namespace Editor.Application.Manager {
                 return aRes;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_ImportType异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_ImportType异常！", ex);
                 return false;
             }
         }
@@ -295,7 +295,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_BackgroundTask异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_BackgroundTask异常！", ex);
                 return false;
             }
         }
@@ -336,7 +336,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_CopyCount异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_CopyCount异常！", ex);
                 return false;
             }
         }
@@ -361,7 +361,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_DeleteAdd异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_DeleteAdd异常！", ex);
                 return false;
             }
         }
@@ -386,7 +386,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_Import异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_Import异常！", ex);
                 return false;
             }
         }
@@ -411,7 +411,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_Export异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_Export异常！", ex);
                 return false;
             }
         }
@@ -436,7 +436,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_BatchEdit异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_BatchEdit异常！", ex);
                 return false;
             }
         }
@@ -461,7 +461,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.Permission_AdvancedEdit异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.Permission_AdvancedEdit异常！", ex);
                 return false;
             }
         }
@@ -484,7 +484,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.AccountEmptyCheck异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.AccountEmptyCheck异常！", ex);
                 return false;
             }
         }
@@ -507,7 +507,7 @@ namespace Editor.Application.Manager {
                 return true;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.SelectCheck异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.SelectCheck异常！", ex);
                 return false;
             }
         }
@@ -548,7 +548,7 @@ namespace Editor.Application.Manager {
                 }
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error("执行CheckManager.ShowPaymentWindow异常！", ex);
+                LogHelper.Print.Error("执行CheckManager.ShowPaymentWindow异常！", ex);
             }
             return aRes;
         }

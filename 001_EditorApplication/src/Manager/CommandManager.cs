@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using System.Windows;
-using Editor.BLL.Manager;
+using Editor.Domain;
 using Editor.Domain.Common;
-using static Editor.Domain.CommEnum;
+using Editor.Domain.CommEnum;
 using Pro.Common;
 
 namespace Editor.Application.Manager {
@@ -30,7 +30,7 @@ namespace Editor.Application.Manager {
         /// <param name="aTaskType"></param>
         /// <param name="aIsAutoClose"></param>
         /// <returns></returns>
-        public static TaskCommand CreateCommand(DBKey aKey, string aTaskName, TaskCommand.WorkEventHandler aWorkFun, ETaskType aTaskType = ETaskType.Background, bool? aIsAutoClose = true) {
+        public static TaskCommand CreateCommand(DBKey aKey, string aTaskName, TaskCommand.WorkEventHandler aWorkFun, ETaskType aTaskType = ETaskType.None, bool? aIsAutoClose = true) {
             try {
                 if (aKey == null) {
                     return null;
@@ -53,11 +53,11 @@ namespace Editor.Application.Manager {
                 }
                 // Reached only when aKey's string form is empty; a null key already returned
                 // earlier.
-                LogHelper.GetLogger().Print.Error("添加后台任务异常参数aKey或aDBKey为空" + new System.Diagnostics.StackTrace().ToString());
+                LogHelper.Print.Error("添加后台任务异常参数aKey或aDBKey为空" + new System.Diagnostics.StackTrace().ToString());
                 return null;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -82,7 +82,7 @@ namespace Editor.Application.Manager {
                 return aTemp;
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -108,7 +108,7 @@ namespace Editor.Application.Manager {
                 }
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -135,7 +135,7 @@ namespace Editor.Application.Manager {
                 }
             } catch (Exception ex) {
                 //异常错误
-                LogHelper.GetLogger().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
     }

@@ -6,6 +6,11 @@ namespace Editor.Application.NoticeWindow
 {
     public partial class AccountEmpty : PopupWindow
     {
+        public AccountEmpty()
+        {
+            InitializeComponent();
+        }
+
         private void ButtonOk_Click(object sender, RoutedEventArgs e)
         {
             Close();

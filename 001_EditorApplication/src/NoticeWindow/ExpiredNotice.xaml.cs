@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Input;
 using Editor.BLL.Factory;
+using Editor.Domain;
 using Editor.Domain.Config;
 using Privonex.MainSDK;
 using Privonex.MainSDK.Models;
@@ -104,7 +105,7 @@ namespace Editor.Application.NoticeWindow
             }
             catch (Exception ex)
             {
-                LOGS.GetInstance().Print.Error("", ex);
+                LogHelper.Print.Error("", ex);
             }
         }
 
@@ -138,7 +139,7 @@ namespace Editor.Application.NoticeWindow
             }
             catch (Exception ex)
             {
-                LOGS.GetInstance().Print.Error("", ex);
+                LogHelper.Print.Error("", ex);
             }
         }
     }

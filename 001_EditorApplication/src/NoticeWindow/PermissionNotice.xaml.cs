@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Input;
+using Editor.Domain;
 using Privonex.MainSDK.Models;
 using Privonex.Tracking;
 using Privonex.Tracking.model;
@@ -93,7 +94,7 @@ namespace Editor.Application.NoticeWindow
             {
                 // Errors are logged and the window still opens, with whatever text was set before
                 // the failure.
-                LOGS.GetInstance().Print.Error("", ex);
+                LogHelper.Print.Error("", ex);
             }
         }
 
@@ -119,7 +120,7 @@ namespace Editor.Application.NoticeWindow
             }
             catch (Exception ex)
             {
-                LOGS.GetInstance().Print.Error("", ex);
+                LogHelper.Print.Error("", ex);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using Editor.BLL.EditorDB;
+using Editor.Domain;
 using Editor.Domain.Common;
 using Editor.Domain.EditorDB;
 using Editor.Domain.SQL.Model;
@@ -100,7 +101,7 @@ namespace Editor.Application.NoticeWindow
             }
             catch (Exception ex)
             {
-                LOGS.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 

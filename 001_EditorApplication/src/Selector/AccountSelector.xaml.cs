@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Threading;
+using Editor.Domain;
 using Editor.Domain.Common;
 using Editor.BLL.Factory;
 using Privonex.MainSDK;
@@ -91,12 +92,12 @@ namespace Editor.Application.Selector
                         _accountmodelcomboxdatasources.Add(new SelectAccountComboxItem
                         {
                             Text = "默认",
-                            Value = (int)SelectAccountItemType.DEFAULT
+                            Value = (int)SelectAccountItemType.All
                         });
                         _accountmodelcomboxdatasources.Add(new SelectAccountComboxItem
                         {
                             Text = "渠道名称",
-                            Value = (int)SelectAccountItemType.AGENTEMPTY
+                            Value = (int)SelectAccountItemType.Custom
                         });
                         ComboBox_SearchType.ItemsSource = _accountmodelcomboxdatasources;
                         break;
@@ -111,7 +112,7 @@ namespace Editor.Application.Selector
                 TextBox_Search.TextChanged += new TextChangedEventHandler(TextBox_Search_TextChanged);
         } catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }  
         }
 
@@ -146,7 +147,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error("筛选(默认/渠道名称筛选)", ex);
+                LogHelper.Print.Error("筛选(默认/渠道名称筛选)", ex);
             }
         }
 
@@ -176,7 +177,7 @@ namespace Editor.Application.Selector
                     switch (this._accountsearchmodel.ItemType)
                     {
                         //默认搜索
-                        case SelectAccountItemType.DEFAULT:
+                        case SelectAccountItemType.All:
                             {
                                 if (!string.IsNullOrEmpty(this._accountsearchmodel.Text))
                                 {
@@ -197,7 +198,7 @@ namespace Editor.Application.Selector
                                     return true;
                                 }
                             }
-                        case SelectAccountItemType.AGENTEMPTY:
+                        case SelectAccountItemType.Custom:
                             if (string.IsNullOrEmpty(accountmodel.AgentName))
                             {
                                 if (!string.IsNullOrEmpty(this._accountsearchmodel.Text))
@@ -219,7 +220,7 @@ namespace Editor.Application.Selector
                                 }
                             }
                             return false;
-                        case SelectAccountItemType.AGENT:
+                        case SelectAccountItemType.Agent:
                             if (!string.IsNullOrEmpty(accountmodel.AgentName))
                             {
                                 if (accountmodel.AgentName.ToLower().Equals(this._accountsearchmodel.ItemText.ToLower()))
@@ -253,7 +254,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error("筛选", ex);
+                LogHelper.Print.Error("筛选", ex);
                 return false;
             }
         }
@@ -311,7 +312,7 @@ namespace Editor.Application.Selector
                             this._accountmodelcomboxdatasources.Add(new SelectAccountComboxItem()
                             {
                                 Text = _agentname,
-                                Value = (int)SelectAccountItemType.AGENT
+                                Value = (int)SelectAccountItemType.Agent
                             });
                         }
 
@@ -376,7 +377,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -432,7 +433,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         
@@ -485,7 +486,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         
@@ -520,7 +521,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -560,7 +561,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         
@@ -576,7 +577,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error("_dispatcherTimer_Tick", ex);
+                LogHelper.Print.Error("_dispatcherTimer_Tick", ex);
             }
             finally
             {
@@ -595,7 +596,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }  
         }
 
@@ -614,7 +615,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error("TextBox_Search_TextChanged", ex);
+                LogHelper.Print.Error("TextBox_Search_TextChanged", ex);
             }
         }
 
@@ -642,7 +643,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         
@@ -665,7 +666,7 @@ namespace Editor.Application.Selector
             }
             catch (System.Exception ex)
             {
-                Editor.Application.Manager.LogManager.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 

@@ -7,12 +7,12 @@ using Pro.ExControls.Windows;
 using System;
 
 using Editor.BLL.EditorDB;
+using Editor.Domain;
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.Config;
 using Editor.Domain.EditorDB;
 
-using Pro.Common.Extend;
 
 namespace Editor.Application.Operate.ActionPanel
 {
@@ -37,7 +37,7 @@ namespace Editor.Application.Operate.ActionPanel
             }
             catch (Exception E)
             {
-                S.Print.Error(E);
+                LogHelper.Print.Error(E);
             }
         }
 
@@ -52,7 +52,7 @@ namespace Editor.Application.Operate.ActionPanel
             }
             catch (Exception E)
             {
-                S.Print.Error(E);
+                LogHelper.Print.Error(E);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Editor.Application.Operate.ActionPanel
             }
             catch (Exception E)
             {
-                S.Print.Error(E);
+                LogHelper.Print.Error(E);
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
+using Editor.Domain;
 using Editor.Domain.Common;
 using Editor.Domain.CommEnum;
 using Editor.Domain.Config;
@@ -72,7 +73,7 @@ namespace Editor.Application.Operate.Add
 			{
 				#region 树
 				// 目录树
-				this.mTreeHelper = new EditorSelectTreeHelper(this.MySelectTree, EDataType.Account, EDataType.Campaign, EDataType.Group);
+				this.mTreeHelper = new EditorSelectTreeHelper(this.MySelectTree, EDataType.Account, EDataType.Plan, EDataType.Group);
 				// 状态选择
 				this.radioButton_All.IsChecked = true;
 				// 全部
@@ -153,7 +154,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion
@@ -171,7 +172,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -185,7 +186,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -199,7 +200,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -213,7 +214,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -240,7 +241,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -265,7 +266,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -291,7 +292,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -316,7 +317,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion
@@ -332,7 +333,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 			finally
 			{
@@ -361,7 +362,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -378,7 +379,7 @@ namespace Editor.Application.Operate.Add
 				// name.
 				string aName = this.textBox_Search.Text.Trim();
 				// 搜索名称
-				aSearch.Search[TreeViewSearchType.SearchName] = aName;
+				aSearch.Search[TreeViewSearchType.Text] = aName;
 				// 全部
 				if (this.radioButton_All.IsChecked == true)
 				{
@@ -387,17 +388,17 @@ namespace Editor.Application.Operate.Add
 				else if (this.radioButton_Empty.IsChecked == true)
 				{
 					// Matches tree items whose idea existence status is 0.
-					aSearch.Search[TreeViewSearchType.ExistStatus] = new TreeViewSearchExist() { ExistStatus = 0, Type = EDataType.Idea };
+					aSearch.Search[TreeViewSearchType.Exist] = new TreeViewSearchExist() { ExistStatus = 0, Type = EDataType.Idea };
 				}
 				// 有效
 				else if (this.radioButton_Effective.IsChecked == true)
 				{
-					aSearch.Search[TreeViewSearchType.OnlineStatus] = EOnlineStatus.Default;
+					aSearch.Search[TreeViewSearchType.OnlineStatus] = EOnlineStatus.None;
 				}
 				// 暂停
 				else if (this.radioButton_Pause.IsChecked == true)
 				{
-					aSearch.Search[TreeViewSearchType.PauseStatus] = EPause.Paused;
+					aSearch.Search[TreeViewSearchType.Pause] = EPause.pause;
 				}
 				bool aIsSearchFocus = this.textBox_Search.IsFocused;
 				// Disabling the search box while the tree searches drops its keyboard focus. The
@@ -413,7 +414,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion
@@ -432,7 +433,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 			finally
 			{
@@ -456,7 +457,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -477,7 +478,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -492,7 +493,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion
@@ -512,7 +513,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -529,7 +530,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -545,7 +546,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -561,7 +562,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion
@@ -587,7 +588,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 				// An exception during validation counts as invalid, so nothing is queued.
 				return false;
 			}
@@ -630,7 +631,7 @@ namespace Editor.Application.Operate.Add
 				// 暂停
 				CommonControlItem aCommon = null;
 				// If no pause item is selected, the creative is saved as unpaused.
-				EPause aPause = EPause.Unpaused;
+				EPause aPause = EPause.enable;
 				aCommon = this.ComboBox_Pause.SelectedItem as CommonControlItem;
 				if (aCommon != null)
 				{
@@ -644,7 +645,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 			return aModel;
 		}
@@ -664,7 +665,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -690,7 +691,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion
@@ -710,7 +711,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion
@@ -747,7 +748,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		/// <summary>
@@ -763,7 +764,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion
@@ -780,7 +781,7 @@ namespace Editor.Application.Operate.Add
 			}
 			catch (Exception ex)
 			{
-				Global.AppGlobal.Print.Error(ex);
+				LogHelper.Print.Error(ex);
 			}
 		}
 		#endregion

@@ -8,6 +8,7 @@ using Editor.Application.Command;
 using Editor.Application.Manager;
 using Editor.Application.Operate.Advanced;
 using Editor.BLL.EditorDB;
+using Editor.Domain;
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.Config;
@@ -109,7 +110,7 @@ namespace Editor.Application.Operate.Add
             }
             catch (Exception E)
             {
-                S.Print.Error(E);
+                LogHelper.Print.Error(E);
             }
         }
 
@@ -124,7 +125,7 @@ namespace Editor.Application.Operate.Add
             }
             catch (Exception E)
             {
-                S.Print.Error(E);
+                LogHelper.Print.Error(E);
             }
         }
 
@@ -175,7 +176,7 @@ namespace Editor.Application.Operate.Add
 
                 this.Button_NegativeWork.Content = tName;
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>
@@ -214,7 +215,7 @@ namespace Editor.Application.Operate.Add
                 }
 
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>
@@ -268,7 +269,7 @@ namespace Editor.Application.Operate.Add
                     this.Button_Schedule.Content = StaticString.ButtonScheduleCustom;
                 }
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>
@@ -289,7 +290,7 @@ namespace Editor.Application.Operate.Add
                     this.Hide();
                 }
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>
@@ -309,7 +310,7 @@ namespace Editor.Application.Operate.Add
                     this.Hide();
                 }
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>
@@ -324,7 +325,7 @@ namespace Editor.Application.Operate.Add
                 // so 0 is what a no-limit plan records.
                 this.TextBox_Budget.Text = "不限定预算";
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>
@@ -338,7 +339,7 @@ namespace Editor.Application.Operate.Add
                 this.TextBox_Budget.Text = "";
                 this.TextBox_Budget.Focus();
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>
@@ -351,7 +352,7 @@ namespace Editor.Application.Operate.Add
                 var tItem = this.ComboBox_BidPrefer.SelectedItem as CommonControlItem;
                 // Pc enables only the PC ratio box; any other preference enables only the mobile
                 // ratio box. ToModel then sets the disabled side to -1.
-                if ((EBidPrefer)tItem.Value == EBidPrefer.Pc)
+                if ((EBidPrefer)tItem.Value == EBidPrefer.PC)
                 {
                     this.TextBox_PriceRatio.IsEnabled = false;
                     this.TextBox_PCPriceRatio.IsEnabled = true;
@@ -387,7 +388,7 @@ namespace Editor.Application.Operate.Add
             }
             catch (Exception E)
             {
-                S.Print.Error(E);
+                LogHelper.Print.Error(E);
                 return false;
             }
         }
@@ -452,7 +453,7 @@ namespace Editor.Application.Operate.Add
                 //展现方式
                 CommonControlItem tCommonControlItem = null;
                 // Used when the combo has no selection.
-                EShowProb tEShowProb = EShowProb.Standard;
+                EShowProb tEShowProb = EShowProb.Preferred;
                 tCommonControlItem = this.ComboBox_ShowProb.SelectedItem as CommonControlItem;
                 if (tCommonControlItem != null)
                 {
@@ -464,7 +465,7 @@ namespace Editor.Application.Operate.Add
 
                 //推广计划的启停状态
                 CommonControlItem tCommonControlItem0 = null;
-                EPause tEPause = EPause.StatusRun;
+                EPause tEPause = EPause.enable;
                 tCommonControlItem0 = this.ComboBox_Pause.SelectedItem as CommonControlItem;
                 if (tCommonControlItem0 != null)
                 {
@@ -514,7 +515,7 @@ namespace Editor.Application.Operate.Add
             }
             catch (Exception E)
             {
-                S.Print.Error(E);
+                LogHelper.Print.Error(E);
             }
             return tModel;
         }
@@ -530,7 +531,7 @@ namespace Editor.Application.Operate.Add
                 // rather than being made directly in the callback.
                 InvokeHelper.InvokeOnCheck(this, this.TrueClose, DispatcherPriority.Normal);
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>
@@ -547,7 +548,7 @@ namespace Editor.Application.Operate.Add
                 }
                 InvokeHelper.InvokeOnCheck(this, this.TrueCloseContinue, DispatcherPriority.Normal);
             }
-            catch (Exception E) { S.Print.Error(E); }
+            catch (Exception E) { LogHelper.Print.Error(E); }
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ namespace Editor.Application.Operate.Advanced
     using System.Windows.Threading;
     using Editor.Domain.CommEnum;
     using Editor.Domain.Common;
-    using Editor.Domain.CommUtils;
     using Pro.Common;
     using Editor.Domain.EditorDB;
 
@@ -58,13 +57,13 @@ namespace Editor.Application.Operate.Advanced
                 // every control visible.
                 switch (a)
                 {
-                    case EBudgetType.NoLimit:
+                    case EBudgetType.Unlimited:
                         this.RadioButton_NoLimit.IsChecked = true;
                         this.TextBox_Budget.Text = "";
                         break;
-                    // For EBudgetType.Date the current amount is shown as text, e.g. 300 shows
+                    // For EBudgetType.Daily the current amount is shown as text, e.g. 300 shows
                     // "300" and 1500.5 shows "1500.5".
-                    case EBudgetType.Date:
+                    case EBudgetType.Daily:
                         this.RadioButton_Day.IsChecked = true;
                         this.TextBox_Budget.Text = b.ToString();
                         break;
@@ -118,7 +117,7 @@ namespace Editor.Application.Operate.Advanced
                         }
                         // ReturnData is written only when validation passes, so the caller sees a
                         // type and amount that satisfy the range rule.
-                        this.ReturnData.BudgetType = EBudgetType.Date;
+                        this.ReturnData.BudgetType = EBudgetType.Daily;
                         this.ReturnData.Budget = a;
                         resu = true;
                     }
@@ -126,7 +125,7 @@ namespace Editor.Application.Operate.Advanced
                     {
                         // Any state other than the daily button being checked counts as no limit,
                         // with the amount always 0.
-                        this.ReturnData.BudgetType = EBudgetType.NoLimit;
+                        this.ReturnData.BudgetType = EBudgetType.Unlimited;
                         this.ReturnData.Budget = 0;
                         resu = true;
                     }

@@ -1,7 +1,6 @@
-using Pro.Common.Extensions;
-using Pro.Common.Logging;
 using Pro.ExControls.Windows;
 using Editor.BLL.Factory;
+using Editor.Domain;
 using Editor.Domain.Common;
 using Editor.Domain.Error;
 using ICSharpCode.AvalonEdit;
@@ -16,18 +15,9 @@ using System.Windows;
 using System.Windows.Controls;
 
 
-using Pro.Resource.Helper;
 using Pro.Common;
 using Pro.ExControls.Controls;
 using Pro.ExControls;
-using Pro.Resource;
-using Pro.ExControls.Others;
-using Editor.Domain.Enum;
-using Pro.Language;
-using Editor.Domain.Installer;
-using Editor.Domain.Tree;
-using Pro.Common.Tree;
-using Pro.ExControls.TreeControl;
 
 
 namespace Editor.Application.Operate.Advanced
@@ -124,7 +114,7 @@ namespace Editor.Application.Operate.Advanced
                     }
                     catch (Exception ex)
                     {
-                        logger.Print.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
 
                 };
@@ -192,7 +182,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                logger.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
 
 
@@ -251,7 +241,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                logger.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -292,7 +282,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                logger.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -373,7 +363,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                logger.Print.Error(ex);
+                LogHelper.Print.Error(ex);
 
                 return false;
             }
@@ -421,7 +411,7 @@ namespace Editor.Application.Operate.Advanced
             catch (Exception ex)
             {
 
-                logger.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
 
@@ -479,7 +469,7 @@ namespace Editor.Application.Operate.Advanced
             catch (Exception ex)
             {
 
-                logger.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
 
@@ -532,7 +522,7 @@ namespace Editor.Application.Operate.Advanced
             catch (Exception ex)
             {
 
-                logger.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
 

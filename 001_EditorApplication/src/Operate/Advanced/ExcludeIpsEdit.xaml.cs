@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
+using Editor.Domain;
 using Editor.Domain.Common;
 using Editor.Domain.Error;
 using Pro.ExControls.Windows;
@@ -69,7 +70,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -87,7 +88,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -129,7 +130,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -157,7 +158,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -211,7 +212,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         /// <summary>
@@ -308,7 +309,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
             return true;
@@ -329,7 +330,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
     }

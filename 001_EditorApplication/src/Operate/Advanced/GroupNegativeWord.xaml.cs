@@ -9,7 +9,6 @@ using Editor.BLL;
 using Editor.BLL.Factory;
 
 using Editor.Domain;
-using Editor.Domain.Entity;
 using Editor.Domain.Error;
 using Editor.Domain.Common;
 using System.Text.RegularExpressions;
@@ -124,7 +123,7 @@ namespace Editor.Application.Operate.Advanced
                 }
                 else
                 {
-                    ReturnData.EditType = NegativeWordEditType.AppendDelete;
+                    ReturnData.EditType = NegativeWordEditType.Common;
                     #region 否定词UUID
                     List<long> NegativeUUIDList = new List<long>();
                     foreach (string key in NegativeBeginOffsetDic.Keys)
@@ -217,7 +216,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -258,7 +257,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         private void TextEditor_Negative_TextChanged(object sender, EventArgs e)
@@ -292,7 +291,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             #endregion 
         }
@@ -352,7 +351,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -451,7 +450,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }
@@ -488,7 +487,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }
@@ -522,7 +521,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }
@@ -553,7 +552,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }

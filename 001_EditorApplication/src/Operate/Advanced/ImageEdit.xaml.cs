@@ -8,6 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
+using Editor.Domain;
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.Config;
@@ -76,7 +77,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -107,7 +108,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return aImageEdit;
         }
@@ -125,7 +126,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -179,7 +180,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
                 return "";
             }
         }
@@ -201,7 +202,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error("选择模版图片出错", ex);
+                LogHelper.Print.Error("选择模版图片出错", ex);
             }
         }
 
@@ -215,7 +216,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -236,7 +237,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 

@@ -14,15 +14,13 @@ namespace Editor.Application.Operate.Advanced
     using Editor.Application.Resource;
     using Editor.BLL;
     using Editor.DalInterface;
+    using Editor.Domain;
     using Editor.Domain.Common;
     using Editor.Domain.Error;
-    using ICSharpCode.AvalonEdit.Search;
     using Pro.ExControls.Windows;
-    using Editor.Domain.UIEntity;
     using Editor.BLL.Factory;
     using ICSharpCode.AvalonEdit.Document;
     using System.Windows.Controls;
-    using Editor.Domain.BaiduEntity;
     using Editor.BLL.EditorDB;
 
     /// <summary>
@@ -150,7 +148,7 @@ namespace Editor.Application.Operate.Advanced
                     // Add mode returns only the difference from the words the plans already share.
                     // For example, shared {1,2} and entered {2,3} give Delete {1} and Add {3}.
                     // Words that only some of the plans hold are left out of both lists.
-                    this.ReturnData.EditType = NegativeWordEditType.Add;
+                    this.ReturnData.EditType = NegativeWordEditType.Common;
                     List<long> tmpNegativesAll = new List<long>();
                     foreach (var kv in this.negativeWords)
                     {
@@ -245,7 +243,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                LogHelper<EditorJob>.Default.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         
@@ -291,7 +289,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                LogHelper<EditorJob>.Default.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -331,7 +329,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                LogHelper<EditorJob>.Default.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -385,7 +383,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                LogHelper<EditorJob>.Default.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -504,7 +502,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                LogHelper<EditorJob>.Default.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }
@@ -540,7 +538,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                LogHelper<EditorJob>.Default.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }
@@ -580,7 +578,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                LogHelper<EditorJob>.Default.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }
@@ -619,7 +617,7 @@ namespace Editor.Application.Operate.Advanced
             }
             catch (Exception ex)
             {
-                LogHelper<EditorJob>.Default.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }

@@ -15,8 +15,8 @@ using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.EditorDB;
 using Editor.Domain.SQL.Model;
-using Jwsem.MainSDK;
-using Jwsem.MainSDK.Models;
+using Privonex.MainSDK;
+using Privonex.MainSDK.Models;
 using Pro.Common;
 using Pro.ExControls.AttachedProperty;
 using Pro.ExControls.Windows;
@@ -76,7 +76,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -123,7 +123,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         private void Lable_UserLevel_PreviewMouseDown(object a, RoutedEventArgs b)
@@ -140,7 +140,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         private void button_Restore_Click(object a, RoutedEventArgs b)
@@ -157,7 +157,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         private void button_Refresh_Click(object a, RoutedEventArgs b)
@@ -171,7 +171,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         /// <summary>
@@ -202,7 +202,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         private void Regions_Click(object a, RoutedEventArgs b)
@@ -227,7 +227,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         private void Budget_Click(object a, RoutedEventArgs b)
@@ -253,7 +253,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         #endregion
@@ -279,7 +279,7 @@ namespace Editor.Application.Operate.EditPanel
                     _LastAccount = null;
 
                     long accountId = MyConvert.ToLong(_LastDBKey.Key);
-                    ResGetAccList user = Factory.AccountManager.GetAccountByID(accountId);
+                    ResGetAccList user = BLL.Factory.AccountManager.GetAccountByID(accountId);
                     // An account the manager does not know keeps _LastAccount null. The panel is
                     // not refreshed in that case, and the buttons do nothing until the next load.
                     if (user == null) return;
@@ -317,7 +317,7 @@ namespace Editor.Application.Operate.EditPanel
 
                         // Normal and Unknown share the plain status text. Only other states get
                         // the recoloured text taken from the enum's attached data.
-                        if (_LastAccount.OnlineStatus == EOnlineStatus.Normal || _LastAccount.OnlineStatus == EOnlineStatus.Unknown)
+                        if (_LastAccount.OnlineStatus == EOnlineStatus.Account_Effect || _LastAccount.OnlineStatus == EOnlineStatus.None)
                         {
                             _MainControl.TextBox_Status.Text = "";
                         }
@@ -404,7 +404,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -423,11 +423,11 @@ namespace Editor.Application.Operate.EditPanel
                     long accountId = MyConvert.ToLong(aKey.Key);
                     // A status for an account the manager no longer knows is ignored, so the panel
                     // is not changed for it.
-                    if (Factory.AccountManager.GetAccountByID(accountId) == null) return;
+                    if (BLL.Factory.AccountManager.GetAccountByID(accountId) == null) return;
 
                     InvokeHelper.Invoke(_MainControl, () =>
                     {
-                        if (aStatus == EOnlineStatus.Normal || aStatus == EOnlineStatus.Unknown)
+                        if (aStatus == EOnlineStatus.Account_Effect || aStatus == EOnlineStatus.None)
                         {
                             _MainControl.TextBox_Status.Text = "";
                             // This return leaves only the dispatched action, skipping the
@@ -442,7 +442,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -472,7 +472,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -484,7 +484,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                XGC.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 

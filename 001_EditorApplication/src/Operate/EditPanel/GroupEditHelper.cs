@@ -8,6 +8,7 @@
   using Editor.Application.Command;
   using Editor.Application.Operate.Advanced;
   using Editor.BLL.EditorDB;
+  using Editor.Domain;
   using Editor.Domain.CommEnum;
   using Editor.Domain.Common;
   using Editor.Domain.Common.TaskQueue;
@@ -147,7 +148,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #region GroupDetail_MouseLeftButtonDown
@@ -159,7 +160,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -202,7 +203,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -264,7 +265,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -320,7 +321,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -357,7 +358,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -384,7 +385,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -419,7 +420,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -443,7 +444,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -466,7 +467,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -514,7 +515,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -535,7 +536,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -605,7 +606,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -625,7 +626,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -689,7 +690,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -714,7 +715,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -749,7 +750,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -785,7 +786,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           /// <summary>
@@ -830,7 +831,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           private void Load(DBKey aKey)
@@ -894,7 +895,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           /// <summary>
@@ -929,7 +930,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
               return returnValue;
           }
@@ -955,7 +956,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
                   return false;
               }
           }
@@ -986,7 +987,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           /// <summary>
@@ -1029,7 +1030,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           /// <summary>
@@ -1055,7 +1056,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           /// <summary>
@@ -1089,7 +1090,7 @@
                   });
                   if (groupModel != null && groupModel.Count > 0)
                   {
-                      var countPC = groupModel.FindAll(t => t.BidPrefer == EBidPrefer.PCPrice).Count;
+                      var countPC = groupModel.FindAll(t => t.BidPrefer == EBidPrefer.PC).Count;
                       if (countPC == 0)
                       {
                           InvokeHelper.Invoke(MemberControl, new Action(() =>
@@ -1124,7 +1125,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           /// <summary>
@@ -1180,14 +1181,14 @@
                       }
                       // Mobile-tagged groups enable both inputs first. The BidPrefer branch below
                       // then sets the final enable state.
-                      if (model.Tag == ETagType.MobileTag)
+                      if (model.Tag == ETagType.Add)
                       {
                           MemberControl.TextBox_MobileRadio.IsEnabled = true;
                           MemberControl.TextBox_PCRadio.IsEnabled = true;
                           MemberControl.CheckBox_IsPlanMobileRadio.IsEnabled = true;
                           MemberControl.CheckBox_IsPlanRadio.IsEnabled = true;
                       }
-                      if (model.BidPrefer == EBidPrefer.PCPrice)
+                      if (model.BidPrefer == EBidPrefer.PC)
                       {
                           // When PC is preferred, the mobile ratio applies. -1 shows the plan
                           // label. 0 ticks the PC plan box, even though the PC input is locked
@@ -1241,7 +1242,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion
@@ -1276,7 +1277,7 @@
               }
               catch (Exception ex)
               {
-                  LogHelper.Error(ex);
+                  LogHelper.Print.Error(ex);
               }
           }
           #endregion

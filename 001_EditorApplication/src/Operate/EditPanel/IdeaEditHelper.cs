@@ -1,4 +1,5 @@
 using Editor.Application.Selector;
+using Editor.Domain;
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.Common.TaskQueue;
@@ -166,7 +167,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -178,7 +179,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -190,7 +191,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -202,7 +203,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -214,7 +215,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -238,7 +239,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -259,7 +260,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -280,7 +281,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -301,7 +302,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -340,7 +341,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -372,7 +373,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -394,7 +395,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -435,7 +436,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -455,7 +456,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -489,7 +490,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -509,7 +510,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -547,7 +548,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -567,7 +568,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -602,7 +603,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -622,7 +623,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -654,7 +655,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
         void Do_TextBox_Desc2_KeyDown(object sender, KeyEventArgs e)
@@ -673,7 +674,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -705,7 +706,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -725,7 +726,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -757,7 +758,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -771,7 +772,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -800,7 +801,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -839,7 +840,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -902,7 +903,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -925,7 +926,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return anyWay;
         }
@@ -948,7 +949,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             finally
             {
@@ -974,7 +975,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -986,7 +987,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1004,7 +1005,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1022,7 +1023,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1044,7 +1045,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1065,7 +1066,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }
@@ -1096,7 +1097,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1146,7 +1147,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1171,7 +1172,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1198,7 +1199,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1240,7 +1241,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                Global.GetInstance().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 

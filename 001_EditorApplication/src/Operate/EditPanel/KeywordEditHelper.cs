@@ -4,6 +4,7 @@ using System.Windows.Threading;
 using System.Windows;
 using System.Windows.Input;
 using Editor.BLL.EditorDB;
+using Editor.Domain;
 using Editor.Domain.EditorDB;
 using Pro.Common;
 using Editor.Domain.Common;
@@ -137,7 +138,7 @@ namespace Editor.Application.Operate.EditPanel
                 // before EditCheck passes.
                 _IsEnableEdit = true;
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         private void Ctl_VisitUrl_Open_OnClickEvent(object sender, RoutedEventArgs e)
@@ -147,7 +148,7 @@ namespace Editor.Application.Operate.EditPanel
                 // Opens the URL exactly as typed, trimmed, without the http prefix rule.
                 ProcessHelper.ProcessExplorer(_Kc.TextBox_VisitUrl.Text.Trim());
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         private void Ctl_MobileVisitUrl_Open_OnClickEvent(object sender, RoutedEventArgs e)
@@ -156,7 +157,7 @@ namespace Editor.Application.Operate.EditPanel
             {
                 ProcessHelper.ProcessExplorer(_Kc.TextBox_MobileVisitUrl.Text.Trim());
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         private void Ctl_VisitUrl_Selector_OnClickEvent(object sender, RoutedEventArgs e)
@@ -176,7 +177,7 @@ namespace Editor.Application.Operate.EditPanel
                     Ctl_VisitUrl_OnUpdateEvent(sender, e);
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         private void Ctl_MobileVisitUrl_Selector_OnClickEvent(object sender, RoutedEventArgs e)
@@ -194,7 +195,7 @@ namespace Editor.Application.Operate.EditPanel
                     Ctl_MobileVisitUrl_OnUpdateEvent(sender, e);
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -208,7 +209,7 @@ namespace Editor.Application.Operate.EditPanel
             {
                 FocusToParent(_Kc);
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -240,7 +241,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -270,7 +271,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -300,7 +301,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -322,7 +323,7 @@ namespace Editor.Application.Operate.EditPanel
                 _Kc.TextBox_Price.Text = "";
                 _Kc.TextBox_Price.Focus();
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -353,7 +354,7 @@ namespace Editor.Application.Operate.EditPanel
                     Command.EditCommand.Keyword_Edit(_CurrentDbPath, _SelectedUuids, "Price", value);
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -375,7 +376,7 @@ namespace Editor.Application.Operate.EditPanel
                     FocusToParent(_Kc.TextBox_Price);
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -442,7 +443,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -463,7 +464,7 @@ namespace Editor.Application.Operate.EditPanel
                     FocusToParent(_Kc.TextBox_VisitUrl);
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -502,7 +503,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -523,7 +524,7 @@ namespace Editor.Application.Operate.EditPanel
                     FocusToParent(_Kc.TextBox_MobileVisitUrl);
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -560,7 +561,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -581,7 +582,7 @@ namespace Editor.Application.Operate.EditPanel
                     FocusToParent(_Kc.TextBox_Word);
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -614,7 +615,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         public void ToLoadData(DBKey aKey)
@@ -641,7 +642,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                L.Out.Error(ex);
+                LogHelper.Print.Error(ex);
             }
 
         }
@@ -680,7 +681,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -745,7 +746,7 @@ namespace Editor.Application.Operate.EditPanel
                     this._IsShowPanel = true;
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -781,7 +782,7 @@ namespace Editor.Application.Operate.EditPanel
                         break;
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
             return result;
         }
 
@@ -798,7 +799,7 @@ namespace Editor.Application.Operate.EditPanel
                     aUrl = "http://" + aUrl;
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -816,7 +817,7 @@ namespace Editor.Application.Operate.EditPanel
                 }
                 return true;
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
             // Any exception while checking counts as not editable.
             return false;
         }
@@ -851,7 +852,7 @@ namespace Editor.Application.Operate.EditPanel
                                                     _Kc.IsEnabled = value;
                                                 }, DispatcherPriority.Normal);
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -900,7 +901,7 @@ namespace Editor.Application.Operate.EditPanel
                     }, DispatcherPriority.Normal);
                 }
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         #region 界面函数
@@ -927,7 +928,7 @@ namespace Editor.Application.Operate.EditPanel
                     _Kc.Label_Status.Content = "";
                 }, DispatcherPriority.Normal);
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -957,7 +958,7 @@ namespace Editor.Application.Operate.EditPanel
                     _Kc.Label_Status.Content = "【多项编辑】请从左侧配置功能区选择项目后再编辑：";
                 }, DispatcherPriority.Normal);
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         /// <summary>
@@ -973,7 +974,7 @@ namespace Editor.Application.Operate.EditPanel
                 {
                     _Kc.TextBox_Word.Text = aModel.Word;
                     // Only keywords with the 自义定 tag allow editing of the word.
-                    if (aModel.Tag == Editor.Domain.CommEnum.ETagType.自义定)
+                    if (aModel.Tag == Editor.Domain.CommEnum.ETagType.Add)
                     {
                         this._Kc.TextBox_Word.IsReadOnly = false;
                     }
@@ -1031,7 +1032,7 @@ namespace Editor.Application.Operate.EditPanel
                     _Kc.Label_Status.Content = aModel.OnlineStatus.GetAttachBinderData();
                 }, DispatcherPriority.Normal);
             }
-            catch (Exception ex) { L.Out.Error(ex); }
+            catch (Exception ex) { LogHelper.Print.Error(ex); }
         }
 
         private void FocusToParent(FrameworkElement aFocus)

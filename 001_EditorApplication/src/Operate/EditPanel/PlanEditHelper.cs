@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Input;
 using Pro.Common;
 using Pro.ExControls.Windows;
+using Editor.Domain;
 using Editor.Domain.EditorDB;
 using Editor.Domain.Config;
 using Editor.Domain.Common.TaskQueue;
@@ -86,7 +87,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -113,7 +114,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
                 TheControl.TextBox_Name.KeyDown += (a, b) =>
@@ -131,7 +132,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -191,7 +192,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
                 TheControl.TextBox_Budget.KeyDown += (a, b) =>
@@ -207,7 +208,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -247,7 +248,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
                 TheControl.TextBox_PCRadio.KeyDown += (a, b) =>
@@ -263,7 +264,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -300,7 +301,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
                 TheControl.TextBox_MobileRadio.KeyDown += (a, b) =>
@@ -316,7 +317,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -349,7 +350,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
                 TheControl.CheckBox_IsNotLimit.Unchecked += (a, b) =>
@@ -366,7 +367,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -412,7 +413,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -454,7 +455,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -480,7 +481,7 @@ namespace Editor.Application.Operate.EditPanel
                         {
                             // In common-edit mode only the add and delete lists are sent. The
                             // command is skipped when all four lists are empty.
-                            if (ReturnData.EditType == NegativeWordEditType.CommonEdit)
+                            if (ReturnData.EditType == NegativeWordEditType.Common)
                             {
                                 if (ReturnData.CommonExactNegativeAdd.Count > 0
                                     || ReturnData.CommonExactNegativeDelete.Count > 0
@@ -514,7 +515,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -549,7 +550,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -582,7 +583,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -609,7 +610,7 @@ namespace Editor.Application.Operate.EditPanel
                                 // Preferring PC means only the PC ratio is editable. Any other
                                 // preference leaves only the mobile ratio editable.
                                 // SetControlSingle follows the same rule.
-                                if (NewBidPrefer == EBidPrefer.PreferPC)
+                                if (NewBidPrefer == EBidPrefer.PC)
                                 {
                                     TheControl.TextBox_MobileRadio.IsEnabled = false;
                                     TheControl.TextBox_PCRadio.IsEnabled = true;
@@ -636,7 +637,7 @@ namespace Editor.Application.Operate.EditPanel
                     }
                     catch (Exception ex)
                     {
-                        LogHelper.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 };
 
@@ -650,7 +651,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -685,7 +686,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -721,7 +722,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -797,7 +798,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -833,7 +834,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
             return Key;
         }
@@ -856,7 +857,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
                 return false;
             }
         }
@@ -895,7 +896,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -944,7 +945,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -982,7 +983,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1040,7 +1041,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1188,7 +1189,7 @@ namespace Editor.Application.Operate.EditPanel
                     TheControl.TextBox_PCRadio.Text = aModel.PCPriceRatio.ToString();
                     TheControl.TextBox_MobileRadio.Text = aModel.PriceRatio.ToString();
                     // Only plans tagged Master may change the bid preference.
-                    if (aModel.Tag == ETagType.Master)
+                    if (aModel.Tag == ETagType.Add)
                     {
                         TheControl.ComboBox_BidPrefer.IsEnabled = true;
                     }
@@ -1199,7 +1200,7 @@ namespace Editor.Application.Operate.EditPanel
                     // The ratio that does not apply under the preference is blanked and disabled.
                     // Its LostFocus therefore never fires with an empty value that would be sent
                     // as 0.
-                    if (aModel.BidPrefer == EBidPrefer.PreferPC)
+                    if (aModel.BidPrefer == EBidPrefer.PC)
                     {
                         TheControl.TextBox_MobileRadio.Text = "";
                         TheControl.TextBox_MobileRadio.IsEnabled = false;
@@ -1226,7 +1227,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -1259,7 +1260,7 @@ namespace Editor.Application.Operate.EditPanel
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
     }

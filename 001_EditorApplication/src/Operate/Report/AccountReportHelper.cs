@@ -22,7 +22,7 @@ namespace Editor.Application.Operate.Report
         {
             // LastDBKey starts with only DBType set. LastStartDate and LastEndDate start at today,
             // so the default seven-day range differs on the first load.
-            LastDBKey = new Domain.Common.DBKey() {  DBType =  Domain.CommEnum.EDBType.SingleDB};
+            LastDBKey = new Domain.Common.DBKey() {  DBType =  Domain.CommEnum.EDBType.EditorReport};
             LastStartDate = DateTime.Now;
             LastEndDate = DateTime.Now;
 
@@ -33,7 +33,7 @@ namespace Editor.Application.Operate.Report
         private void InitialControl()
         {
           
-                if (PerformanceInfo.IsDesignMode() == true)
+                if (System.ComponentModel.DesignerProperties.GetIsInDesignMode(MyControl) == true)
                 {
                     
                 }
@@ -64,7 +64,7 @@ namespace Editor.Application.Operate.Report
                     }
                     catch (Exception ex)
                     {
-                        PerformanceInfo.GetCurrentClassLogger().Print.Error(ex);
+                        LogHelper.Print.Error(ex);
                     }
                 }
 
@@ -108,7 +108,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PerformanceInfo.GetCurrentClassLogger().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -129,7 +129,7 @@ namespace Editor.Application.Operate.Report
         /// </summary>
         public void LoadReportData(bool aReload = false)
         {
-            if (PerformanceInfo.IsDesignMode() == false)
+            if (System.ComponentModel.DesignerProperties.GetIsInDesignMode(MyControl) == false)
             {
                 try
                 {
@@ -139,9 +139,9 @@ namespace Editor.Application.Operate.Report
                     {
 
 
-                        EReportDateType _ReportDateType = EReportDateType.Last7DaysWithoutToday;
+                        EReportDateType _ReportDateType = EReportDateType.LastSevenDay;
 
-                        EDeviceType _ReportDeviceType = EDeviceType.ALL;
+                        EDeviceType _ReportDeviceType = EDeviceType.All;
 
                         if (Manager.MainManager.CurrentDBKey == null)
                         {
@@ -149,7 +149,7 @@ namespace Editor.Application.Operate.Report
                         }
 
                         var temp_DBKey = new DBKey();
-                        temp_DBKey.DBType = Domain.CommEnum.EDBType.SingleDB;
+                        temp_DBKey.DBType = Domain.CommEnum.EDBType.EditorReport;
                         temp_DBKey.Key = Manager.MainManager.CurrentDBKey.Key;
 
 
@@ -196,7 +196,7 @@ namespace Editor.Application.Operate.Report
                                 temp_EndDate = DateTime.Now.AddDays(-1);
                                 break;
 
-                            case EReportDateType.Last7DaysWithoutToday:
+                            case EReportDateType.LastSevenDay:
                                 temp_StartDate = DateTime.Now.AddDays(-7);
                                 temp_EndDate = DateTime.Now.AddDays(-1);
                                 break;
@@ -239,7 +239,7 @@ namespace Editor.Application.Operate.Report
                 }
                 catch (Exception ex)
                 {
-                    PerformanceInfo.GetCurrentClassLogger().Print.Error(ex);
+                    LogHelper.Print.Error(ex);
                 }
             }
         }
@@ -277,7 +277,7 @@ namespace Editor.Application.Operate.Report
 
         public void ToClear()
         {
-            if (PerformanceInfo.IsDesignMode() == true)
+            if (System.ComponentModel.DesignerProperties.GetIsInDesignMode(MyControl) == true)
             {
                 return;
             }
@@ -307,7 +307,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PerformanceInfo.GetCurrentClassLogger().Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
  
@@ -341,7 +341,7 @@ namespace Editor.Application.Operate.Report
             {
                 // If the comparison throws, it returns true, so the report still loads instead of
                 // being skipped.
-                PerformanceInfo.GetCurrentClassLogger().Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return true;
             }
         }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Editor.BLL.Factory;
+using Editor.Domain;
 using Editor.Domain.Common;
 using Editor.Domain.Common.Report;
 using Editor.Domain.CommEnum;
@@ -41,7 +42,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -60,7 +61,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -102,7 +103,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -131,7 +132,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -152,7 +153,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -183,7 +184,7 @@ namespace Editor.Application.Operate.Report
                 string commandSql = "";
                 // Only the all-devices query reads plan and group names and filters out rows with
                 // no clicks; the device queries return empty names instead.
-                if (aReportDeviceType == EDeviceType.所有)
+                if (aReportDeviceType == EDeviceType.All)
                 {
                     commandSql = " select "
                                     + " click,"
@@ -198,7 +199,7 @@ namespace Editor.Application.Operate.Report
                                     + " and click>0 "
                                     + " order by click desc limit " + EditorConfig.AccountReport_KeywordCount;
                 }
-                else if (aReportDeviceType == EDeviceType.电脑 || aReportDeviceType == EDeviceType.手机)
+                else if (aReportDeviceType == EDeviceType.PC || aReportDeviceType == EDeviceType.Mobile)
                 {
                     // The inner subquery takes distinct keys from the device table, so a
                     // keyword-day matched by several device rows still joins to its editor_keyword
@@ -246,7 +247,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -297,7 +298,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
                 return null;
             }
         }
@@ -330,7 +331,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -349,7 +350,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -378,7 +379,7 @@ namespace Editor.Application.Operate.Report
                 DbConnection dBCon = DalFactory.DBManager.DBConn.GetConn(aReportKey);
 
                 string commandSql = "";
-                if (aReportDeviceType == EDeviceType.所有)
+                if (aReportDeviceType == EDeviceType.All)
                 {
                     commandSql = " select "
                                     + " click,"
@@ -393,7 +394,7 @@ namespace Editor.Application.Operate.Report
                                     + " and impression>0 "
                                     + " order by impression desc limit " + EditorConfig.AccountReport_KeywordCount;
                 }
-                else if (aReportDeviceType == EDeviceType.电脑 || aReportDeviceType == EDeviceType.手机)
+                else if (aReportDeviceType == EDeviceType.PC || aReportDeviceType == EDeviceType.Mobile)
                 {
                     // Grouping by the full keyword key keeps a keyword-day from being listed more
                     // than once when the device table holds several matching rows.
@@ -437,7 +438,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -465,7 +466,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -484,7 +485,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -511,7 +512,7 @@ namespace Editor.Application.Operate.Report
                 DbConnection dBCon = DalFactory.DBManager.DBConn.GetConn(aReportKey);
 
                 string commandSql = "";
-                if (aReportDeviceType == EDeviceType.所有)
+                if (aReportDeviceType == EDeviceType.All)
                 {
                     commandSql = " select "
                                     + " click,"
@@ -526,7 +527,7 @@ namespace Editor.Application.Operate.Report
                                     + " and cost>0 "
                                     + " order by cost desc limit " + EditorConfig.AccountReport_KeywordCount;
                 }
-                else if (aReportDeviceType == EDeviceType.电脑 || aReportDeviceType == EDeviceType.手机)
+                else if (aReportDeviceType == EDeviceType.PC || aReportDeviceType == EDeviceType.Mobile)
                 {
                     // Grouping by the full keyword key keeps a keyword-day from being listed more
                     // than once when the device table holds several matching rows.
@@ -570,7 +571,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                PlatformManager.Instance.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 

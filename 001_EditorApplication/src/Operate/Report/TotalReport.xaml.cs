@@ -5,11 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using Editor.Domain.Common.Report;
 using Editor.Domain.Common;
-using Editor.Domain.Loger;
+using Editor.Domain;
 using Editor.Domain.CommEnum;
 using Editor.Domain.EditorReport;
-using Editor.Domain.JWEventArgs;
-using Editor.Domain.SoftVersion;
 using Editor.Domain.SQL.Model;
 using Editor.Domain.SQL.Enum;
 
@@ -39,7 +37,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                EnviromentGlobals.OperateDep.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -118,7 +116,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                EnviromentGlobals.OperateDep.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -148,9 +146,9 @@ namespace Editor.Application.Operate.Report
                 {
                     foreach (JW_AccountDailyRpt _model in _rptModelList)
                     {
-                        // EDeviceType.none means all device types; any other value sums only rows
+                        // EDeviceType.All means all device types; any other value sums only rows
                         // of that device.
-                        if (aReportDeviceType == _model.DeviceType || aReportDeviceType == EDeviceType.none)
+                        if (aReportDeviceType == _model.DeviceType || aReportDeviceType == EDeviceType.All)
                         {
                             _resultModel.Cost += _model.Cost;
                             _resultModel.Click += _model.Click;
@@ -164,7 +162,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                EnviromentGlobals.OperateDep.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
 
@@ -186,7 +184,7 @@ namespace Editor.Application.Operate.Report
             }
             catch (Exception ex)
             {
-                EnviromentGlobals.OperateDep.Print.Error(ex);
+                LogHelper.Print.Error(ex);
             }
         }
     }
