@@ -25,7 +25,7 @@ namespace Editor.DalSQLite.EditorDB
         /// <summary>
         /// 表名
         /// </summary>
-        private readonly string mTableName = Editor.Domain.EditorDB.JW_Account.TableName;
+        private readonly string mTableName = Editor.Domain.EditorDB.TableName.EditorDBTable.JW_Account;
         #endregion
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Editor.DalSQLite.EditorDB
         {
             // SQL
             StringBuilder lSB = new StringBuilder();
-            lSB.Append("DELETE FROM " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append("DELETE FROM " + mTableName + " ");
 
             // 参数
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
@@ -68,7 +68,7 @@ namespace Editor.DalSQLite.EditorDB
         {
             // SQL
             StringBuilder lSB = new StringBuilder();
-            lSB.Append("DELETE FROM " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append("DELETE FROM " + mTableName + " ");
 
             // 参数
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
@@ -101,7 +101,7 @@ namespace Editor.DalSQLite.EditorDB
             // The column list and the VALUES list must keep the same order and count. The command
             // is returned without parameters, and SetParameter(aComm, aData) binds all 36 of them
             // by these @ names.
-            lSB.Append("INSERT INTO " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append("INSERT INTO " + mTableName + " ");
             lSB.Append("(");
             lSB.Append("   UUID ");
             lSB.Append(" , ID ");
@@ -200,7 +200,7 @@ namespace Editor.DalSQLite.EditorDB
             // INSERT OR REPLACE removes any existing row that conflicts on a unique key before
             // inserting. Columns not listed here, such as SUUID, NeedSync and LastModifyTime, then
             // get their table defaults instead of keeping their old values.
-            lSB.Append("INSERT OR REPLACE INTO " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append("INSERT OR REPLACE INTO " + mTableName + " ");
             lSB.Append("(");
             lSB.Append("   UUID ");
             lSB.Append(" , ID ");
@@ -314,7 +314,7 @@ namespace Editor.DalSQLite.EditorDB
             // name.
             if (aColumns == null || aColumns.Length == 0)
             {
-                lSB.Append(Editor.Domain.EditorDB.JW_Account.TableName + ".* ");
+                lSB.Append(mTableName + ".* ");
             }
             else
             {
@@ -335,7 +335,7 @@ namespace Editor.DalSQLite.EditorDB
 
             // 查询条件
             lSB.Append("FROM ");
-            lSB.Append(Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append(mTableName + " ");
             // Clauses are appended in the order WHERE, ORDER BY, GROUP BY. The parameters produced
             // by the WHERE clause go into mParamList.
             SqlClauseHelper.AppendWhereClause(lSB, aWhere, mParamList);
@@ -384,7 +384,7 @@ namespace Editor.DalSQLite.EditorDB
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
             // 更新条件
-            lSB.Append("UPDATE " + Editor.Domain.EditorDB.JW_Account.TableName + " SET ");
+            lSB.Append("UPDATE " + mTableName + " SET ");
             foreach (string mCol in aColumns)
             {
                 // Each column is bound to a parameter of the same name. The caller must add those
@@ -437,7 +437,7 @@ namespace Editor.DalSQLite.EditorDB
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
             // 更新条件
-            lSB.Append("UPDATE " + Editor.Domain.EditorDB.JW_Account.TableName + " SET ");
+            lSB.Append("UPDATE " + mTableName + " SET ");
             foreach (string mCol in aColumns)
             {
                 // The column names are written directly into the SQL, so they must be real column
@@ -479,7 +479,7 @@ namespace Editor.DalSQLite.EditorDB
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
             // 更新条件
-            lSB.Append("UPDATE " + Editor.Domain.EditorDB.JW_Account.TableName + " SET ");
+            lSB.Append("UPDATE " + mTableName + " SET ");
             lSB.Append("   LocalStatus = @LocalStatus ");
             // Restore copies each Bak column back into its live column, so the row returns to the
             // snapshot that the upload commands last took. Tag, Budget, BudgetType, ExcludeIps,
@@ -544,7 +544,7 @@ namespace Editor.DalSQLite.EditorDB
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
             // 更新条件
-            lSB.Append("UPDATE " + Editor.Domain.EditorDB.JW_Account.TableName + " SET ");
+            lSB.Append("UPDATE " + mTableName + " SET ");
             lSB.Append("   LocalStatus = @LocalStatus ");
             lSB.Append(" , Tag = TagBak ");
             // This is the same reset as the where-list overload: LocalStatus becomes an empty
@@ -605,7 +605,7 @@ namespace Editor.DalSQLite.EditorDB
             // 参数
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
-            lSB.Append("INSERT INTO " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append("INSERT INTO " + mTableName + " ");
             lSB.Append("(");
             lSB.Append("   UUID ");
             lSB.Append(" , ID ");
@@ -690,7 +690,7 @@ namespace Editor.DalSQLite.EditorDB
             // The source row's UUID is written into the new row's SUUID, which records where the
             // copy came from.
             lSB.Append(" , UUID ");
-            lSB.Append(" FROM " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append(" FROM " + mTableName + " ");
             lSB.Append(" WHERE UUID = ");
             // The source UUID is written into the SQL as a literal rather than bound. Because it
             // is a long, only digits and a possible minus sign can appear. If no row has that
@@ -700,7 +700,7 @@ namespace Editor.DalSQLite.EditorDB
             mParamList.Add(new SQLiteParameter { ParameterName = "@UUID", Value = aUUID });
             mParamList.Add(new SQLiteParameter { ParameterName = "@NeedSync", Value = 0L });
             // A copied row starts with the Add value of EOnlineStatus as its LocalStatus.
-            mParamList.Add(new SQLiteParameter { ParameterName = "@LocalStatus", Value = Editor.Domain.CommEnum.EOnlineStatus.Add });
+            mParamList.Add(new SQLiteParameter { ParameterName = "@LocalStatus", Value = Editor.Domain.CommEnum.ETagType.Add });
             // The copy does not carry over money figures. Balance, PCBalance, MobileBalance,
             // TotalCost and TotalPayment are all bound to 0 here.
             mParamList.Add(new SQLiteParameter { ParameterName = "@Balance", Value = 0 });
@@ -733,7 +733,7 @@ namespace Editor.DalSQLite.EditorDB
             // 参数
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
-            lSB.Append("INSERT INTO " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append("INSERT INTO " + mTableName + " ");
             lSB.Append("(");
             lSB.Append("   UUID ");
             lSB.Append(" , ID ");
@@ -811,7 +811,7 @@ namespace Editor.DalSQLite.EditorDB
             lSB.Append(" , @LastUpdateTime ");
             lSB.Append(" , UserLevel ");
             lSB.Append(" , UUID ");
-            lSB.Append(" FROM " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append(" FROM " + mTableName + " ");
             lSB.Append(" WHERE UUID = ");
             lSB.Append(aSUUID);
             lSB.Append(";");
@@ -850,33 +850,33 @@ namespace Editor.DalSQLite.EditorDB
             // 参数
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
-            lSB.Append("UPDATE " + Editor.Domain.EditorDB.JW_Account.TableName + " AS Temp SET ");
+            lSB.Append("UPDATE " + mTableName + " AS Temp SET ");
             lSB.Append("    Tag = (");
             // The CASE has no ELSE branch. A Tag equal to NO_TAG becomes IN_CHART, and
             // ABNORMAL_AND_NO_TAG becomes ABNORMAL. Under SQL rules, any other Tag value on a
             // matched row is set to NULL.
-            lSB.Append("     CASE WHEN Temp.Tag = " + (int)Editor.Domain.CommEnum.ETagStatus.NO_TAG + " THEN " + (int)Editor.Domain.CommEnum.ETagStatus.IN_CHART);
-            lSB.Append("     WHEN Temp.Tag = " + (int)Editor.Domain.CommEnum.ETagStatus.ABNORMAL_AND_NO_TAG + " THEN " + (int)Editor.Domain.CommEnum.ETagStatus.ABNORMAL);
+            lSB.Append("     CASE WHEN Temp.Tag = " + 0 + " THEN " + 1);
+            lSB.Append("     WHEN Temp.Tag = " + 2 + " THEN " + 3);
             lSB.Append("     END");
             lSB.Append("    ),");
             lSB.Append("    TagBak = (");
             // TagBak follows the same mapping as Tag, including the NULL result for values outside
             // the two listed.
-            lSB.Append("     CASE WHEN Temp.TagBak = " + (int)Editor.Domain.CommEnum.ETagStatus.NO_TAG + " THEN " + (int)Editor.Domain.CommEnum.ETagStatus.IN_CHART);
-            lSB.Append("     WHEN Temp.TagBak = " + (int)Editor.Domain.CommEnum.ETagStatus.ABNORMAL_AND_NO_TAG + " THEN " + (int)Editor.Domain.CommEnum.ETagStatus.ABNORMAL);
+            lSB.Append("     CASE WHEN Temp.TagBak = " + 0 + " THEN " + 1);
+            lSB.Append("     WHEN Temp.TagBak = " + 2 + " THEN " + 3);
             lSB.Append("     END");
             lSB.Append("    ),");
             // The enum value is written into the SQL as an integer literal, not bound as a
             // parameter.
-            lSB.Append("    NeedSync = " + (int)Editor.Domain.CommEnum.ESyncStatus.NeedSync + " ");
+            lSB.Append("    NeedSync = " + 1 + " ");
             lSB.Append(" WHERE ");
             lSB.Append("        Temp.UUID IN (");
             lSB.Append("          SELECT ");
             lSB.Append("             JW.UUID");
-            lSB.Append("          FROM " + Editor.Domain.EditorDB.JW_Account.TableName + " AS JW  ");
+            lSB.Append("          FROM " + mTableName + " AS JW  ");
             // The WHERE on Base.BUUID keeps only joined rows that have a match. Accounts with no
             // tag row are therefore never selected, despite the LEFT JOIN.
-            lSB.Append("          LEFT JOIN " + Editor.Domain.EditorDB.JW_AccountTag.TableName + " AS Base");
+            lSB.Append("          LEFT JOIN " + "JW_AccountTag" + " AS Base");
             lSB.Append("          ON JW.UUID = Base.AdvertiserUUID");
             lSB.Append("          WHERE Base.BUUID IN (@BUUID))");
             // The ids are joined into one text value, so [3, 7] is bound as the single string
@@ -905,24 +905,24 @@ namespace Editor.DalSQLite.EditorDB
             // 参数
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
-            lSB.Append("UPDATE " + Editor.Domain.EditorDB.JW_Account.TableName + " AS Temp SET ");
+            lSB.Append("UPDATE " + mTableName + " AS Temp SET ");
             lSB.Append("    Tag = (");
-            lSB.Append("     CASE WHEN Temp.Tag = " + (int)Editor.Domain.CommEnum.ETagStatus.NO_TAG + " THEN " + (int)Editor.Domain.CommEnum.ETagStatus.IN_CHART);
-            lSB.Append("     WHEN Temp.Tag = " + (int)Editor.Domain.CommEnum.ETagStatus.ABNORMAL_AND_NO_TAG + " THEN " + (int)Editor.Domain.CommEnum.ETagStatus.ABNORMAL);
+            lSB.Append("     CASE WHEN Temp.Tag = " + 0 + " THEN " + 1);
+            lSB.Append("     WHEN Temp.Tag = " + 2 + " THEN " + 3);
             lSB.Append("     END");
             lSB.Append("    ),");
             lSB.Append("    TagBak = (");
-            lSB.Append("     CASE WHEN Temp.TagBak = " + (int)Editor.Domain.CommEnum.ETagStatus.NO_TAG + " THEN " + (int)Editor.Domain.CommEnum.ETagStatus.IN_CHART);
-            lSB.Append("     WHEN Temp.TagBak = " + (int)Editor.Domain.CommEnum.ETagStatus.ABNORMAL_AND_NO_TAG + " THEN " + (int)Editor.Domain.CommEnum.ETagStatus.ABNORMAL);
+            lSB.Append("     CASE WHEN Temp.TagBak = " + 0 + " THEN " + 1);
+            lSB.Append("     WHEN Temp.TagBak = " + 2 + " THEN " + 3);
             lSB.Append("     END");
             lSB.Append("    ),");
-            lSB.Append("    NeedSync = " + (int)Editor.Domain.CommEnum.ESyncStatus.NeedSync + " ");
+            lSB.Append("    NeedSync = " + 1 + " ");
             lSB.Append(" WHERE ");
             lSB.Append("        Temp.UUID IN (");
             lSB.Append("          SELECT ");
             lSB.Append("             JW.UUID");
-            lSB.Append("          FROM " + Editor.Domain.EditorDB.JW_Account.TableName + " AS JW  ");
-            lSB.Append("          LEFT JOIN " + Editor.Domain.EditorDB.JW_AccountTag.TableName + " AS Base");
+            lSB.Append("          FROM " + mTableName + " AS JW  ");
+            lSB.Append("          LEFT JOIN " + "JW_AccountTag" + " AS Base");
             lSB.Append("          ON JW.UUID = Base.AdvertiserUUID");
             // The single-id overload compares BUUID to one bound long value.
             lSB.Append("          WHERE Base.BUUID = @BUUID)");
@@ -952,7 +952,7 @@ namespace Editor.DalSQLite.EditorDB
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
             // 更新语句
-            lSB.Append("UPDATE " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append("UPDATE " + mTableName + " ");
             lSB.Append("SET ");
             lSB.Append(" NeedSync = @NeedSync ");
             lSB.Append(" , LastModifyTime = @LastModifyTime "); // 一级对象
@@ -1006,7 +1006,7 @@ namespace Editor.DalSQLite.EditorDB
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
             // 更新语句
-            lSB.Append("UPDATE " + Editor.Domain.EditorDB.JW_Account.TableName + " ");
+            lSB.Append("UPDATE " + mTableName + " ");
             lSB.Append("SET ");
             lSB.Append(" NeedSync = @NeedSync ");
             lSB.Append(" , LastModifyTime = @LastModifyTime "); // 一级对象
@@ -1078,7 +1078,7 @@ namespace Editor.DalSQLite.EditorDB
         /// <returns></returns>
         public SqlWhere GetWhereNotEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue)
         {
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotEqual, aValue);
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.UnEqual, aValue);
         }
 
         /// <summary>
@@ -1093,7 +1093,7 @@ namespace Editor.DalSQLite.EditorDB
         {
             // A Between condition carries its bounds as a two-element array, left first.
             object[] mValue = { aLeft, aRight };
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, mValue);
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, mValue);
         }
 
         /// <summary>
@@ -1107,7 +1107,7 @@ namespace Editor.DalSQLite.EditorDB
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, string aLeft, string aRight)
         {
             object[] mValue = { aLeft, aRight };
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, mValue);
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, mValue);
         }
 
         /// <summary>
@@ -1121,7 +1121,7 @@ namespace Editor.DalSQLite.EditorDB
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, int aLeft, int aRight)
         {
             object[] mValue = { aLeft, aRight };
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, mValue);
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, mValue);
         }
 
         /// <summary>
@@ -1135,7 +1135,7 @@ namespace Editor.DalSQLite.EditorDB
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, double aLeft, double aRight)
         {
             object[] mValue = { aLeft, aRight };
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, mValue);
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, mValue);
         }
 
         /// <summary>
@@ -1152,7 +1152,7 @@ namespace Editor.DalSQLite.EditorDB
             // a range such as one day to another cover times within the end date, depending on
             // those formatters.
             object[] mValue = { SqlClauseHelper.FormatDate(aLeft), SqlClauseHelper.FormatTimestamp(aRight) };
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, mValue);
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, mValue);
         }
 
         /// <summary>
@@ -1165,7 +1165,7 @@ namespace Editor.DalSQLite.EditorDB
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<long> aValue)
         {
             // A null list throws when ToArray is called.
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Include, aValue.ToArray());
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
 
         /// <summary>
@@ -1177,7 +1177,7 @@ namespace Editor.DalSQLite.EditorDB
         /// <returns></returns>
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue)
         {
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Include, aValue.ToArray());
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
 
         /// <summary>
@@ -1189,7 +1189,7 @@ namespace Editor.DalSQLite.EditorDB
         /// <returns></returns>
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue)
         {
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Include, aValue.ToArray());
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
 
         /// <summary>
@@ -1201,7 +1201,7 @@ namespace Editor.DalSQLite.EditorDB
         /// <returns></returns>
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue)
         {
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotInclude, aValue.ToArray());
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
 
         /// <summary>
@@ -1213,7 +1213,7 @@ namespace Editor.DalSQLite.EditorDB
         /// <returns></returns>
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<long> aValue)
         {
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotInclude, aValue.ToArray());
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
 
         /// <summary>
@@ -1225,7 +1225,7 @@ namespace Editor.DalSQLite.EditorDB
         /// <returns></returns>
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue)
         {
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotInclude, aValue.ToArray());
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
 
         /// <summary>
@@ -1238,7 +1238,7 @@ namespace Editor.DalSQLite.EditorDB
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag)
         {
             // The subquery text travels as the tag and no value is bound for it.
-            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotInclude, null, false, aTag);
+            return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, null, false, aTag);
         }
 
         /// <summary>
@@ -1414,42 +1414,42 @@ namespace Editor.DalSQLite.EditorDB
                 // name, so the column constants and the parameter names must stay identical.
                 switch (mCol)
                 {
-                    case Editor.Domain.EditorDB.JW_Account.Columns.UUID: SetParameter(aComm, "@UUID", aModel.SqlGetUUID()); break;// 统一唯一标识
-                    case Editor.Domain.EditorDB.JW_Account.Columns.ID: SetParameter(aComm, "@ID", aModel.SqlGetID()); break;// ID
-                    case Editor.Domain.EditorDB.JW_Account.Columns.LocalStatus: SetParameter(aComm, "@LocalStatus", aModel.SqlGetLocalStatus()); break;// 本地状态
-                    case Editor.Domain.EditorDB.JW_Account.Columns.OnlineStatus: SetParameter(aComm, "@OnlineStatus", aModel.SqlGetOnlineStatus()); break;// 在线状态
-                    case Editor.Domain.EditorDB.JW_Account.Columns.ChildStatus: SetParameter(aComm, "@ChildStatus", aModel.SqlGetChildStatus()); break;// 子级状态
-                    case Editor.Domain.EditorDB.JW_Account.Columns.Tag: SetParameter(aComm, "@Tag", aModel.SqlGetTag()); break;// 标签
-                    case Editor.Domain.EditorDB.JW_Account.Columns.TagBak: SetParameter(aComm, "@TagBak", aModel.SqlGetTagBak()); break;// 标签备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.Budget: SetParameter(aComm, "@Budget", aModel.SqlGetBudget()); break;// 预算
-                    case Editor.Domain.EditorDB.JW_Account.Columns.BudgetBak: SetParameter(aComm, "@BudgetBak", aModel.SqlGetBudgetBak()); break;// 预算备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.BudgetType: SetParameter(aComm, "@BudgetType", aModel.SqlGetBudgetType()); break;// 预算类型
-                    case Editor.Domain.EditorDB.JW_Account.Columns.BudgetTypeBak: SetParameter(aComm, "@BudgetTypeBak", aModel.SqlGetBudgetTypeBak()); break;// 预算类型备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.ExcludeIps: SetParameter(aComm, "@ExcludeIps", aModel.SqlGetExcludeIps()); break;// 排除IP
-                    case Editor.Domain.EditorDB.JW_Account.Columns.ExcludeIpsBak: SetParameter(aComm, "@ExcludeIpsBak", aModel.SqlGetExcludeIpsBak()); break;// 排除IP备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.Regions: SetParameter(aComm, "@Regions", aModel.SqlGetRegions()); break;// 地域列表
-                    case Editor.Domain.EditorDB.JW_Account.Columns.RegionsBak: SetParameter(aComm, "@RegionsBak", aModel.SqlGetRegionsBak()); break;// 地域列表备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.IsDynamicTitle: SetParameter(aComm, "@IsDynamicTitle", aModel.SqlGetIsDynamicTitle()); break;// 标题动态开关
-                    case Editor.Domain.EditorDB.JW_Account.Columns.IsDynamicTitleBak: SetParameter(aComm, "@IsDynamicTitleBak", aModel.SqlGetIsDynamicTitleBak()); break;// 标题动态开关备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.IsDynamicCreative: SetParameter(aComm, "@IsDynamicCreative", aModel.SqlGetIsDynamicCreative()); break;// 创意动态开关
-                    case Editor.Domain.EditorDB.JW_Account.Columns.IsDynamicCreativeBak: SetParameter(aComm, "@IsDynamicCreativeBak", aModel.SqlGetIsDynamicCreativeBak()); break;// 创意动态开关备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.IsDynamicTagSublink: SetParameter(aComm, "@IsDynamicTagSublink", aModel.SqlGetIsDynamicTagSublink()); break;// 自定义标签子链动态开关
-                    case Editor.Domain.EditorDB.JW_Account.Columns.IsDynamicTagSublinkBak: SetParameter(aComm, "@IsDynamicTagSublinkBak", aModel.SqlGetIsDynamicTagSublinkBak()); break;// 自定义标签子链动态开关备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.IsDynamicHotRedirect: SetParameter(aComm, "@IsDynamicHotRedirect", aModel.SqlGetIsDynamicHotRedirect()); break;// 流量热点跳转动态开关
-                    case Editor.Domain.EditorDB.JW_Account.Columns.IsDynamicHotRedirectBak: SetParameter(aComm, "@IsDynamicHotRedirectBak", aModel.SqlGetIsDynamicHotRedirectBak()); break;// 流量热点跳转动态开关备份
-                    case Editor.Domain.EditorDB.JW_Account.Columns.Balance: SetParameter(aComm, "@Balance", aModel.SqlGetBalance()); break;// 账户余额
-                    case Editor.Domain.EditorDB.JW_Account.Columns.PCBalance: SetParameter(aComm, "@PCBalance", aModel.SqlGetPCBalance()); break;// PC的分余额
-                    case Editor.Domain.EditorDB.JW_Account.Columns.MobileBalance: SetParameter(aComm, "@MobileBalance", aModel.SqlGetMobileBalance()); break;// 移动的分余额
-                    case Editor.Domain.EditorDB.JW_Account.Columns.Name: SetParameter(aComm, "@Name", aModel.SqlGetName()); break;// 名称
-                    case Editor.Domain.EditorDB.JW_Account.Columns.TotalCost: SetParameter(aComm, "@TotalCost", aModel.SqlGetTotalCost()); break;// 账户总消费
-                    case Editor.Domain.EditorDB.JW_Account.Columns.TotalPayment: SetParameter(aComm, "@TotalPayment", aModel.SqlGetTotalPayment()); break;// 账户总充值
-                    case Editor.Domain.EditorDB.JW_Account.Columns.OpenDomain: SetParameter(aComm, "@OpenDomain", aModel.SqlGetOpenDomain()); break;// 广告主域名
-                    case Editor.Domain.EditorDB.JW_Account.Columns.Domain: SetParameter(aComm, "@Domain", aModel.SqlGetDomain()); break;// 域名
-                    case Editor.Domain.EditorDB.JW_Account.Columns.BudgetOfflineTime: SetParameter(aComm, "@BudgetOfflineTime", aModel.SqlGetBudgetOfflineTime()); break;// 预算下线时间
-                    case Editor.Domain.EditorDB.JW_Account.Columns.WeeklyBudget: SetParameter(aComm, "@WeeklyBudget", aModel.SqlGetWeeklyBudget()); break;// 周预算
-                    case Editor.Domain.EditorDB.JW_Account.Columns.UserStat: SetParameter(aComm, "@UserStat", aModel.SqlGetUserStat()); break;// 状态，0-正常 1-欠费
-                    case Editor.Domain.EditorDB.JW_Account.Columns.LastUpdateTime: SetParameter(aComm, "@LastUpdateTime", aModel.SqlGetLastUpdateTime()); break;// 状态最后更新时间
-                    case Editor.Domain.EditorDB.JW_Account.Columns.UserLevel: SetParameter(aComm, "@UserLevel", aModel.SqlGetUserLevel()); break;// 账户等级：0-未知 1-A级 2-S级
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.UUID: SetParameter(aComm, "@UUID", aModel.SqlGetUUID()); break;// 统一唯一标识
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.ID: SetParameter(aComm, "@ID", aModel.SqlGetID()); break;// ID
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.LocalStatus: SetParameter(aComm, "@LocalStatus", aModel.SqlGetLocalStatus()); break;// 本地状态
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.OnlineStatus: SetParameter(aComm, "@OnlineStatus", aModel.SqlGetOnlineStatus()); break;// 在线状态
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.ChildStatus: SetParameter(aComm, "@ChildStatus", aModel.SqlGetChildStatus()); break;// 子级状态
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.Tag: SetParameter(aComm, "@Tag", aModel.SqlGetTag()); break;// 标签
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.TagBak: SetParameter(aComm, "@TagBak", aModel.SqlGetTagBak()); break;// 标签备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.Budget: SetParameter(aComm, "@Budget", aModel.SqlGetBudget()); break;// 预算
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.BudgetBak: SetParameter(aComm, "@BudgetBak", aModel.SqlGetBudgetBak()); break;// 预算备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.BudgetType: SetParameter(aComm, "@BudgetType", aModel.SqlGetBudgetType()); break;// 预算类型
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.BudgetTypeBak: SetParameter(aComm, "@BudgetTypeBak", aModel.SqlGetBudgetTypeBak()); break;// 预算类型备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.ExcludeIps: SetParameter(aComm, "@ExcludeIps", aModel.SqlGetExcludeIps()); break;// 排除IP
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.ExcludeIpsBak: SetParameter(aComm, "@ExcludeIpsBak", aModel.SqlGetExcludeIpsBak()); break;// 排除IP备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.Regions: SetParameter(aComm, "@Regions", aModel.SqlGetRegions()); break;// 地域列表
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.RegionsBak: SetParameter(aComm, "@RegionsBak", aModel.SqlGetRegionsBak()); break;// 地域列表备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.IsDynamicTitle: SetParameter(aComm, "@IsDynamicTitle", aModel.SqlGetIsDynamicTitle()); break;// 标题动态开关
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.IsDynamicTitleBak: SetParameter(aComm, "@IsDynamicTitleBak", aModel.SqlGetIsDynamicTitleBak()); break;// 标题动态开关备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.IsDynamicCreative: SetParameter(aComm, "@IsDynamicCreative", aModel.SqlGetIsDynamicCreative()); break;// 创意动态开关
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.IsDynamicCreativeBak: SetParameter(aComm, "@IsDynamicCreativeBak", aModel.SqlGetIsDynamicCreativeBak()); break;// 创意动态开关备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.IsDynamicTagSublink: SetParameter(aComm, "@IsDynamicTagSublink", aModel.SqlGetIsDynamicTagSublink()); break;// 自定义标签子链动态开关
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.IsDynamicTagSublinkBak: SetParameter(aComm, "@IsDynamicTagSublinkBak", aModel.SqlGetIsDynamicTagSublinkBak()); break;// 自定义标签子链动态开关备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.IsDynamicHotRedirect: SetParameter(aComm, "@IsDynamicHotRedirect", aModel.SqlGetIsDynamicHotRedirect()); break;// 流量热点跳转动态开关
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.IsDynamicHotRedirectBak: SetParameter(aComm, "@IsDynamicHotRedirectBak", aModel.SqlGetIsDynamicHotRedirectBak()); break;// 流量热点跳转动态开关备份
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.Balance: SetParameter(aComm, "@Balance", aModel.SqlGetBalance()); break;// 账户余额
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.PCBalance: SetParameter(aComm, "@PCBalance", aModel.SqlGetPCBalance()); break;// PC的分余额
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.MobileBalance: SetParameter(aComm, "@MobileBalance", aModel.SqlGetMobileBalance()); break;// 移动的分余额
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.Name: SetParameter(aComm, "@Name", aModel.SqlGetName()); break;// 名称
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.TotalCost: SetParameter(aComm, "@TotalCost", aModel.SqlGetTotalCost()); break;// 账户总消费
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.TotalPayment: SetParameter(aComm, "@TotalPayment", aModel.SqlGetTotalPayment()); break;// 账户总充值
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.OpenDomain: SetParameter(aComm, "@OpenDomain", aModel.SqlGetOpenDomain()); break;// 广告主域名
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.Domain: SetParameter(aComm, "@Domain", aModel.SqlGetDomain()); break;// 域名
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.BudgetOfflineTime: SetParameter(aComm, "@BudgetOfflineTime", aModel.SqlGetBudgetOfflineTime()); break;// 预算下线时间
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.WeeklyBudget: SetParameter(aComm, "@WeeklyBudget", aModel.SqlGetWeeklyBudget()); break;// 周预算
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.UserStat: SetParameter(aComm, "@UserStat", aModel.SqlGetUserStat()); break;// 状态，0-正常 1-欠费
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.LastUpdateTime: SetParameter(aComm, "@LastUpdateTime", aModel.SqlGetLastUpdateTime()); break;// 状态最后更新时间
+                    case Editor.Domain.EditorDB.TableColumn.CAccount.UserLevel: SetParameter(aComm, "@UserLevel", aModel.SqlGetUserLevel()); break;// 账户等级：0-未知 1-A级 2-S级
                 }
                 #endregion
                 #endregion

@@ -72,7 +72,7 @@ namespace Editor.DalSQLite.EditorDB
             lDBParams.Add(new SQLiteParameter() { ParameterName = "@PlanID", Value = aPlanID });
             // The copy is marked with the OLD_INSERT online status and zero share, end and data
             // states, starting at version 1.
-            lDBParams.Add(new SQLiteParameter() { ParameterName = "@OnlineStatus", Value = EOnlineStatus.OLD_INSERT });
+            lDBParams.Add(new SQLiteParameter() { ParameterName = "@OnlineStatus", Value = 0 }); // OLD_INSERT: another program's status, not an EOnlineStatus member
             lDBParams.Add(new SQLiteParameter() { ParameterName = "@ShareState", Value = 0 });
             lDBParams.Add(new SQLiteParameter() { ParameterName = "@EndState", Value = 0 });
             lDBParams.Add(new SQLiteParameter() { ParameterName = "@DataState", Value = 0 });

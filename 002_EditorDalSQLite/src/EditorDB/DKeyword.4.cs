@@ -15,7 +15,7 @@ namespace Editor.DalSQLite.EditorDB
     /// <summary>
     /// 关键字
     /// </summary>
-    public class DKeyword : DBasic, IKeyword
+    public partial class DKeyword : DBasic, IKeyword
     {
         /// <summary>
         /// 拷贝一条记录数据
@@ -102,7 +102,7 @@ namespace Editor.DalSQLite.EditorDB
             lParameters.Add(new SQLiteParameter() { ParameterName = "GroupIDAlias", Value = aGroupID });           
             lParameters.Add(new SQLiteParameter() { ParameterName = "IDAlias", Value = 0 });
             lParameters.Add(new SQLiteParameter() { ParameterName = "ChangedCountAlias", Value = 0 });
-            lParameters.Add(new SQLiteParameter() { ParameterName = "OnlineStatusAlias", Value = EOnlineStatus.低速不在线 });
+            lParameters.Add(new SQLiteParameter() { ParameterName = "OnlineStatusAlias", Value = 0 }); // 低速不在线: another program's status, not an EOnlineStatus member
             // A value of 1 sets ShowInTable and NeedThrowOut on the copy.
             lParameters.Add(new SQLiteParameter() { ParameterName = "ShowInTableAlias", Value = 1 });
             lParameters.Add(new SQLiteParameter() { ParameterName = "NeedThrowOutAlias", Value = 1 });

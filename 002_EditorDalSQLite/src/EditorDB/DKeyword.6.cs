@@ -185,12 +185,12 @@ namespace Editor.DalSQLite.EditorDB
         /// </summary>
         public SqlWhere GetWhereEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue)
         {
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.EqualSign, aValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Equal, aValue);
         }
 
         public SqlWhere GetWhereNotEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue)
         {
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotEqualSign, aValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.UnEqual, aValue);
         }
 
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, Int64 aLeft, Int64 aRight)
@@ -198,69 +198,69 @@ namespace Editor.DalSQLite.EditorDB
             // Left comes first and right second to match "BETWEEN left AND right". BETWEEN
             // includes both ends and matches nothing when left is greater than right.
             object[] aValue = new object[] { aLeft, aRight };
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, aValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, aValue);
         }
 
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, string aLeft, string aRight)
         {
             object[] aValue = new object[] { aLeft, aRight };
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, aValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, aValue);
         }
 
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, int aLeft, int aRight)
         {
             object[] aValue = new object[] { aLeft, aRight };
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, aValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, aValue);
         }
 
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, double aLeft, double aRight)
         {
             object[] aValue = new object[] { aLeft, aRight };
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, aValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, aValue);
         }
 
 
         public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, DateTime aLeft, DateTime aRight)
         {
             object[] aValue = new object[] { SqlClauseHelper.FormatDate(aLeft), SqlClauseHelper.FormatTimestamp(aRight) };
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Between, aValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, aValue);
         }
 
 
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<Int64> aValue)
         {
             // ToArray throws ArgumentNullException when the list is null.
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.In, aValue.ToArray());
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
 
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue)
         {
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.In, aValue.ToArray());
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
 
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue)
         {
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.In, aValue.ToArray());
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray());
         }
 
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue)
         {
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotIn, aValue.ToArray());
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
 
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<Int64> aValue)
         {
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotIn, aValue.ToArray());
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
 
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue)
         {
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotIn, aValue.ToArray());
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray());
         }
 
         public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag)
         {
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotIn, null, false, aTag);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, null, false, aTag);
         }
 
         public SqlWhere GetWhereCustom(ESqlConnectionSign aConnectionSign, string aTag) 
@@ -274,7 +274,7 @@ namespace Editor.DalSQLite.EditorDB
             // for example " ab " becomes "%ab%". A % or _ inside the value still acts as a
             // wildcard, and a null value throws.
             string xValue = "%" + aValue.Trim() + "%";
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Link, xValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.Like, xValue);
         }
 
         public SqlWhere GetWhereNotExists(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag) 
@@ -286,7 +286,7 @@ namespace Editor.DalSQLite.EditorDB
         {
             // Uses the same wrapping as GetWhereLike, so " ab " becomes "%ab%".
             string xValue = "%" + aValue.Trim() + "%";
-            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.UnLink, xValue);
+            return GetWhere(keywordTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotLike, xValue);
         }
 
         #endregion

@@ -7,6 +7,7 @@ using System.Text;
 using Editor.DalInterface.EditorDB;
 using Editor.DalSQLite.Basic;
 using Editor.Domain.EditorDB;
+using Editor.Domain.EditorDB.TableColumn;
 
 namespace Editor.DalSQLite.EditorDB
 {
@@ -30,62 +31,62 @@ namespace Editor.DalSQLite.EditorDB
                 switch (x) {
                     // Every case reads through the model's SqlGet accessor for that field, so any
                     // conversion to the stored form happens there, not in this method.
-                    case JW_Keyword.PropName_UUID: base.SetParameter(aComm, JW_Keyword.PropName_UUID, aModel.SqlGetUUID()); break;
-                    case JW_Keyword.PropName_ID: base.SetParameter(aComm, JW_Keyword.PropName_ID, aModel.SqlGetID()); break;
-                    case JW_Keyword.PropName_PlanUUID: base.SetParameter(aComm, JW_Keyword.PropName_PlanUUID, aModel.SqlGetPlanUUID()); break;
-                    case JW_Keyword.PropName_PlanID: base.SetParameter(aComm, JW_Keyword.PropName_PlanID, aModel.SqlGetPlanID()); break;
-                    case JW_Keyword.PropName_GroupUUID: base.SetParameter(aComm, JW_Keyword.PropName_GroupUUID, aModel.SqlGetGroupUUID()); break;
-                    case JW_Keyword.PropName_GroupID: base.SetParameter(aComm, JW_Keyword.PropName_GroupID, aModel.SqlGetGroupID()); break;
-                    case JW_Keyword.PropName_ConflictsStatus: base.SetParameter(aComm, JW_Keyword.PropName_ConflictsStatus, aModel.SqlGetConflictsStatus()); break;
-                    case JW_Keyword.PropName_RepeatStatus: base.SetParameter(aComm, JW_Keyword.PropName_RepeatStatus, aModel.SqlGetRepeatStatus()); break;
-                    case JW_Keyword.PropName_OnlineStatus: base.SetParameter(aComm, JW_Keyword.PropName_OnlineStatus, aModel.SqlGetOnlineStatus()); break;
-                    case JW_Keyword.PropName_LocalStatus: base.SetParameter(aComm, JW_Keyword.PropName_LocalStatus, aModel.SqlGetLocalStatus()); break;
-                    case JW_Keyword.PropName_Tag: base.SetParameter(aComm, JW_Keyword.PropName_Tag, aModel.SqlGetTag()); break;
-                    case JW_Keyword.PropName_TagBak: base.SetParameter(aComm, JW_Keyword.PropName_TagBak, aModel.SqlGetTagBak()); break;
-                    case JW_Keyword.PropName_Word: base.SetParameter(aComm, JW_Keyword.PropName_Word, aModel.SqlGetWord()); break;
-                    case JW_Keyword.PropName_WordBak: base.SetParameter(aComm, JW_Keyword.PropName_WordBak, aModel.SqlGetWordBak()); break;
+                    case CKeyword.UUID: base.SetParameter(aComm, CKeyword.UUID, aModel.SqlGetUUID()); break;
+                    case CKeyword.ID: base.SetParameter(aComm, CKeyword.ID, aModel.SqlGetID()); break;
+                    case CKeyword.PlanUUID: base.SetParameter(aComm, CKeyword.PlanUUID, aModel.SqlGetPlanUUID()); break;
+                    case CKeyword.PlanID: base.SetParameter(aComm, CKeyword.PlanID, aModel.SqlGetPlanID()); break;
+                    case CKeyword.GroupUUID: base.SetParameter(aComm, CKeyword.GroupUUID, aModel.SqlGetGroupUUID()); break;
+                    case CKeyword.GroupID: base.SetParameter(aComm, CKeyword.GroupID, aModel.SqlGetGroupID()); break;
+                    case CKeyword.ConflictsStatus: base.SetParameter(aComm, CKeyword.ConflictsStatus, aModel.SqlGetConflictsStatus()); break;
+                    case CKeyword.RepeatStatus: base.SetParameter(aComm, CKeyword.RepeatStatus, aModel.SqlGetRepeatStatus()); break;
+                    case CKeyword.OnlineStatus: base.SetParameter(aComm, CKeyword.OnlineStatus, aModel.SqlGetOnlineStatus()); break;
+                    case CKeyword.LocalStatus: base.SetParameter(aComm, CKeyword.LocalStatus, aModel.SqlGetLocalStatus()); break;
+                    case CKeyword.Tag: base.SetParameter(aComm, CKeyword.Tag, aModel.SqlGetTag()); break;
+                    case CKeyword.TagBak: base.SetParameter(aComm, CKeyword.TagBak, aModel.SqlGetTagBak()); break;
+                    case CKeyword.Word: base.SetParameter(aComm, CKeyword.Word, aModel.SqlGetWord()); break;
+                    case CKeyword.WordBak: base.SetParameter(aComm, CKeyword.WordBak, aModel.SqlGetWordBak()); break;
                     // WordLength and WordLengthBak are copied as the model holds them and are not
                     // worked out here from Word, so the model must keep them in step.
-                    case JW_Keyword.PropName_WordLength: base.SetParameter(aComm, JW_Keyword.PropName_WordLength, aModel.SqlGetWordLength()); break;
-                    case JW_Keyword.PropName_WordLengthBak: base.SetParameter(aComm, JW_Keyword.PropName_WordLengthBak, aModel.SqlGetWordLengthBak()); break;
-                    case JW_Keyword.PropName_PinYin: base.SetParameter(aComm, JW_Keyword.PropName_PinYin, aModel.SqlGetPinYin()); break;
-                    case JW_Keyword.PropName_PinYinBak: base.SetParameter(aComm, JW_Keyword.PropName_PinYinBak, aModel.SqlGetPinYinBak()); break;
-                    case JW_Keyword.PropName_Price: base.SetParameter(aComm, JW_Keyword.PropName_Price, aModel.SqlGetPrice()); break;
-                    case JW_Keyword.PropName_PriceBak: base.SetParameter(aComm, JW_Keyword.PropName_PriceBak, aModel.SqlGetPriceBak()); break;
-                    case JW_Keyword.PropName_VisitUrl: base.SetParameter(aComm, JW_Keyword.PropName_VisitUrl, aModel.SqlGetVisitUrl()); break;
-                    case JW_Keyword.PropName_VisitUrlBak: base.SetParameter(aComm, JW_Keyword.PropName_VisitUrlBak, aModel.SqlGetVisitUrlBak()); break;
-                    case JW_Keyword.PropName_MobileVisitUrl: base.SetParameter(aComm, JW_Keyword.PropName_MobileVisitUrl, aModel.SqlGetMobileVisitUrl()); break;
-                    case JW_Keyword.PropName_MobileVisitUrlBak: base.SetParameter(aComm, JW_Keyword.PropName_MobileVisitUrlBak, aModel.SqlGetMobileVisitUrlBak()); break;
-                    case JW_Keyword.PropName_MatchType: base.SetParameter(aComm, JW_Keyword.PropName_MatchType, aModel.SqlGetMatchType()); break;
-                    case JW_Keyword.PropName_MatchTypeBak: base.SetParameter(aComm, JW_Keyword.PropName_MatchTypeBak, aModel.SqlGetMatchTypeBak()); break;
-                    case JW_Keyword.PropName_Repeat: base.SetParameter(aComm, JW_Keyword.PropName_Repeat, aModel.SqlGetRepeat()); break;
-                    case JW_Keyword.PropName_RepeatBak: base.SetParameter(aComm, JW_Keyword.PropName_RepeatBak, aModel.SqlGetRepeatBak()); break;
-                    case JW_Keyword.PropName_Pause: base.SetParameter(aComm, JW_Keyword.PropName_Pause, aModel.SqlGetPause()); break;
-                    case JW_Keyword.PropName_PauseBak: base.SetParameter(aComm, JW_Keyword.PropName_PauseBak, aModel.SqlGetPauseBak()); break;
-                    case JW_Keyword.PropName_MatchPrefer: base.SetParameter(aComm, JW_Keyword.PropName_MatchPrefer, aModel.SqlGetMatchPrefer()); break;
-                    case JW_Keyword.PropName_MatchPreferBak: base.SetParameter(aComm, JW_Keyword.PropName_MatchPreferBak, aModel.SqlGetMatchPreferBak()); break;
-                    case JW_Keyword.PropName_Tabs: base.SetParameter(aComm, JW_Keyword.PropName_Tabs, aModel.SqlGetTabs()); break;
-                    case JW_Keyword.PropName_TabsBak: base.SetParameter(aComm, JW_Keyword.PropName_TabsBak, aModel.SqlGetTabsBak()); break;
-                    case JW_Keyword.PropName_PCQuality: base.SetParameter(aComm, JW_Keyword.PropName_PCQuality, aModel.SqlGetPCQuality()); break;
-                    case JW_Keyword.PropName_PCReliable: base.SetParameter(aComm, JW_Keyword.PropName_PCReliable, aModel.SqlGetPCReliable()); break;
-                    case JW_Keyword.PropName_PCReason: base.SetParameter(aComm, JW_Keyword.PropName_PCReason, aModel.SqlGetPCReason()); break;
-                    case JW_Keyword.PropName_PCScale: base.SetParameter(aComm, JW_Keyword.PropName_PCScale, aModel.SqlGetPCScale()); break;
-                    case JW_Keyword.PropName_MobileQuality: base.SetParameter(aComm, JW_Keyword.PropName_MobileQuality, aModel.SqlGetMobileQuality()); break;
-                    case JW_Keyword.PropName_MobileReliable: base.SetParameter(aComm, JW_Keyword.PropName_MobileReliable, aModel.SqlGetMobileReliable()); break;
-                    case JW_Keyword.PropName_MobileReason: base.SetParameter(aComm, JW_Keyword.PropName_MobileReason, aModel.SqlGetMobileReason()); break;
-                    case JW_Keyword.PropName_MobileScale: base.SetParameter(aComm, JW_Keyword.PropName_MobileScale, aModel.SqlGetMobileScale()); break;
-                    case JW_Keyword.PropName_LeftPriceGuide: base.SetParameter(aComm, JW_Keyword.PropName_LeftPriceGuide, aModel.SqlGetLeftPriceGuide()); break;
-                    case JW_Keyword.PropName_Left3PriceGuide: base.SetParameter(aComm, JW_Keyword.PropName_Left3PriceGuide, aModel.SqlGetLeft3PriceGuide()); break;
-                    case JW_Keyword.PropName_MobilePriceGuide: base.SetParameter(aComm, JW_Keyword.PropName_MobilePriceGuide, aModel.SqlGetMobilePriceGuide()); break;
-                    case JW_Keyword.PropName_PCEstimatedClickRate: base.SetParameter(aComm, JW_Keyword.PropName_PCEstimatedClickRate, aModel.SqlGetPCEstimatedClickRate()); break;
-                    case JW_Keyword.PropName_PCBusinessRelationship: base.SetParameter(aComm, JW_Keyword.PropName_PCBusinessRelationship, aModel.SqlGetPCBusinessRelationship()); break;
-                    case JW_Keyword.PropName_PCLandPageExperience: base.SetParameter(aComm, JW_Keyword.PropName_PCLandPageExperience, aModel.SqlGetPCLandPageExperience()); break;
-                    case JW_Keyword.PropName_MobileEstimatedClickRate: base.SetParameter(aComm, JW_Keyword.PropName_MobileEstimatedClickRate, aModel.SqlGetMobileEstimatedClickRate()); break;
-                    case JW_Keyword.PropName_MobileBusinessRelationship: base.SetParameter(aComm, JW_Keyword.PropName_MobileBusinessRelationship, aModel.SqlGetMobileBusinessRelationship()); break;
-                    case JW_Keyword.PropName_MobileLandPageExperience: base.SetParameter(aComm, JW_Keyword.PropName_MobileLandPageExperience, aModel.SqlGetMobileLandPageExperience()); break;
+                    case CKeyword.WordLength: base.SetParameter(aComm, CKeyword.WordLength, aModel.SqlGetWordLength()); break;
+                    case CKeyword.WordLengthBak: base.SetParameter(aComm, CKeyword.WordLengthBak, aModel.SqlGetWordLengthBak()); break;
+                    case CKeyword.PinYin: base.SetParameter(aComm, CKeyword.PinYin, aModel.SqlGetPinYin()); break;
+                    case CKeyword.PinYinBak: base.SetParameter(aComm, CKeyword.PinYinBak, aModel.SqlGetPinYinBak()); break;
+                    case CKeyword.Price: base.SetParameter(aComm, CKeyword.Price, aModel.SqlGetPrice()); break;
+                    case CKeyword.PriceBak: base.SetParameter(aComm, CKeyword.PriceBak, aModel.SqlGetPriceBak()); break;
+                    case CKeyword.VisitUrl: base.SetParameter(aComm, CKeyword.VisitUrl, aModel.SqlGetVisitUrl()); break;
+                    case CKeyword.VisitUrlBak: base.SetParameter(aComm, CKeyword.VisitUrlBak, aModel.SqlGetVisitUrlBak()); break;
+                    case CKeyword.MobileVisitUrl: base.SetParameter(aComm, CKeyword.MobileVisitUrl, aModel.SqlGetMobileVisitUrl()); break;
+                    case CKeyword.MobileVisitUrlBak: base.SetParameter(aComm, CKeyword.MobileVisitUrlBak, aModel.SqlGetMobileVisitUrlBak()); break;
+                    case CKeyword.MatchType: base.SetParameter(aComm, CKeyword.MatchType, aModel.SqlGetMatchType()); break;
+                    case CKeyword.MatchTypeBak: base.SetParameter(aComm, CKeyword.MatchTypeBak, aModel.SqlGetMatchTypeBak()); break;
+                    case CKeyword.Repeat: base.SetParameter(aComm, CKeyword.Repeat, aModel.SqlGetRepeat()); break;
+                    case CKeyword.RepeatBak: base.SetParameter(aComm, CKeyword.RepeatBak, aModel.SqlGetRepeatBak()); break;
+                    case CKeyword.Pause: base.SetParameter(aComm, CKeyword.Pause, aModel.SqlGetPause()); break;
+                    case CKeyword.PauseBak: base.SetParameter(aComm, CKeyword.PauseBak, aModel.SqlGetPauseBak()); break;
+                    case CKeyword.MatchPrefer: base.SetParameter(aComm, CKeyword.MatchPrefer, aModel.SqlGetMatchPrefer()); break;
+                    case CKeyword.MatchPreferBak: base.SetParameter(aComm, CKeyword.MatchPreferBak, aModel.SqlGetMatchPreferBak()); break;
+                    case CKeyword.Tabs: base.SetParameter(aComm, CKeyword.Tabs, aModel.SqlGetTabs()); break;
+                    case CKeyword.TabsBak: base.SetParameter(aComm, CKeyword.TabsBak, aModel.SqlGetTabsBak()); break;
+                    case CKeyword.PCQuality: base.SetParameter(aComm, CKeyword.PCQuality, aModel.SqlGetPCQuality()); break;
+                    case CKeyword.PCReliable: base.SetParameter(aComm, CKeyword.PCReliable, aModel.SqlGetPCReliable()); break;
+                    case CKeyword.PCReason: base.SetParameter(aComm, CKeyword.PCReason, aModel.SqlGetPCReason()); break;
+                    case CKeyword.PCScale: base.SetParameter(aComm, CKeyword.PCScale, aModel.SqlGetPCScale()); break;
+                    case CKeyword.MobileQuality: base.SetParameter(aComm, CKeyword.MobileQuality, aModel.SqlGetMobileQuality()); break;
+                    case CKeyword.MobileReliable: base.SetParameter(aComm, CKeyword.MobileReliable, aModel.SqlGetMobileReliable()); break;
+                    case CKeyword.MobileReason: base.SetParameter(aComm, CKeyword.MobileReason, aModel.SqlGetMobileReason()); break;
+                    case CKeyword.MobileScale: base.SetParameter(aComm, CKeyword.MobileScale, aModel.SqlGetMobileScale()); break;
+                    case CKeyword.LeftPriceGuide: base.SetParameter(aComm, CKeyword.LeftPriceGuide, aModel.SqlGetLeftPriceGuide()); break;
+                    case CKeyword.Left3PriceGuide: base.SetParameter(aComm, CKeyword.Left3PriceGuide, aModel.SqlGetLeft3PriceGuide()); break;
+                    case CKeyword.MobilePriceGuide: base.SetParameter(aComm, CKeyword.MobilePriceGuide, aModel.SqlGetMobilePriceGuide()); break;
+                    case CKeyword.PCEstimatedClickRate: base.SetParameter(aComm, CKeyword.PCEstimatedClickRate, aModel.SqlGetPCEstimatedClickRate()); break;
+                    case CKeyword.PCBusinessRelationship: base.SetParameter(aComm, CKeyword.PCBusinessRelationship, aModel.SqlGetPCBusinessRelationship()); break;
+                    case CKeyword.PCLandPageExperience: base.SetParameter(aComm, CKeyword.PCLandPageExperience, aModel.SqlGetPCLandPageExperience()); break;
+                    case CKeyword.MobileEstimatedClickRate: base.SetParameter(aComm, CKeyword.MobileEstimatedClickRate, aModel.SqlGetMobileEstimatedClickRate()); break;
+                    case CKeyword.MobileBusinessRelationship: base.SetParameter(aComm, CKeyword.MobileBusinessRelationship, aModel.SqlGetMobileBusinessRelationship()); break;
+                    case CKeyword.MobileLandPageExperience: base.SetParameter(aComm, CKeyword.MobileLandPageExperience, aModel.SqlGetMobileLandPageExperience()); break;
                     // To add a column, add a case here that pairs the PropName constant with its
                     // SqlGet accessor; a missing case means that field is left out silently.
-                    case JW_Keyword.PropName_LastUpdateTime: base.SetParameter(aComm, JW_Keyword.PropName_LastUpdateTime, aModel.SqlGetLastUpdateTime()); break;
+                    case CKeyword.LastUpdateTime: base.SetParameter(aComm, CKeyword.LastUpdateTime, aModel.SqlGetLastUpdateTime()); break;
                 }
             }
         }
@@ -103,11 +104,11 @@ namespace Editor.DalSQLite.EditorDB
             // The first statement reads the rows not yet flagged (LocalStatus not 901631) whose
             // Repeat equals the parent; it runs before the UPDATE, so rows the UPDATE flags in
             // this same command are still returned.
-            _sqls.AppendLine("SELECT * FROM " + JW_Keyword.TableName + " WHERE " + JW_Keyword.Columns.ConflictsStatus + "=" + 0 + " AND " + JW_Keyword.Columns.LocalStatus + "!=" + 901631 + " AND " + JW_Keyword.Columns.Repeat + "=@" + JW_Keyword.PropName_Repeat + "; ");
+            _sqls.AppendLine("SELECT * FROM " + JW_Keyword.TableName + " WHERE " + CKeyword.ConflictsStatus + "=" + 0 + " AND " + CKeyword.LocalStatus + "!=" + 901631 + " AND " + CKeyword.Repeat + "=@" + CKeyword.Repeat + "; ");
             // A row with ConflictsStatus 0 is flagged 901631 when its Word equals the WordBak of
             // any row under the same parent whose ConflictsStatus is nonzero and whose LocalStatus
             // is not 2. If the subquery finds nothing, no row changes.
-            _sqls.AppendLine("UPDATE " + JW_Keyword.TableName + " SET " + JW_Keyword.Columns.LocalStatus + "=" + 901631 + " WHERE " + JW_Keyword.Columns.ConflictsStatus + "=" + 0 + " AND " + JW_Keyword.Columns.Word + " IN" + " (SELECT " + JW_Keyword.Columns.WordBak + " FROM " + JW_Keyword.TableName + " WHERE " + JW_Keyword.Columns.ConflictsStatus + "!=" + 0 + " AND " + JW_Keyword.Columns.LocalStatus + "!=" + 2 + " AND " + JW_Keyword.Columns.Repeat + "=@" + JW_Keyword.PropName_Repeat + "); ");
+            _sqls.AppendLine("UPDATE " + JW_Keyword.TableName + " SET " + CKeyword.LocalStatus + "=" + 901631 + " WHERE " + CKeyword.ConflictsStatus + "=" + 0 + " AND " + CKeyword.Word + " IN" + " (SELECT " + CKeyword.WordBak + " FROM " + JW_Keyword.TableName + " WHERE " + CKeyword.ConflictsStatus + "!=" + 0 + " AND " + CKeyword.LocalStatus + "!=" + 2 + " AND " + CKeyword.Repeat + "=@" + CKeyword.Repeat + "); ");
 
             // Both statements use the single @Repeat parameter, so one value, the parent's UUID,
             // serves both.
@@ -115,7 +116,7 @@ namespace Editor.DalSQLite.EditorDB
             _param = new SQLiteParameter();
             // The name must match the "@" + PropName_Repeat placeholder written into the SQL text
             // above, or the command fails to bind.
-            _param.ParameterName = "@" + JW_Keyword.PropName_Repeat;
+            _param.ParameterName = "@" + CKeyword.Repeat;
             _param.Value = aParentUUID;
             _params.Add(_param);
             return GetCustomCommand(aConn, _sqls.ToString(), _params);

@@ -4,6 +4,7 @@ using System.Text;
 using System;
 using System.Collections.Generic;
 using Editor.Domain.EditorDB;
+using Editor.Domain.EditorDB.TableColumn;
 using Editor.DalInterface.EditorDB;
 using Editor.Domain.SQL.Model;
 using Editor.DalSQLite.Basic;
@@ -159,7 +160,7 @@ namespace Editor.DalSQLite.EditorDB
             SqlWhere tWhere;
             // The date filter's parameters go into tPs first, so the one command carries both the
             // subquery's and the caller's parameters.
-            tWhere = ((IKeywordRpt)tRpt).GetWhereBetweenAnd(ESqlConnectionSign.And, SqlColumn.DefaultTableName, aStartDate, aEndDate);
+            tWhere = ((IKeywordRpt)tRpt).GetWhereBetweenAnd(ESqlConnectionSign.And, CKeywordRpt.ReportDate, aStartDate, aEndDate);
             List<SqlWhere> tWhereLs = new List<SqlWhere>();
             tWhereLs.Add(tWhere);
 

@@ -3,6 +3,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Text;
 using Editor.Domain.EditorDB;
+using Editor.Domain.EditorDB.TableColumn;
 using Editor.Domain.SQL.Model;
 using System.Data.SQLite;
 using Pro.Common;
@@ -36,7 +37,7 @@ namespace Editor.DalSQLite.EditorDB
             lSB.Append(";select last_insert_rowid();");
 
             var lCmd = new SQLiteCommand();
-            lCmd.Connection = aConn;
+            lCmd.Connection = (SQLiteConnection)aConn;
             lCmd.CommandText = lSB.ToString();
             lCmd.Parameters.AddRange(lParams.ToArray());
             return lCmd;
@@ -55,12 +56,12 @@ namespace Editor.DalSQLite.EditorDB
             var lParams = new List<SQLiteParameter>();
 
             lSB.Append("Where ");
-            lSB.Append(JW_Keyword.C_Uuid + " = " + cStrParam_Uuid + " ");
+            lSB.Append(CKeyword.UUID + " = " + cStrParam_Uuid + " ");
             // The id is bound as a parameter instead of being spliced into the SQL text.
             lParams.Add(new SQLiteParameter { ParameterName = cStrParam_Uuid, Value = aUuid });
 
             var lCmd = new SQLiteCommand();
-            lCmd.Connection = aConn;
+            lCmd.Connection = (SQLiteConnection)aConn;
             lCmd.CommandText = lSB.ToString();
             lCmd.Parameters.AddRange(lParams.ToArray());
             return lCmd;
@@ -100,35 +101,35 @@ namespace Editor.DalSQLite.EditorDB
             StringBuilder lSB = new StringBuilder();
             {
                 lSB.Append("Insert into [" + JW_Keyword.TableName + "] ( ");
-                lSB.Append(JW_Keyword.C_Uuid + ", ");
-                lSB.Append(JW_Keyword.C_Keyword + ", ");
-                lSB.Append(JW_Keyword.C_From + ", ");
-                lSB.Append(JW_Keyword.C_To + ", ");
-                lSB.Append(JW_Keyword.C_EffectiveDateTime + ", ");
-                lSB.Append(JW_Keyword.C_ExpirationDateTime + ", ");
-                lSB.Append(JW_Keyword.C_Status + ", ");
-                lSB.Append(JW_Keyword.C_P1 + ", ");
-                lSB.Append(JW_Keyword.C_P2 + ", ");
-                lSB.Append(JW_Keyword.C_P3 + ", ");
-                lSB.Append(JW_Keyword.C_P4 + ", ");
-                lSB.Append(JW_Keyword.C_P5 + ", ");
-                lSB.Append(JW_Keyword.C_P6 + ", ");
-                lSB.Append(JW_Keyword.C_P7 + ", ");
-                lSB.Append(JW_Keyword.C_P8 + ", ");
-                lSB.Append(JW_Keyword.C_P9 + ", ");
-                lSB.Append(JW_Keyword.C_P10 + ", ");
-                lSB.Append(JW_Keyword.C_P11 + ", ");
-                lSB.Append(JW_Keyword.C_P12 + ", ");
-                lSB.Append(JW_Keyword.C_P13 + ", ");
-                lSB.Append(JW_Keyword.C_P14 + ", ");
-                lSB.Append(JW_Keyword.C_P15 + ", ");
-                lSB.Append(JW_Keyword.C_P16 + ", ");
-                lSB.Append(JW_Keyword.C_P17 + ", ");
-                lSB.Append(JW_Keyword.C_P18 + ", ");
-                lSB.Append(JW_Keyword.C_P19 + ", ");
+                lSB.Append(CKeyword.UUID + ", ");
+                lSB.Append("Keyword" + ", ");
+                lSB.Append("From" + ", ");
+                lSB.Append("To" + ", ");
+                lSB.Append("EffectiveDateTime" + ", ");
+                lSB.Append("ExpirationDateTime" + ", ");
+                lSB.Append("Status" + ", ");
+                lSB.Append("P1" + ", ");
+                lSB.Append("P2" + ", ");
+                lSB.Append("P3" + ", ");
+                lSB.Append("P4" + ", ");
+                lSB.Append("P5" + ", ");
+                lSB.Append("P6" + ", ");
+                lSB.Append("P7" + ", ");
+                lSB.Append("P8" + ", ");
+                lSB.Append("P9" + ", ");
+                lSB.Append("P10" + ", ");
+                lSB.Append("P11" + ", ");
+                lSB.Append("P12" + ", ");
+                lSB.Append("P13" + ", ");
+                lSB.Append("P14" + ", ");
+                lSB.Append("P15" + ", ");
+                lSB.Append("P16" + ", ");
+                lSB.Append("P17" + ", ");
+                lSB.Append("P18" + ", ");
+                lSB.Append("P19" + ", ");
                 // The last column and the last value take no trailing comma, or the statement
                 // would not parse.
-                lSB.Append(JW_Keyword.C_P20 + " ");
+                lSB.Append("P20" + " ");
                 lSB.Append(" ) values ( ");
             }
             // The values must stay in the same order and count as the column list above (27 each),
@@ -166,7 +167,7 @@ namespace Editor.DalSQLite.EditorDB
             lSB.Append("select last_insert_rowid();");
 
             var lCmd = new SQLiteCommand();
-            lCmd.Connection = aConn;
+            lCmd.Connection = (SQLiteConnection)aConn;
             lCmd.CommandText = lSB.ToString();
             // No parameters are attached here, so before executing, the caller must add a value
             // for each of the 27 @ names in the text.

@@ -16,7 +16,7 @@ namespace Editor.DalSQLite.EditorDB
     /// named but never created or given values, so the caller must add one "@"-prefixed parameter
     /// per column before executing.
     /// </summary>
-    public class DPlan : DBasic, IPlan
+    public partial class DPlan : DBasic, IPlan
     {
         //插入和更新数据
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -41,35 +41,35 @@ namespace Editor.DalSQLite.EditorDB
             // The column order here has to match the placeholder order in the values list below.
             // REPLACE pairs columns with values by position, not by name, so reordering only one
             // list silently stores fields in the wrong columns.
-            cColumns.Append(JW_Plan.Field.ID.Name);
+            cColumns.Append("ID");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.Name.Name);
+            cColumns.Append("Name");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.Description.Name);
+            cColumns.Append("Description");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.PlanType.Name);
+            cColumns.Append("PlanType");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.Flag.Name);
+            cColumns.Append("Flag");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.ParentCode.Name);
+            cColumns.Append("ParentCode");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.Code.Name);
+            cColumns.Append("Code");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.Color.Name);
+            cColumns.Append("Color");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
@@ -77,114 +77,114 @@ namespace Editor.DalSQLite.EditorDB
             // spelled exactly as the Field definitions give them. The same Name values build both
             // the column list and the parameter names, so they have to match the table's real
             // column names.
-            cColumns.Append(JW_Plan.Field.SpliteTime.Name);
+            cColumns.Append("SpliteTime");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.ModifiedTime.Name);
+            cColumns.Append("ModifiedTime");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsBasePlan.Name);
+            cColumns.Append("IsBasePlan");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.Scale.Name);
+            cColumns.Append("Scale");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsUseTagDic.Name);
+            cColumns.Append("IsUseTagDic");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsMerageFeatureClass.Name);
+            cColumns.Append("IsMerageFeatureClass");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsMerageFeatureDateset.Name);
+            cColumns.Append("IsMerageFeatureDateset");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsMerageMap.Name);
+            cColumns.Append("IsMerageMap");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.CustomMergeTable.Name);
+            cColumns.Append("CustomMergeTable");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.SplitType.Name);
+            cColumns.Append("SplitType");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.CustomSplitTable.Name);
+            cColumns.Append("CustomSplitTable");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.DesMapServerIP.Name);
+            cColumns.Append("DesMapServerIP");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.SrcMapServerIP.Name);
+            cColumns.Append("SrcMapServerIP");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.BoundaryShp.Name);
+            cColumns.Append("BoundaryShp");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.BoundaryDb.Name);
+            cColumns.Append("BoundaryDb");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.BoundaryMDB.Name);
+            cColumns.Append("BoundaryMDB");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.BoundaryTable.Name);
+            cColumns.Append("BoundaryTable");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.BoundarySde.Name);
+            cColumns.Append("BoundarySde");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.BoundaryDataSet.Name);
+            cColumns.Append("BoundaryDataSet");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.BoundaryWxw.Name);
+            cColumns.Append("BoundaryWxw");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsDelWxw.Name);
+            cColumns.Append("IsDelWxw");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsMerageRawChange.Name);
+            cColumns.Append("IsMerageRawChange");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.MergeRawidDef.Name);
+            cColumns.Append("MergeRawidDef");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsRepalceReshInfo.Name);
+            cColumns.Append("IsRepalceReshInfo");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.IsGeometryCheck.Name);
+            cColumns.Append("IsGeometryCheck");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append(JW_Plan.Field.BoundClipType.Name);
+            cColumns.Append("BoundClipType");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
             // BufferLength is the last column, so no comma follows it. A new column belongs before
             // the closing parenthesis here, and in the same position in the values list, keeping
             // the two lists equal in length. With 35 columns there must be 35 placeholders.
-            cColumns.Append(JW_Plan.Field.BufferLength.Name);
+            cColumns.Append("BufferLength");
             cCntOn++;
             cColumns.Append(")");
             cColumns.Append(" values(");
@@ -197,146 +197,146 @@ namespace Editor.DalSQLite.EditorDB
             // The placeholders are parameters rather than text joined into the SQL, so plan values
             // are never parsed as SQL. Names, paths, server addresses and table names containing
             // quotes or commas are stored as they are.
-            cColumns.Append("@" + JW_Plan.Field.ID.Name);
+            cColumns.Append("@" + "ID");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.Name.Name);
+            cColumns.Append("@" + "Name");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.Description.Name);
+            cColumns.Append("@" + "Description");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.PlanType.Name);
+            cColumns.Append("@" + "PlanType");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.Flag.Name);
+            cColumns.Append("@" + "Flag");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.ParentCode.Name);
+            cColumns.Append("@" + "ParentCode");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.Code.Name);
+            cColumns.Append("@" + "Code");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.Color.Name);
+            cColumns.Append("@" + "Color");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.SpliteTime.Name);
+            cColumns.Append("@" + "SpliteTime");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.ModifiedTime.Name);
+            cColumns.Append("@" + "ModifiedTime");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsBasePlan.Name);
+            cColumns.Append("@" + "IsBasePlan");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.Scale.Name);
+            cColumns.Append("@" + "Scale");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsUseTagDic.Name);
+            cColumns.Append("@" + "IsUseTagDic");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsMerageFeatureClass.Name);
+            cColumns.Append("@" + "IsMerageFeatureClass");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsMerageFeatureDateset.Name);
+            cColumns.Append("@" + "IsMerageFeatureDateset");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsMerageMap.Name);
+            cColumns.Append("@" + "IsMerageMap");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.CustomMergeTable.Name);
+            cColumns.Append("@" + "CustomMergeTable");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.SplitType.Name);
+            cColumns.Append("@" + "SplitType");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.CustomSplitTable.Name);
+            cColumns.Append("@" + "CustomSplitTable");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.DesMapServerIP.Name);
+            cColumns.Append("@" + "DesMapServerIP");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.SrcMapServerIP.Name);
+            cColumns.Append("@" + "SrcMapServerIP");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.BoundaryShp.Name);
+            cColumns.Append("@" + "BoundaryShp");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.BoundaryDb.Name);
+            cColumns.Append("@" + "BoundaryDb");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.BoundaryMDB.Name);
+            cColumns.Append("@" + "BoundaryMDB");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.BoundaryTable.Name);
+            cColumns.Append("@" + "BoundaryTable");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.BoundarySde.Name);
+            cColumns.Append("@" + "BoundarySde");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.BoundaryDataSet.Name);
+            cColumns.Append("@" + "BoundaryDataSet");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.BoundaryWxw.Name);
+            cColumns.Append("@" + "BoundaryWxw");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsDelWxw.Name);
+            cColumns.Append("@" + "IsDelWxw");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsMerageRawChange.Name);
+            cColumns.Append("@" + "IsMerageRawChange");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.MergeRawidDef.Name);
+            cColumns.Append("@" + "MergeRawidDef");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsRepalceReshInfo.Name);
+            cColumns.Append("@" + "IsRepalceReshInfo");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.IsGeometryCheck.Name);
+            cColumns.Append("@" + "IsGeometryCheck");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
-            cColumns.Append("@" + JW_Plan.Field.BoundClipType.Name);
+            cColumns.Append("@" + "BoundClipType");
             cCntOn++;
             if (cCntOn > 0)
                 cColumns.Append(",");
             // The closing placeholder pairs with BufferLength. The count of "@" names here must
             // equal the count of columns above, or SQLite rejects the statement for a mismatched
             // number of values.
-            cColumns.Append("@" + JW_Plan.Field.BufferLength.Name);
+            cColumns.Append("@" + "BufferLength");
             cCntOn++;
             cColumns.Append(")");
             // The command holds only text and a connection. Running it with any of the named

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
 using Editor.Domain.EditorDB;
-using Editor.Domain.SQL.Model.Models;
 using Editor.Domain.SQL.Enum;
 using Editor.Domain.SQL.Model;
 using Editor.DalInterface.EditorDB;

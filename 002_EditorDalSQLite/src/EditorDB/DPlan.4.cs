@@ -6,6 +6,7 @@ using Editor.Domain.EditorDB;
 using Editor.Domain.SQL.Model;
 using System.Runtime.CompilerServices;
 using Editor.DalInterface.EditorDB;
+using Editor.Domain.EditorDB.TableColumn;
 
 namespace Editor.DalSQLite.EditorDB
 {
@@ -30,169 +31,169 @@ namespace Editor.DalSQLite.EditorDB
 				// shared builders put in the SQL.
 				switch (column)
 				{
-					case JW_Plan.StrUUID:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrUUID, aModel.SqlGetUUID());
+					case CPlan.UUID:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.UUID, aModel.SqlGetUUID());
 						break;
-					case JW_Plan.StrID:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrID, aModel.SqlGetID());
+					case CPlan.ID:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ID, aModel.SqlGetID());
 						break;
 					// These two cases use the column names declared on JW_Device, and the matching
 					// parameter names are built from those same constants.
-					case JW_Device.StrLocalStatus:
-						base.SetParameter(aComm, ParameterPrefix + JW_Device.StrLocalStatus, aModel.SqlGetLocalStatus());
+					case CPlan.LocalStatus:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.LocalStatus, aModel.SqlGetLocalStatus());
 						break;
-					case JW_Device.StrOnlineStatus:
-						base.SetParameter(aComm, ParameterPrefix + JW_Device.StrOnlineStatus, aModel.SqlGetOnlineStatus());
+					case CPlan.OnlineStatus:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.OnlineStatus, aModel.SqlGetOnlineStatus());
 						break;
-					case JW_Plan.StrRepeatStatus:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRepeatStatus, aModel.SqlGetRepeatStatus());
+					case CPlan.RepeatStatus:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.RepeatStatus, aModel.SqlGetRepeatStatus());
 						break;
-					case JW_Plan.StrConflictsStatus:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrConflictsStatus, aModel.SqlGetConflictsStatus());
+					case CPlan.ConflictsStatus:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ConflictsStatus, aModel.SqlGetConflictsStatus());
 						break;
-					case JW_Plan.StrChildStatus:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrChildStatus, aModel.SqlGetChildStatus());
+					case CPlan.ChildStatus:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ChildStatus, aModel.SqlGetChildStatus());
 						break;
-					case JW_Plan.StrTag:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrTag, aModel.SqlGetTag());
+					case CPlan.Tag:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Tag, aModel.SqlGetTag());
 						break;
-					case JW_Plan.StrTagBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrTagBak, aModel.SqlGetTagBak());
+					case CPlan.TagBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.TagBak, aModel.SqlGetTagBak());
 						break;
-					case JW_Plan.StrName:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrName, aModel.SqlGetName());
+					case CPlan.Name:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Name, aModel.SqlGetName());
 						break;
-					case JW_Plan.StrNameBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrNameBak, aModel.SqlGetNameBak());
+					case CPlan.NameBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.NameBak, aModel.SqlGetNameBak());
 						break;
-					case JW_Plan.StrPinYin:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrPinYin, aModel.SqlGetPinYin());
+					case CPlan.PinYin:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.PinYin, aModel.SqlGetPinYin());
 						break;
-					case JW_Plan.StrPinYinBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrPinYinBak, aModel.SqlGetPinYinBak());
+					case CPlan.PinYinBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.PinYinBak, aModel.SqlGetPinYinBak());
 						break;
-					case JW_Plan.StrRepeat:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRepeat, aModel.SqlGetRepeat());
+					case CPlan.Repeat:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Repeat, aModel.SqlGetRepeat());
 						break;
-					case JW_Plan.StrRepeatBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRepeatBak, aModel.SqlGetRepeatBak());
+					case CPlan.RepeatBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.RepeatBak, aModel.SqlGetRepeatBak());
 						break;
-					case JW_Plan.StrBudget:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrBudget, aModel.SqlGetBudget());
+					case CPlan.Budget:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Budget, aModel.SqlGetBudget());
 						break;
-					case JW_Plan.StrBudgetBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrBudgetBak, aModel.SqlGetBudgetBak());
+					case CPlan.BudgetBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.BudgetBak, aModel.SqlGetBudgetBak());
 						break;
-					case JW_Plan.StrPause:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrPause, aModel.SqlGetPause());
+					case CPlan.Pause:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Pause, aModel.SqlGetPause());
 						break;
-					case JW_Plan.StrPauseBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrPauseBak, aModel.SqlGetPauseBak());
+					case CPlan.PauseBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.PauseBak, aModel.SqlGetPauseBak());
 						break;
-					case JW_Plan.StrBidPrefer:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrBidPrefer, aModel.SqlGetBidPrefer());
+					case CPlan.BidPrefer:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.BidPrefer, aModel.SqlGetBidPrefer());
 						break;
-					case JW_Plan.StrBidPreferBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrBidPreferBak, aModel.SqlGetBidPreferBak());
+					case CPlan.BidPreferBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.BidPreferBak, aModel.SqlGetBidPreferBak());
 						break;
-					case JW_Plan.StrRmktPause:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRmktPause, aModel.SqlGetRmktPause());
+					case CPlan.RmktPause:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.RmktPause, aModel.SqlGetRmktPause());
 						break;
-					case JW_Plan.StrRmktPauseBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRmktPauseBak, aModel.SqlGetRmktPauseBak());
+					case CPlan.RmktPauseBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.RmktPauseBak, aModel.SqlGetRmktPauseBak());
 						break;
-					case JW_Plan.StrSchedule:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrSchedule, aModel.SqlGetSchedule());
+					case CPlan.Schedule:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Schedule, aModel.SqlGetSchedule());
 						break;
-					case JW_Plan.StrScheduleBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrScheduleBak, aModel.SqlGetScheduleBak());
+					case CPlan.ScheduleBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ScheduleBak, aModel.SqlGetScheduleBak());
 						break;
-					case JW_Plan.StrRegions:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRegions, aModel.SqlGetRegions());
+					case CPlan.Regions:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Regions, aModel.SqlGetRegions());
 						break;
-					case JW_Plan.StrRegionsBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRegionsBak, aModel.SqlGetRegionsBak());
+					case CPlan.RegionsBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.RegionsBak, aModel.SqlGetRegionsBak());
 						break;
-					case JW_Plan.StrNegative:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrNegative, aModel.SqlGetNegative());
+					case CPlan.Negative:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Negative, aModel.SqlGetNegative());
 						break;
-					case JW_Plan.StrNegativeBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrNegativeBak, aModel.SqlGetNegativeBak());
+					case CPlan.NegativeBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.NegativeBak, aModel.SqlGetNegativeBak());
 						break;
-					case JW_Plan.StrExactNegative:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrExactNegative, aModel.SqlGetExactNegative());
+					case CPlan.ExactNegative:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ExactNegative, aModel.SqlGetExactNegative());
 						break;
-					case JW_Plan.StrExactNegativeBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrExactNegativeBak, aModel.SqlGetExactNegativeBak());
+					case CPlan.ExactNegativeBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ExactNegativeBak, aModel.SqlGetExactNegativeBak());
 						break;
-					case JW_Plan.StrExcludeIps:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrExcludeIps, aModel.SqlGetExcludeIps());
+					case CPlan.ExcludeIps:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ExcludeIps, aModel.SqlGetExcludeIps());
 						break;
-					case JW_Plan.StrExcludeIpsBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrExcludeIpsBak, aModel.SqlGetExcludeIpsBak());
+					case CPlan.ExcludeIpsBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ExcludeIpsBak, aModel.SqlGetExcludeIpsBak());
 						break;
-					case JW_Plan.StrShowProb:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrShowProb, aModel.SqlGetShowProb());
+					case CPlan.ShowProb:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ShowProb, aModel.SqlGetShowProb());
 						break;
-					case JW_Plan.StrShowProbBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrShowProbBak, aModel.SqlGetShowProbBak());
+					case CPlan.ShowProbBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.ShowProbBak, aModel.SqlGetShowProbBak());
 						break;
-					case JW_Plan.StrDevice:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrDevice, aModel.SqlGetDevice());
+					case CPlan.Device:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.Device, aModel.SqlGetDevice());
 						break;
-					case JW_Plan.StrDeviceBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrDeviceBak, aModel.SqlGetDeviceBak());
+					case CPlan.DeviceBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.DeviceBak, aModel.SqlGetDeviceBak());
 						break;
-					case JW_Plan.StrPriceRatio:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrPriceRatio, aModel.SqlGetPriceRatio());
+					case CPlan.PriceRatio:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.PriceRatio, aModel.SqlGetPriceRatio());
 						break;
-					case JW_Plan.StrPriceRatioBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrPriceRatioBak, aModel.SqlGetPriceRatioBak());
+					case CPlan.PriceRatioBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.PriceRatioBak, aModel.SqlGetPriceRatioBak());
 						break;
-					case JW_Plan.StrPCPriceRatio:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrPCPriceRatio, aModel.SqlGetPCPriceRatio());
+					case CPlan.PCPriceRatio:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.PCPriceRatio, aModel.SqlGetPCPriceRatio());
 						break;
-					case JW_Plan.StrPCPriceRatioBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrPCPriceRatioBak, aModel.SqlGetPCPriceRatioBak());
+					case CPlan.PCPriceRatioBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.PCPriceRatioBak, aModel.SqlGetPCPriceRatioBak());
 						break;
-					case JW_Plan.StrRmktPriceRatio:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRmktPriceRatio, aModel.SqlGetRmktPriceRatio());
+					case CPlan.RmktPriceRatio:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.RmktPriceRatio, aModel.SqlGetRmktPriceRatio());
 						break;
-					case JW_Plan.StrRmktPriceRatioBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrRmktPriceRatioBak, aModel.SqlGetRmktPriceRatioBak());
+					case CPlan.RmktPriceRatioBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.RmktPriceRatioBak, aModel.SqlGetRmktPriceRatioBak());
 						break;
-					case JW_Plan.StrIsDynamicHotRedirect:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrIsDynamicHotRedirect, aModel.SqlGetIsDynamicHotRedirect());
+					case CPlan.IsDynamicHotRedirect:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.IsDynamicHotRedirect, aModel.SqlGetIsDynamicHotRedirect());
 						break;
-					case JW_Plan.StrIsDynamicHotRedirectBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrIsDynamicHotRedirectBak, aModel.SqlGetIsDynamicHotRedirectBak());
+					case CPlan.IsDynamicHotRedirectBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.IsDynamicHotRedirectBak, aModel.SqlGetIsDynamicHotRedirectBak());
 						break;
-					case JW_Plan.StrIsDynamicTagSublink:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrIsDynamicTagSublink, aModel.SqlGetIsDynamicTagSublink());
+					case CPlan.IsDynamicTagSublink:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.IsDynamicTagSublink, aModel.SqlGetIsDynamicTagSublink());
 						break;
-					case JW_Plan.StrIsDynamicTagSublinkBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrIsDynamicTagSublinkBak, aModel.SqlGetIsDynamicTagSublinkBak());
+					case CPlan.IsDynamicTagSublinkBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.IsDynamicTagSublinkBak, aModel.SqlGetIsDynamicTagSublinkBak());
 						break;
-					case JW_Plan.StrIsDynamicCreative:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrIsDynamicCreative, aModel.SqlGetIsDynamicCreative());
+					case CPlan.IsDynamicCreative:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.IsDynamicCreative, aModel.SqlGetIsDynamicCreative());
 						break;
-					case JW_Plan.StrIsDynamicCreativeBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrIsDynamicCreativeBak, aModel.SqlGetIsDynamicCreativeBak());
+					case CPlan.IsDynamicCreativeBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.IsDynamicCreativeBak, aModel.SqlGetIsDynamicCreativeBak());
 						break;
-					case JW_Plan.StrIsDynamicTitle:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrIsDynamicTitle, aModel.SqlGetIsDynamicTitle());
+					case CPlan.IsDynamicTitle:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.IsDynamicTitle, aModel.SqlGetIsDynamicTitle());
 						break;
-					case JW_Plan.StrIsDynamicTitleBak:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrIsDynamicTitleBak, aModel.SqlGetIsDynamicTitleBak());
+					case CPlan.IsDynamicTitleBak:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.IsDynamicTitleBak, aModel.SqlGetIsDynamicTitleBak());
 						break;
-					case JW_Plan.StrBudgetOfflineTime:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrBudgetOfflineTime, aModel.SqlGetBudgetOfflineTime());
+					case CPlan.BudgetOfflineTime:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.BudgetOfflineTime, aModel.SqlGetBudgetOfflineTime());
 						break;
-					case JW_Plan.StrCampaignType:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrCampaignType, aModel.SqlGetCampaignType());
+					case CPlan.CampaignType:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.CampaignType, aModel.SqlGetCampaignType());
 						break;
-					case JW_Plan.StrLastUpdateTime:
-						base.SetParameter(aComm, ParameterPrefix + JW_Plan.StrLastUpdateTime, aModel.SqlGetLastUpdateTime());
+					case CPlan.LastUpdateTime:
+						base.SetParameter(aComm, ParameterPrefix + CPlan.LastUpdateTime, aModel.SqlGetLastUpdateTime());
 						break;
 				}
 			}
@@ -212,8 +213,8 @@ namespace Editor.DalSQLite.EditorDB
 			// parameters.
 			sqlBuilder.Append(@"SELECT 1 " +
 								@"FROM " + JW_Plan.TableName + @" " +
-								@"WHERE " + JW_Plan.StrRepeatStatus + @" > " + 0 + @" " +
-								@"AND " + JW_Plan.StrLocalStatus + @" < " + 901203 + @" ");
+								@"WHERE " + CPlan.RepeatStatus + @" > " + 0 + @" " +
+								@"AND " + CPlan.LocalStatus + @" < " + 901203 + @" ");
 
 			// The second branch matches a row whose repeat status is still 0 while its name
 			// appears on at least two rows whose UUID is 0. UNION drops duplicate rows and LIMIT 1
@@ -221,11 +222,11 @@ namespace Editor.DalSQLite.EditorDB
 			// matches and no rows otherwise.
 			sqlBuilder.Append(@"UNION SELECT 1 " +
 								@"FROM " + JW_Plan.TableName + @" " +
-								@"WHERE " + JW_Plan.StrLocalStatus + @" < " + 901203 + @" " +
-								@"AND " + JW_Plan.StrRepeatStatus + @" = " + 0 + @" " +
-								@"AND " + JW_Plan.StrName + @" IN (SELECT " + JW_Plan.StrName + @" FROM " + JW_Plan.TableName + @" " +
-								@"WHERE " + JW_Plan.StrUUID + @" = " + 0 + @" " +
-								@"GROUP BY " + JW_Plan.StrName + @" HAVING COUNT(*) >= " + 2 + @") " +
+								@"WHERE " + CPlan.LocalStatus + @" < " + 901203 + @" " +
+								@"AND " + CPlan.RepeatStatus + @" = " + 0 + @" " +
+								@"AND " + CPlan.Name + @" IN (SELECT " + CPlan.Name + @" FROM " + JW_Plan.TableName + @" " +
+								@"WHERE " + CPlan.UUID + @" = " + 0 + @" " +
+								@"GROUP BY " + CPlan.Name + @" HAVING COUNT(*) >= " + 2 + @") " +
 								@"LIMIT 1");
 
 			// The finished SQL goes to the base class helper unchanged, which ties the command to

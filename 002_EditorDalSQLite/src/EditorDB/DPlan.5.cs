@@ -7,6 +7,7 @@ using System.Text;
 using Editor.DalInterface.EditorDB;
 using Editor.DalSQLite.Basic;
 using Editor.Domain.EditorDB;
+using Editor.Domain.EditorDB.TableColumn;
 using Editor.Domain.SQL.Enum;
 using Editor.Domain.SQL.Model;
 using SqlClauses;
@@ -55,10 +56,10 @@ namespace Editor.DalSQLite.EditorDB
                 tSubSql_InRpt.Append(@"( ");
                 // The join is on two columns; a report row with the same FID but a different
                 // LocalSerialNumber does not count.
-                tSubSql_InRpt.Append(tPrefix_PlanRpt + JW_PlanRpt.FID + @" = " + tPrefix_Plan + JW_Plan.ID);
+                tSubSql_InRpt.Append(tPrefix_PlanRpt + "FID" + @" = " + tPrefix_Plan + CPlan.ID);
                 tSubSql_InRpt.Append(@" AND ");
-                tSubSql_InRpt.Append(tPrefix_PlanRpt + JW_PlanRpt.LocalSerialNumber + @" = " + tPrefix_Plan +
-                                     JW_Plan.LocalSerialNumber);
+                tSubSql_InRpt.Append(tPrefix_PlanRpt + "LocalSerialNumber" + @" = " + tPrefix_Plan +
+                                     "LocalSerialNumber");
                 tSubSql_InRpt.Append(@" ) ");
             }
             //
@@ -71,7 +72,7 @@ namespace Editor.DalSQLite.EditorDB
             //
             List<SqlGroup> tGroups = new List<SqlGroup>();
             SqlGroup tItem = new SqlGroup();
-            tItem.ColumnName = JW_PlanRpt.FID;
+            tItem.ColumnName = "FID";
             tItem.TableName = JW_PlanRpt.TableName;
             tGroups.Add(tItem);
             //
@@ -143,15 +144,15 @@ namespace Editor.DalSQLite.EditorDB
             //
             aSQL.Append(@"UPDATE " + JW_Group.TableName + @" ");
             aSQL.Append(@"SET ");
-            aSQL.Append(@" " + JW_Group.FID + @" = @idea_id ");
+            aSQL.Append(@" " + "FID" + @" = @idea_id ");
             ///
             aSQL.Append(@" WHERE ");
             // Only groups whose FID still holds the temporary uuid are repointed to the new ID.
             // Running the command again finds no rows, because FID has already changed.
-            aSQL.Append(@" " + JW_Group.FID + @" = @uuid ");
+            aSQL.Append(@" " + "FID" + @" = @uuid ");
             ///
-            aSQL.Append(@"AND " + JW_Group.TableName + @"." + JW_Group.FKind + @" = ");
-            aSQL.Append(@"(SELECT " + JW_Keyword.ID + @" FROM " + JW_Keyword.TableName + @" WHERE " + JW_Keyword.Name +
+            aSQL.Append(@"AND " + JW_Group.TableName + @"." + "FKind" + @" = ");
+            aSQL.Append(@"(SELECT " + CKeyword.ID + @" FROM " + JW_Keyword.TableName + @" WHERE " + "Name" +
                         @" = @Task_Keyword)");
             ///
             aSQL.Append(@" AND EXISTS ");
@@ -160,9 +161,9 @@ namespace Editor.DalSQLite.EditorDB
             aSQL.Append(@"(SELECT 1 ");
             aSQL.Append(@" FROM " + JW_Idea.TableName + @" ");
             // Only groups that own at least one idea with a non-null TaskID are updated.
-            aSQL.Append(@" WHERE " + JW_Idea.TableName + @"." + JW_Idea.GID + @" = " + JW_Group.TableName + @"." +
-                        JW_Group.ID);
-            aSQL.Append(@" AND " + JW_Idea.TableName + @"." + JW_Idea.TaskID + @" IS NOT NULL)");
+            aSQL.Append(@" WHERE " + JW_Idea.TableName + @"." + "GID" + @" = " + JW_Group.TableName + @"." +
+                        CGroup.ID);
+            aSQL.Append(@" AND " + JW_Idea.TableName + @"." + "TaskID" + @" IS NOT NULL)");
             aSQL.Append(@";");
             ///
             //

@@ -6,6 +6,7 @@ using System;
 using System.Text;
 using System.Data.SQLite;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SqlClauses {
     /// <summary>
@@ -89,19 +90,19 @@ namespace SqlClauses {
                     case ESqlSearchSign.Equal:  //相等
                         c.Append(tableName + columnName + "=" + o.Value + " ");
                         break;
-                    case ESqlSearchSign.NoEqual:    //不相等
+                    case ESqlSearchSign.UnEqual:    //不相等
                         c.Append(tableName + columnName + "<>" + o.Value + " ");
                         break;
                     case ESqlSearchSign.Greater:    //大于
                         c.Append(tableName + columnName + ">" + o.Value + " ");
                         break;
-                    case ESqlSearchSign.Less:   //小于
+                    case ESqlSearchSign.Lesser:   //小于
                         c.Append(tableName + columnName + "<" + o.Value + " ");
                         break;
                     case ESqlSearchSign.GreaterEqual:   //大于等于
                         c.Append(tableName + columnName + ">=" + o.Value + " ");
                         break;
-                    case ESqlSearchSign.LessEqual:  //小于等于
+                    case ESqlSearchSign.LesserEqual:  //小于等于
                         c.Append(tableName + columnName + "<=" + o.Value + " ");
                         break;
                     default:
@@ -117,7 +118,7 @@ namespace SqlClauses {
                         Value = o.Value
                     });
                     break;
-                case ESqlSearchSign.NoEqual:    //不相等
+                case ESqlSearchSign.UnEqual:    //不相等
                     c.Append(tableName + columnName + "<>@" + postfix + " ");
                     parameters.Add(new SQLiteParameter {
                         ParameterName = postfix,
@@ -129,7 +130,7 @@ namespace SqlClauses {
                     // instead of binding it, so any wildcards must already be in Value.
                     c.Append(tableName + columnName + " like " + Pro.Common.MyTools.SqlStringGetValue(o.Value) + " ");
                     break;
-                case ESqlSearchSign.NoLike: //模糊不匹配
+                case ESqlSearchSign.NotLike: //模糊不匹配
                     c.Append(tableName + columnName + " not like " + Pro.Common.MyTools.SqlStringGetValue(o.Value) + " ");
                     break;
                 case ESqlSearchSign.Greater:    //大于
@@ -139,7 +140,7 @@ namespace SqlClauses {
                         Value = o.Value
                     });
                     break;
-                case ESqlSearchSign.Less:   //小于
+                case ESqlSearchSign.Lesser:   //小于
                     c.Append(tableName + columnName + "<@" + postfix + " ");
                     parameters.Add(new SQLiteParameter {
                         ParameterName = postfix,
@@ -153,14 +154,14 @@ namespace SqlClauses {
                         Value = o.Value
                     });
                     break;
-                case ESqlSearchSign.LessEqual:  //小于等于
+                case ESqlSearchSign.LesserEqual:  //小于等于
                     c.Append(tableName + columnName + "<=@" + postfix + " ");
                     parameters.Add(new SQLiteParameter {
                         ParameterName = postfix,
                         Value = o.Value
                     });
                     break;
-                case ESqlSearchSign.Between:    //Between and
+                case ESqlSearchSign.BetweenAnd:    //Between and
                     object[] dts = ((object[])o.Value);
                     // Between needs exactly two values; anything else writes nothing for this
                     // condition while the connector before it has already been appended.
@@ -180,10 +181,10 @@ namespace SqlClauses {
                 case ESqlSearchSign.IsNull: //列为空
                     c.Append(tableName + columnName + " is null ");
                     break;
-                case ESqlSearchSign.IsNotNull:  //列不为空
+                case ESqlSearchSign.NotNull:  //列不为空
                     c.Append(tableName + columnName + " is not null ");
                     break;
-                case ESqlSearchSign.In: //In
+                case ESqlSearchSign.Contain: //In
                     if (o.Value == null) {
                         return;
                     }
@@ -192,11 +193,11 @@ namespace SqlClauses {
                     StringBuilder builder = GetInSqlString(o);
                     c.Append(tableName + columnName + " in (" + builder.ToString() + " ");
                     break;
-                case ESqlSearchSign.NotIn:  //Not in
+                case ESqlSearchSign.NotContain:  //Not in
                     // When Tag is set it is used as the whole NOT IN list (for example a subquery)
                     // and Value is ignored.
                     if (String.IsNullOrEmpty(o.Tag)) {
-                        object[] notInValues = ((object[])o.Value);
+                        object[] notInValues = ((System.Collections.IEnumerable)o.Value)?.Cast<object>().ToArray();
                         if (notInValues == null) {
                             return;
                         }
@@ -230,7 +231,11 @@ namespace SqlClauses {
                     GetWhere(c, o.Wheres, parameters);
                     c.Append(") ");
                     break;
-                case ESqlSearchSign.Format: //自定义
+                case ESqlSearchSign.NotExists:  //不存在
+                    // Tag holds the subquery; the column only names what it is about.
+                    c.Append(" not exists (" + o.Tag + ") ");
+                    break;
+                case ESqlSearchSign.Custom: //自定义
                     // Tag is inserted verbatim as a custom condition and adds no parameters.
                     c.Append(" " + o.Tag + " ");
                     break;
@@ -433,10 +438,11 @@ namespace SqlClauses {
         }
 
         /// <summary>
-        /// Compact format without separators, for example 20240102-030405.
+        /// Date only, for example 2024-01-02, so that as a lower bound it sorts before every
+        /// timestamp of that day as SQLite stores them (2024-01-02 03:04:05).
         /// </summary>
         public static string FormatDate(DateTime c) {
-            return c.ToString("yyyyMMdd-HHmmss");
+            return c.ToString("yyyy-MM-dd");
         }
 
         /// <summary>

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using Editor.Domain.EditorDB;
+using Editor.Domain.SQL.Enum;
+using Editor.Domain.SQL.Model;
+using Editor.DalInterface.EditorDB;
+using Editor.DalSQLite.Basic;
+using Pro.Common;
+using SqlClauses;
+
+namespace Editor.DalSQLite.EditorDB
+{
+    /// <summary>
+    /// The plan builders on the editor's own plan columns (CPlan), in DAccount's pattern. The
+    /// insert and replace builders of the other pieces name another program's columns, so a new
+    /// plan row goes through GetAddCommand.
+    /// </summary>
+    public partial class DPlan : DBasic, IPlan
+    {
+        #region 基础
+        public DbCommand GetDeleteCommand(DbConnection aConn, List<SqlWhere> aWhere) { return GetTableDeleteCommand(aConn, planTableName, aWhere); }
+        public DbCommand GetDeleteCommand(DbConnection aConn, long aUuid) { return GetTableDeleteCommand(aConn, planTableName, GetUuidWhere(planTableName, aUuid)); }
+        /// <summary>
+        /// 获取新增命令对象: every plan column, bound with SetModelParameter(aComm, aModel).
+        /// </summary>
+        public DbCommand GetAddCommand(DbConnection aConn) { return GetTableInsertCommand(aConn, planTableName, typeof(JW_Plan)); }
+        public DbCommand GetSelectCommand(DbConnection aConn, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns) { return GetTableSelectCommand(aConn, planTableName, aWhere, aSorts, aGroups, aColumns); }
+        public DbCommand GetUpdateCommand(DbConnection aConn, List<SqlWhere> aWhere, params string[] aColumns) { return GetTableUpdateCommand(aConn, planTableName, aWhere, aColumns); }
+        public DbCommand GetUpdateCommand(DbConnection aConn, long aUuid, params string[] aColumns) { return GetTableUpdateCommand(aConn, planTableName, GetUuidWhere(planTableName, aUuid), aColumns); }
+        public DbCommand GetRestoreCommand(DbConnection aConn, List<SqlWhere> aWhere) { return GetTableRestoreCommand(aConn, planTableName, typeof(JW_Plan), aWhere); }
+        public DbCommand GetRestoreCommand(DbConnection aConn, long aUuid) { return GetTableRestoreCommand(aConn, planTableName, typeof(JW_Plan), GetUuidWhere(planTableName, aUuid)); }
+        public DbCommand GetUploadAddCommand(DbConnection aConn, long aUuid, long aID) { return GetTableUploadCommand(aConn, planTableName, typeof(JW_Plan), aUuid, aID); }
+        public DbCommand GetUploadUpdateCommand(DbConnection aConn, long aUuid) { return GetTableUploadCommand(aConn, planTableName, typeof(JW_Plan), aUuid, null); }
+        public long GetMax(DbConnection aConn, string aColumn) { return MyConvert.ToLong(ExecuteScalar(aConn, string.Format("SELECT MAX({0}) FROM {1};", aColumn, planTableName))); }
+        #endregion
+
+        #region Where
+        public SqlWhere GetWhereEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Equal, aValue); }
+        public SqlWhere GetWhereNotEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.UnEqual, aValue); }
+        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, long aLeft, long aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { aLeft, aRight }); }
+        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, string aLeft, string aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { aLeft, aRight }); }
+        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, int aLeft, int aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { aLeft, aRight }); }
+        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, double aLeft, double aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { aLeft, aRight }); }
+        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, DateTime aLeft, DateTime aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { SqlClauseHelper.FormatDate(aLeft), SqlClauseHelper.FormatTimestamp(aRight) }); }
+        public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<long> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray()); }
+        public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray()); }
+        public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray()); }
+        public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray()); }
+        public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<long> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray()); }
+        public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray()); }
+        public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, null, false, aTag); }
+        public SqlWhere GetWhereCustom(ESqlConnectionSign aConnectionSign, string aTag) { return GetWhere(planTableName, "", aConnectionSign, ESqlSearchSign.Custom, null, false, aTag); }
+        public SqlWhere GetWhereLike(ESqlConnectionSign aConnectionSign, string aColumnName, string aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Like, "%" + aValue.Trim() + "%"); }
+        public SqlWhere GetWhereNotExists(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotExists, null, false, aTag); }
+        #endregion
+    }
+}
