@@ -94,7 +94,7 @@ namespace Editor.DalSQLite.Basic
         /// </summary>
         public void SetModelParameter(DbCommand aComm, object aModel, params string[] aColumns)
         {
-            foreach (string lCol in (aColumns == null || aColumns.Length == 0) ? GetModelColumns(aModel.GetType()) : aColumns)
+            foreach (string lCol in (aColumns == null || aColumns.Length == 0) ? GetModelColumns(aModel.GetType()).ToArray() : aColumns)
             {
                 MethodInfo lGet = aModel.GetType().GetMethod("SqlGet" + lCol, Type.EmptyTypes);
                 if (lGet != null)
@@ -161,9 +161,10 @@ namespace Editor.DalSQLite.Basic
 
         /// <summary>
         /// 执行查询并把每行经实体的SqlSet方法转为实体. A column the entity has no SqlSet for is
-        /// skipped; each value is converted to the type the entity's SqlGet returns (an enum's
-        /// underlying type), which is the type its SqlSet unboxes; NULL gives null for text and
-        /// leaves other fields as they are.
+        /// skipped; each value is converted to the type the entity's SqlGet returns, which is the
+        /// type its SqlSet unboxes (where SqlGet returns an enum, SqlSet unboxes the column's own
+        /// type, which the schema declares, so the value is passed as read); NULL gives null for
+        /// text and leaves other fields as they are.
         /// </summary>
         public List<T> GetList<T>(DbCommand aComm) where T : new()
         {
@@ -178,7 +179,7 @@ namespace Editor.DalSQLite.Basic
                     if (lGet == null)
                         continue;
                     lSets[i] = typeof(T).GetMethod("SqlSet" + aRead.GetName(i), new[] { typeof(object) });
-                    lTypes[i] = lGet.ReturnType.IsEnum ? Enum.GetUnderlyingType(lGet.ReturnType) : lGet.ReturnType;
+                    lTypes[i] = lGet.ReturnType;
                 }
                 while (aRead.Read())
                 {
@@ -187,7 +188,7 @@ namespace Editor.DalSQLite.Basic
                     {
                         if (lSets[i] == null || (aRead.IsDBNull(i) && lTypes[i] != typeof(string)))
                             continue;
-                        object lValue = aRead.IsDBNull(i) ? null : Convert.ChangeType(aRead.GetValue(i), lTypes[i]);
+                        object lValue = aRead.IsDBNull(i) ? null : lTypes[i].IsEnum ? aRead.GetValue(i) : Convert.ChangeType(aRead.GetValue(i), lTypes[i]);
                         lSets[i].Invoke(lModel, new[] { lValue });
                     }
                     lResult.Add(lModel);

@@ -1,7 +1,6 @@
 using Editor.DalInterface.EditorDB;
 using Editor.Domain.EditorDB;
 using Editor.DalSQLite.Basic;
-using Pro.Common.Extensions;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SQLite;

@@ -58,6 +58,7 @@ namespace Editor.DalSQLite.EditorDB
         public SqlWhere GetWhereCustom(ESqlConnectionSign aConnectionSign, string aTag) { return GetWhere(mTableName, "", aConnectionSign, ESqlSearchSign.Custom, null, false, aTag); }
         public SqlWhere GetWhereLike(ESqlConnectionSign aConnectionSign, string aColumnName, string aValue) { return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.Like, "%" + aValue.Trim() + "%"); }
         public SqlWhere GetWhereNotExists(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag) { return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotExists, null, false, aTag); }
+        public SqlWhere GetWhereNotLike(ESqlConnectionSign aConnectionSign, string aColumnName, string aValue) { return GetWhere(mTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotLike, "%" + aValue.Trim() + "%"); }
         #endregion
 
         #region Sort/Group/Column

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using Editor.DalSQLite.EditorDB;
+using Editor.DalSQLite.EditorReport;
+using Editor.Domain.CommEnum;
+using Editor.Domain.EditorDB;
+using Editor.Domain.EditorDB.TableColumn;
+using Editor.Domain.EditorReport;
+using Editor.Domain.SQL.Enum;
+using Editor.Domain.SQL.Model;
+using Xunit;
+
+namespace Editor.Tests.Dal
+{
+    /// <summary>
+    /// The DB manager's files, the where list of the select builders, the report database's
+    /// queries and the error a bad column gives.
+    /// </summary>
+    public class DatabaseAndWhereTests
+    {
+        [Fact]
+        public void GetConn_CreatesTheFileFromTheSchemaOnceAndReopensIt()
+        {
+            var lKey = DalTestDb.NewKey(EDBType.EditorDB);
+            DbConnection lConn = DalTestDb.Manager.DBConn.GetConn(lKey);
+            Assert.Same(lConn, DalTestDb.Manager.DBConn.GetConn(lKey));
+            Assert.True(File.Exists(DalTestDb.Manager.DBConn.GetFilePath(lKey)));
+            new DNegativeWord().ExecuteScalar(lConn, "INSERT INTO jw_negativeword (UUID, Word) VALUES (1, 'free')");
+            DalTestDb.Manager.DBConn.Close(lKey);
+            lConn = DalTestDb.Manager.DBConn.GetConn(lKey);
+            Assert.Equal(1L, new DNegativeWord().GetMax(lConn, CNegativeWord.UUID));
+        }
+
+        [Fact]
+        public void Select_WhereListKeepsOnlyRowsMatchingEveryCondition()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DPlan lDal = new DPlan();
+            // Row 1 matches everything; each other row fails exactly one condition.
+            var lRows = new[]
+            {
+                new JW_Plan { UUID = 1, Name = "summer shoes", Budget = 50 },
+                new JW_Plan { UUID = 2, Name = "summer hats", Budget = 500 },
+                new JW_Plan { UUID = 3, Name = "winter shoes", Budget = 50 },
+                new JW_Plan { UUID = 4, Name = "summer socks", Budget = 50, Pause = EPause.pause },
+                new JW_Plan { UUID = 5, Name = "summer bags", Budget = 50 },
+                new JW_Plan { UUID = 6, Name = "summer ties", Budget = 50, Device = EDeviceType.Mobile },
+                new JW_Plan { UUID = 7, Name = "summer caps", Budget = 50 },
+                new JW_Plan { UUID = 9, Name = "summer", Budget = 50 },
+            };
+            foreach (JW_Plan lRow in lRows)
+            {
+                DbCommand lInsert = lDal.GetAddCommand(lConn);
+                lDal.SetModelParameter(lInsert, lRow);
+                lInsert.ExecuteNonQuery();
+            }
+            DGroup lGroups = new DGroup();
+            DbCommand lGroup = lGroups.GetInsertCommand(lConn);
+            lGroups.SetModelParameter(lGroup, new JW_Group { UUID = 50, PlanUUID = 5, Name = "g" });
+            lGroup.ExecuteNonQuery();
+
+            var lWhere = new List<SqlWhere>
+            {
+                lDal.GetWhereContain(ESqlConnectionSign.And, CPlan.UUID, new List<long> { 1, 2, 3, 4, 5, 6, 7 }),
+                lDal.GetWhereBetweenAnd(ESqlConnectionSign.And, CPlan.Budget, 10.0, 100.0),
+                lDal.GetWhereLike(ESqlConnectionSign.And, CPlan.Name, " summer "),
+                lDal.GetWhereEqual(ESqlConnectionSign.And, CPlan.Pause, (short)EPause.enable),
+                lDal.GetWhereNotExists(ESqlConnectionSign.And, CPlan.UUID, "SELECT 1 FROM t_jw_group WHERE t_jw_group.PlanUUID = JW_Plan.UUID"),
+                lDal.GetWhereCustom(ESqlConnectionSign.And, "JW_Plan.Device = 0"),
+                lDal.GetWhereNotContain(ESqlConnectionSign.And, CPlan.UUID, new List<long> { 7 }),
+            };
+            List<JW_Plan> lRead = lDal.GetList<JW_Plan>(lDal.GetSelectCommand(lConn, lWhere, null, null, lDal.GetColumns(CPlan.UUID, CPlan.Name)));
+            Assert.Equal(new long[] { 1 }, lRead.Select(r => r.UUID));
+            Assert.Equal("summer shoes", lRead[0].Name);
+        }
+
+        [Fact]
+        public void Select_BadColumnThrows()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DIdea lDal = new DIdea();
+            DbCommand lSelect = lDal.GetSelectCommand(lConn, new List<SqlWhere> { lDal.GetWhereEqual(ESqlConnectionSign.And, "NoSuchColumn", 1) }, null, null);
+            Assert.Throws<SQLiteException>(() => lDal.GetList<JW_Idea>(lSelect));
+        }
+
+        [Fact]
+        public void AccountDailyRpt_BetweenDatesTakesBothEndDays()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorReport);
+            DAccountDailyRpt lDal = new DAccountDailyRpt();
+            foreach (int lDay in new[] { 1, 5, 7, 10 })
+            {
+                var lParams = new List<DbParameter> { new SQLiteParameter("@Day", new DateTime(2024, 3, lDay)) };
+                lDal.GetCustomCommand(lConn, "INSERT INTO JW_AccountDailyRpt (Click, Cost, Impression, ReportDate, DeviceType) VALUES (2, 1.5, 10, @Day, 1)", lParams).ExecuteNonQuery();
+            }
+            var lWhere = new List<SqlWhere> { lDal.GetWhereBetweenAnd(ESqlConnectionSign.And, "ReportDate", new DateTime(2024, 3, 5), new DateTime(2024, 3, 7)) };
+            List<JW_AccountDailyRpt> lRead = lDal.GetList<JW_AccountDailyRpt>(lDal.GetSelectCommand(lConn, lWhere, null, null));
+            Assert.Equal(new[] { 5, 7 }, lRead.Select(r => r.ReportDate.Day));
+            Assert.Equal(EDeviceType.PC, lRead[0].DeviceType);
+            Assert.Equal(4L, lRead.Sum(r => r.Click));
+        }
+
+        [Fact]
+        public void KeywordRpt_CustomCommandReadsTheReportTables()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorReport);
+            Editor.DalSQLite.EditorReport.DKeywordRpt lDal = new Editor.DalSQLite.EditorReport.DKeywordRpt();
+            lDal.GetCustomCommand(lConn, "INSERT INTO editor_keyword (date, plan_id, group_id, adgroup_id, keywordid, kw, keyword, click, impression, cost) VALUES (20240305, 1, 2, 3, 4, 'shoes', 'shoes', 6, 60, 3.5), (20240401, 1, 2, 3, 5, 'hats', 'hats', 9, 90, 1)").ExecuteNonQuery();
+            lDal.GetCustomCommand(lConn, "INSERT INTO editor_keyword_pc_mobile (date, plan_id, group_id, adgroup_id, keywordid, device) VALUES (20240305, 1, 2, 3, 4, 1)").ExecuteNonQuery();
+            string lSql = "select A.click, A.keyword as word from editor_keyword A inner join (select distinct date,plan_id,group_id,adgroup_id,keywordid from editor_keyword_pc_mobile where date>=20240301 and date<=20240331 and device=1) B on B.date=A.date and A.plan_id=B.plan_id and A.group_id=B.group_id and A.adgroup_id=B.adgroup_id and A.keywordid=B.keywordid order by A.click desc limit 10";
+            using (DbDataReader lRead = lDal.GetCustomCommand(lConn, lSql).ExecuteReader())
+            {
+                Assert.True(lRead.Read());
+                Assert.Equal("shoes", lRead["word"]);
+                Assert.False(lRead.Read());
+            }
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using Editor.DalInterface.Basic;
+using Editor.DalSQLite.EditorDB;
+using Editor.Domain.CommEnum;
+using Editor.Domain.EditorDB;
+using Editor.Domain.EditorDB.TableColumn;
+using Editor.Domain.SQL.Enum;
+using Editor.Domain.SQL.Model;
+using Xunit;
+
+namespace Editor.Tests.Dal
+{
+    /// <summary>
+    /// Per entity of the editor database: the insert builder writes a row with its enums and
+    /// dates, the select builder reads it back through the entity's SqlSet methods, the update
+    /// builder with the column binding changes one column, and the delete builder removes it.
+    /// </summary>
+    public class EntityBuilderTests
+    {
+        private static readonly DateTime Stamp = new DateTime(2024, 3, 5, 10, 20, 30);
+
+        /// <summary>
+        /// Insert, read back, update one column by uuid, read back, delete.
+        /// </summary>
+        private static void RoundTrip<T>(ITable aDal, DbConnection aConn, DbCommand aInsert, T aRow, long aUuid, Func<T, object> aFields, string aColumn, Action<T> aEdit, Action<DbCommand, T> aBind) where T : new()
+        {
+            aInsert.ExecuteNonQuery();
+            Assert.Equal(aFields(aRow), aFields(DalTestDb.SelectByUuid<T>(aDal, aConn, aUuid).Single()));
+            aEdit(aRow);
+            DbCommand lUpdate = aDal.GetUpdateCommand(aConn, aUuid, aColumn);
+            aBind(lUpdate, aRow);
+            Assert.Equal(1, lUpdate.ExecuteNonQuery());
+            Assert.Equal(aFields(aRow), aFields(DalTestDb.SelectByUuid<T>(aDal, aConn, aUuid).Single()));
+            aDal.GetDeleteCommand(aConn, aUuid).ExecuteNonQuery();
+            Assert.Empty(DalTestDb.SelectByUuid<T>(aDal, aConn, aUuid));
+        }
+
+        [Fact]
+        public void Account_RoundTrip()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DAccount lDal = new DAccount();
+            JW_Account lRow = new JW_Account { UUID = 7, ID = 70, Name = "acc", Budget = 120.5, BudgetType = EBudgetType.Daily, Tag = ETagType.Update, OnlineStatus = EOnlineStatus.Account_Effect, UserStat = EUserStat.Effect, UserLevel = 2, LastUpdateTime = Stamp };
+            DbCommand lInsert = lDal.GetInsertCommand(lConn);
+            lDal.SetParameter(lInsert, lRow);
+            RoundTrip(lDal, lConn, lInsert, lRow, 7, r => new { r.ID, r.Name, r.Budget, r.BudgetType, r.Tag, r.OnlineStatus, r.UserStat, r.UserLevel, r.LastUpdateTime, r.Regions },
+                CAccount.BudgetType, r => r.BudgetType = EBudgetType.Week, (c, r) => lDal.SetParameter(c, r, CAccount.BudgetType));
+        }
+
+        [Fact]
+        public void Plan_RoundTrip()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DPlan lDal = new DPlan();
+            JW_Plan lRow = new JW_Plan { UUID = 8, Name = "plan", Budget = 50, Pause = EPause.pause, BidPrefer = EBidPrefer.Mobile, ShowProb = EShowProb.Alternate, Device = EDeviceType.PC, PriceRatio = 1.5, LastUpdateTime = Stamp };
+            DbCommand lInsert = lDal.GetAddCommand(lConn);
+            lDal.SetModelParameter(lInsert, lRow);
+            RoundTrip(lDal, lConn, lInsert, lRow, 8, r => new { r.Name, r.Budget, r.Pause, r.BidPrefer, r.ShowProb, r.Device, r.PriceRatio, r.LastUpdateTime },
+                CPlan.Pause, r => r.Pause = EPause.enable, (c, r) => lDal.SetParameter(c, r, CPlan.Pause));
+        }
+
+        [Fact]
+        public void Group_RoundTrip()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DGroup lDal = new DGroup();
+            JW_Group lRow = new JW_Group { UUID = 9, PlanUUID = 8, Name = "group", Price = 1.25, Pause = EPause.pause, MatchPriceStatus = 1, LastUpdateTime = Stamp };
+            DbCommand lInsert = lDal.GetInsertCommand(lConn);
+            lDal.SetModelParameter(lInsert, lRow);
+            RoundTrip(lDal, lConn, lInsert, lRow, 9, r => new { r.PlanUUID, r.Name, r.Price, r.Pause, r.MatchPriceStatus, r.LastUpdateTime },
+                CGroup.Price, r => r.Price = 2.5, (c, r) => lDal.SetModelParameter(c, r, CGroup.Price));
+        }
+
+        [Fact]
+        public void Keyword_RoundTrip()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DKeyword lDal = new DKeyword();
+            JW_Keyword lRow = new JW_Keyword { UUID = 10, GroupUUID = 9, Word = "shoes", Price = 0.8, MatchType = EMatchType.PhraseCore, MatchPrefer = EKeywordMatchPrefer.reject, Pause = EPause.pause, LastUpdateTime = Stamp };
+            DbCommand lInsert = lDal.GetAddCommand(lConn);
+            lDal.SetModelParameter(lInsert, lRow);
+            RoundTrip(lDal, lConn, lInsert, lRow, 10, r => new { r.GroupUUID, r.Word, r.Price, r.MatchType, r.MatchPrefer, r.Pause, r.LastUpdateTime },
+                CKeyword.MatchType, r => r.MatchType = EMatchType.Broad, (c, r) => lDal.SetParameter(c, r, CKeyword.MatchType));
+        }
+
+        [Fact]
+        public void Idea_RoundTrip()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DIdea lDal = new DIdea();
+            JW_Idea lRow = new JW_Idea { UUID = 11, GroupUUID = 9, Title = "title", Desc1 = "it's", Device = EDevicePreference.mobile, Pause = EPause.pause, LastUpdateTime = Stamp };
+            DbCommand lInsert = lDal.GetInsertCommand(lConn);
+            lDal.SetModelParameter(lInsert, lRow);
+            RoundTrip(lDal, lConn, lInsert, lRow, 11, r => new { r.GroupUUID, r.Title, r.Desc1, r.Device, r.Pause, r.LastUpdateTime },
+                CIdea.Title, r => r.Title = "new title", (c, r) => lDal.SetModelParameter(c, r, CIdea.Title));
+        }
+
+        [Fact]
+        public void NegativeWord_InsertAndFindByWord()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DNegativeWord lDal = new DNegativeWord();
+            DbCommand lInsert = lDal.GetInsertCommand(lConn);
+            lDal.SetModelParameter(lInsert, new JW_NegativeWord { UUID = lDal.GetMax(lConn, CNegativeWord.UUID) + 1, Word = "free" });
+            lInsert.ExecuteNonQuery();
+            JW_NegativeWord lRead = lDal.GetList<JW_NegativeWord>(lDal.GetSelectCommand(lConn, new List<SqlWhere> { lDal.GetWhereEqual(ESqlConnectionSign.And, CNegativeWord.Word, "free") }, null, null)).Single();
+            Assert.Equal(1, lRead.UUID);
+        }
+    }
+}
