@@ -40,5 +40,21 @@ namespace Pro.Common
             long result;
             return long.TryParse(aValue, out result) ? result : 0;
         }
+
+        public static long ToLong(object aValue)
+        {
+            if (aValue is string)
+            {
+                return ToLong((string)aValue);
+            }
+            try
+            {
+                return aValue == null || aValue is DBNull ? 0 : Convert.ToInt64(aValue, CultureInfo.InvariantCulture);
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
     }
 }

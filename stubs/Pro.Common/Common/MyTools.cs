@@ -1,6 +1,7 @@
 // Stand-in for the maker's Pro.Common.MyTools: the helpers the editor calls.
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 
 namespace Pro.Common
@@ -50,6 +51,32 @@ namespace Pro.Common
                 return aUrl;
             }
             return aUrl.Substring(0, queryStart) + (kept.Length > 0 ? "?" + string.Join("&", kept) : "") + fragment;
+        }
+
+        /// <summary>
+        /// 当前时间
+        /// </summary>
+        public static DateTime CurrentDateTime()
+        {
+            return DateTime.Now;
+        }
+
+        /// <summary>
+        /// The value as an SQL literal: NULL, a number as it is, anything else in single quotes
+        /// with its quotes doubled.
+        /// </summary>
+        public static string SqlStringGetValue(object aValue)
+        {
+            if (aValue == null || aValue is DBNull)
+            {
+                return "NULL";
+            }
+            string text = Convert.ToString(aValue, CultureInfo.InvariantCulture);
+            if ((aValue.GetType().IsPrimitive && !(aValue is bool) && !(aValue is char)) || aValue is decimal)
+            {
+                return text;
+            }
+            return "'" + text.Replace("'", "''") + "'";
         }
     }
 }

@@ -3,7 +3,7 @@ using Pro.Common;
 namespace Editor.Domain.SQL.Enum;
 
 /// <summary>
-/// Comparison operators for query conditions, numbered 0 to 15 in declaration order. None is 0 and
+/// Comparison operators for query conditions, numbered 0 to 17 in declaration order. None is 0 and
 /// means no condition is set.
 /// </summary>
 public enum ESqlSearchSign
@@ -39,5 +39,9 @@ public enum ESqlSearchSign
     [AttachBinderData("不存在")]
     NotExists,
     [AttachBinderData("自定义")]
-    Custom
+    Custom,
+    [AttachBinderData("子查询")]
+    InQuery,
+    [AttachBinderData("嵌套条件组")]
+    InDependent
 }
