@@ -73,17 +73,17 @@ namespace Editor.DalSQLite.Basic
 
         #region 参数
         /// <summary>
-        /// 设置参数: a parameter of the same name (with or without "@") gets the new value,
-        /// otherwise one is added.
+        /// 设置参数: a parameter of the same name (with or without "@") is replaced, so its type
+        /// follows the new value; otherwise one is added.
         /// </summary>
         public void SetParameter(DbCommand aComm, string aName, object aValue)
         {
-            foreach (DbParameter lItem in aComm.Parameters)
+            for (int i = 0; i < aComm.Parameters.Count; i++)
             {
-                if (lItem.ParameterName.TrimStart('@') == aName.TrimStart('@'))
+                if (aComm.Parameters[i].ParameterName.TrimStart('@') == aName.TrimStart('@'))
                 {
-                    lItem.Value = aValue;
-                    return;
+                    aComm.Parameters.RemoveAt(i);
+                    break;
                 }
             }
             aComm.Parameters.Add(new SQLiteParameter(aName, aValue));

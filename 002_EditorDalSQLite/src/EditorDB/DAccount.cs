@@ -336,13 +336,13 @@ namespace Editor.DalSQLite.EditorDB
             // 查询条件
             lSB.Append("FROM ");
             lSB.Append(mTableName + " ");
-            // Clauses are appended in the order WHERE, ORDER BY, GROUP BY. The parameters produced
+            // Clauses are appended in the order WHERE, GROUP BY, ORDER BY. The parameters produced
             // by the WHERE clause go into mParamList.
             SqlClauseHelper.AppendWhereClause(lSB, aWhere, mParamList);
-            // 排序条件
-            SqlClauseHelper.AppendOrderByClause(lSB, aSorts);
             // 分组条件
             SqlClauseHelper.AppendGroupByClause(lSB, aGroups);
+            // 排序条件
+            SqlClauseHelper.AppendOrderByClause(lSB, aSorts);
 
             lSB.Append(" ");
 
@@ -851,6 +851,9 @@ namespace Editor.DalSQLite.EditorDB
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
             lSB.Append("UPDATE " + mTableName + " AS Temp SET ");
+            // The tag states NO_TAG 0, IN_CHART 1, ABNORMAL_AND_NO_TAG 2, ABNORMAL 3 and the sync
+            // state NeedSync 1 belong to another program's tag table (JW_AccountTag); the editor's
+            // enums have no such members.
             lSB.Append("    Tag = (");
             // The CASE has no ELSE branch. A Tag equal to NO_TAG becomes IN_CHART, and
             // ABNORMAL_AND_NO_TAG becomes ABNORMAL. Under SQL rules, any other Tag value on a
@@ -906,6 +909,9 @@ namespace Editor.DalSQLite.EditorDB
             List<SQLiteParameter> mParamList = new List<SQLiteParameter>();
 
             lSB.Append("UPDATE " + mTableName + " AS Temp SET ");
+            // The tag states NO_TAG 0, IN_CHART 1, ABNORMAL_AND_NO_TAG 2, ABNORMAL 3 and the sync
+            // state NeedSync 1 belong to another program's tag table (JW_AccountTag); the editor's
+            // enums have no such members.
             lSB.Append("    Tag = (");
             lSB.Append("     CASE WHEN Temp.Tag = " + 0 + " THEN " + 1);
             lSB.Append("     WHEN Temp.Tag = " + 2 + " THEN " + 3);

@@ -65,8 +65,8 @@ namespace Editor.DalSQLite.EditorDB
             SqlClauseHelper.AppendWhereClause(aCommandSql, aWhere, aParameter);
 
             //追加排序、分组
-            SqlClauseHelper.AppendOrderByClause(aCommandSql, aSorts);
             SqlClauseHelper.AppendGroupByClause(aCommandSql, aGroups);
+            SqlClauseHelper.AppendOrderByClause(aCommandSql, aSorts);
             aCommandSql.Append(";");
 
             // The command is only built, not opened or executed; the caller owns it and its

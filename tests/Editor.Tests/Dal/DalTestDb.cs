@@ -23,6 +23,10 @@ namespace Editor.Tests.Dal
         static DalTestDb()
         {
             EditorConfig.SysBaseFilePath = Path.Combine(Path.GetTempPath(), "EditorDalTests");
+            if (Directory.Exists(EditorConfig.SysBaseFilePath))
+            {
+                Directory.Delete(EditorConfig.SysBaseFilePath, true);
+            }
         }
 
         internal static DBKey NewKey(EDBType aType)
