@@ -36,6 +36,11 @@ namespace Editor.DalInterface.Basic
         List<T> GetList<T>(DbCommand aComm) where T : new();
 
         /// <summary>
+        /// 设置参数: replaces a parameter of the same name (with or without "@") or adds one
+        /// </summary>
+        void SetParameter(DbCommand aComm, string aName, object aValue);
+
+        /// <summary>
         /// 以"@列名"绑定实体SqlGet方法的值；不给列时绑定实体的全部列
         /// </summary>
         void SetModelParameter(DbCommand aComm, object aModel, params string[] aColumns);
