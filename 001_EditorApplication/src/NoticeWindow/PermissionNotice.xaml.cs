@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Input;
 using Editor.Domain;
 using Privonex.MainSDK.Models;
+using DetailPermission = Privonex.MainSDK.Models.DetailPermission;
 using Privonex.Tracking;
 using Privonex.Tracking.model;
 using Pro.Common;
