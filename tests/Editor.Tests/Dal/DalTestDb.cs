@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
+using System.Threading;
 using Editor.DalInterface.Basic;
 using Editor.DalSQLite.Manager;
 using Editor.Domain.CommEnum;
@@ -29,9 +30,14 @@ namespace Editor.Tests.Dal
             }
         }
 
+        private static long mNextKey;
+
+        /// <summary>
+        /// A key of its own: a number, as an account id is.
+        /// </summary>
         internal static DBKey NewKey(EDBType aType)
         {
-            return new DBKey { Key = Guid.NewGuid().ToString("N"), DBType = aType };
+            return new DBKey { Key = Interlocked.Increment(ref mNextKey).ToString(), DBType = aType };
         }
 
         internal static DbConnection Open(EDBType aType)

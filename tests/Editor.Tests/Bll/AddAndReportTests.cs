@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using Editor.BLL.EditorDB;
+using Editor.BLL.EditorReport;
+using Editor.BLL.Factory;
+using Editor.Domain.CommEnum;
+using Editor.Domain.Common;
+using Editor.Domain.EditorDB;
+using Editor.Domain.EditorReport.TableColumn;
+using Editor.Domain.SQL.Enum;
+using Editor.Domain.SQL.Model;
+using Editor.Tests.Dal;
+using Privonex.MainSDK;
+using Xunit;
+
+namespace Editor.Tests.Bll
+{
+    /// <summary>
+    /// The add screens' model steps in their order (defaults, form values, repeat, backup, check),
+    /// the total report's read, and the account lookups of the account panel.
+    /// </summary>
+    public class AddAndReportTests
+    {
+        [Fact]
+        public void PlanAdd_NextUuidAddTagBackup_RepeatedNameRefused()
+        {
+            DbConnection lConn = EditTests.NewDb(out DBKey lKey);
+            EditTests.Insert(DalFactory.EditorDB.Plan, DalFactory.EditorDB.Plan.GetAddCommand, lConn, new JW_Plan { UUID = 4, Name = "shoes" });
+            MPlan lModel = new MPlan();
+            BPlan.SetAddDefault(lKey, lModel);
+            lModel.Name = "shoes";
+            lModel.Budget = 10;
+            BPlan.UpdateRepeat(lModel);
+            BPlan.UpdateBak(lModel);
+
+            Assert.Equal(new object[] { 5L, ETagType.Add, ETagType.Add, "shoes", 10.0 }, new object[] { lModel.UUID, lModel.Tag, lModel.TagBak, lModel.NameBak, lModel.BudgetBak });
+            Assert.Equal("推广计划名称重复", BPlan.ToValid(lKey, lModel, null, false).Single().Message);
+            Assert.Empty(BPlan.ToValid(lKey, lModel, null, true));
+            lModel.Name = "hats";
+            Assert.Empty(BPlan.ToValid(lKey, lModel, null, false));
+        }
+
+        [Fact]
+        public void IdeaAdd_NextUuidAddTagBackup()
+        {
+            DbConnection lConn = EditTests.NewDb(out DBKey lKey);
+            EditTests.Insert(DalFactory.EditorDB.Idea, DalFactory.EditorDB.Idea.GetInsertCommand, lConn, new JW_Idea { UUID = 7 });
+            MIdea lModel = new MIdea();
+            BIdea.SetAddDefault(lKey, lModel);
+            lModel.Title = "title";
+            lModel.Pause = EPause.pause;
+            BIdea.UpdateRepeat(lModel);
+            BIdea.UpdateBak(lModel);
+
+            Assert.Equal(new object[] { 8L, ETagType.Add, "title", EPause.pause }, new object[] { lModel.UUID, lModel.TagBak, lModel.TitleBak, lModel.PauseBak });
+            Assert.Empty(BIdea.ToValid(lKey, lModel, null, false));
+        }
+
+        /// <summary>
+        /// TotalReport's read: the report database's rows between the two dates.
+        /// </summary>
+        [Fact]
+        public void AccountDailyRpt_RowsBetweenTheDates()
+        {
+            DBKey lKey = DalTestDb.NewKey(EDBType.EditorReport);
+            DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(lKey);
+            foreach (int lMonth in new[] { 3, 4 })
+            {
+                var lParams = new List<DbParameter> { new SQLiteParameter("@Day", new DateTime(2024, lMonth, 2)) };
+                DalFactory.EditorReport.AccountDailyRpt.GetCustomCommand(lConn, "INSERT INTO JW_AccountDailyRpt (Click, Cost, Impression, ReportDate, DeviceType) VALUES (2, 1.5, 10, @Day, 1)", lParams).ExecuteNonQuery();
+            }
+            SqlWhere lWhere = DalFactory.EditorReport.AccountDailyRpt.GetWhereBetweenAnd(ESqlConnectionSign.And, CAccountDailyRpt.ReportDate, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31));
+            Assert.Equal(new[] { 3 }, BAccountDailyRpt.GetList(lConn, new List<SqlWhere> { lWhere }).Select(r => r.ReportDate.Month));
+        }
+
+        /// <summary>
+        /// The account panel's lookups: the user's account by id from the host's list (none for an
+        /// id not in it) and the account row of its database by that id.
+        /// </summary>
+        [Fact]
+        public void AccountByID_FromTheHostsListAndTheAccountDatabase()
+        {
+            SDKManager.AccountListFile = Path.Combine(Path.GetTempPath(), "EditorBllAccounts.json");
+            File.WriteAllText(SDKManager.AccountListFile, "[{\"AccID\":11,\"AccName\":\"one\"},{\"AccID\":12,\"AccName\":\"two\"}]");
+            Assert.Equal("two", AccountManager.GetAccountByID(12).AccName);
+            Assert.Null(AccountManager.GetAccountByID(13));
+
+            DbConnection lConn = EditTests.NewDb(out DBKey lKey);
+            DbCommand lInsert = DalFactory.EditorDB.Account.GetInsertCommand(lConn);
+            DalFactory.EditorDB.Account.SetParameter(lInsert, new JW_Account { UUID = 1, ID = long.Parse(lKey.Key), Name = "acc", UserLevel = 2 });
+            lInsert.ExecuteNonQuery();
+            MAccount lRead = BAccount.GetByAccountID(lKey, long.Parse(lKey.Key), DalFactory.EditorDB.Account.GetColumns("UserLevel"));
+            Assert.Equal(2, lRead.UserLevel);
+            Assert.NotEqual("acc", lRead.Name);
+            Assert.Null(BAccount.GetByAccountID(lKey, 999));
+        }
+    }
+}
