@@ -37,6 +37,15 @@ namespace Editor.BLL.EditorDB
         }
 
         /// <summary>
+        /// 按计划获取单元: the groups of the plans aPlanUuids.
+        /// </summary>
+        public static List<MGroup> GetListByPlan(DBKey aKey, List<long> aPlanUuids)
+        {
+            DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
+            return Dal.GetList<MGroup>(Dal.GetSelectCommand(lConn, new List<SqlWhere> { Dal.GetWhereContain(ESqlConnectionSign.And, CGroup.PlanUUID, aPlanUuids) }, null, null));
+        }
+
+        /// <summary>
         /// 共同否定词: the negative and exact negative word uuids that every group of aUuids holds.
         /// </summary>
         public static void GetSameNegativeWord(DBKey aKey, List<long> aUuids, ref List<long> aNegative, ref List<long> aExactNegative)

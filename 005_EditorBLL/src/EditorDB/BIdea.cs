@@ -37,6 +37,15 @@ namespace Editor.BLL.EditorDB
             DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
             return Dal.GetList<MIdea>(Dal.GetSelectCommand(lConn, new List<SqlWhere> { Dal.GetWhereEqual(ESqlConnectionSign.And, CIdea.UUID, aUuid) }, null, null)).FirstOrDefault();
         }
+
+        /// <summary>
+        /// 按单元获取创意: the ideas of the groups aGroupUuids.
+        /// </summary>
+        public static List<MIdea> GetListByGroup(DBKey aKey, List<long> aGroupUuids)
+        {
+            DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
+            return Dal.GetList<MIdea>(Dal.GetSelectCommand(lConn, new List<SqlWhere> { Dal.GetWhereContain(ESqlConnectionSign.And, CIdea.GroupUUID, aGroupUuids) }, null, null));
+        }
         #endregion
 
         #region 新增

@@ -34,6 +34,15 @@ namespace Editor.BLL.EditorDB
             DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
             return Dal.GetList<MKeyword>(Dal.GetSelectCommand(lConn, new List<SqlWhere> { Dal.GetWhereEqual(ESqlConnectionSign.And, CKeyword.UUID, aUuid) }, null, null)).FirstOrDefault();
         }
+
+        /// <summary>
+        /// 按单元获取关键词: the keywords of the groups aGroupUuids.
+        /// </summary>
+        public static List<MKeyword> GetListByGroup(DBKey aKey, List<long> aGroupUuids)
+        {
+            DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
+            return Dal.GetList<MKeyword>(Dal.GetSelectCommand(lConn, new List<SqlWhere> { Dal.GetWhereContain(ESqlConnectionSign.And, CKeyword.GroupUUID, aGroupUuids) }, null, null));
+        }
         #endregion
 
         #region 编辑

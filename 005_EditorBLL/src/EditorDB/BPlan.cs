@@ -44,12 +44,13 @@ namespace Editor.BLL.EditorDB
         }
 
         /// <summary>
-        /// 按UUID列表获取计划 (the rows found)
+        /// 按UUID列表获取计划 (the rows found); every plan of the account without aUuids.
         /// </summary>
-        public static List<MPlan> GetList(DBKey aKey, List<long> aUuids)
+        public static List<MPlan> GetList(DBKey aKey, List<long> aUuids = null)
         {
             DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
-            return Dal.GetList<MPlan>(Dal.GetSelectCommand(lConn, new List<SqlWhere> { Dal.GetWhereContain(ESqlConnectionSign.And, CPlan.UUID, aUuids) }, null, null));
+            List<SqlWhere> lWhere = aUuids == null ? null : new List<SqlWhere> { Dal.GetWhereContain(ESqlConnectionSign.And, CPlan.UUID, aUuids) };
+            return Dal.GetList<MPlan>(Dal.GetSelectCommand(lConn, lWhere, null, null));
         }
 
         /// <summary>

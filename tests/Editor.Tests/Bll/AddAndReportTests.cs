@@ -21,7 +21,7 @@ namespace Editor.Tests.Bll
 {
     /// <summary>
     /// The add screens' model steps in their order (defaults, form values, repeat, backup, check),
-    /// the total report's read, and the account lookups of the account panel.
+    /// the tree's and grid's reads, the total report's read, and the account panel's lookups.
     /// </summary>
     public class AddAndReportTests
     {
@@ -58,6 +58,26 @@ namespace Editor.Tests.Bll
 
             Assert.Equal(new object[] { 8L, ETagType.Add, "title", EPause.pause }, new object[] { lModel.UUID, lModel.TagBak, lModel.TitleBak, lModel.PauseBak });
             Assert.Empty(BIdea.ToValid(lKey, lModel, null, false));
+        }
+
+        /// <summary>
+        /// The tree's and grid's reads: every plan, and the children of the chosen parents (none
+        /// for no parents).
+        /// </summary>
+        [Fact]
+        public void Reads_AllPlansAndTheChildrenOfTheGivenParents()
+        {
+            DbConnection lConn = EditTests.NewDb(out DBKey lKey);
+            EditTests.Insert(DalFactory.EditorDB.Plan, DalFactory.EditorDB.Plan.GetAddCommand, lConn, new JW_Plan { UUID = 1 }, new JW_Plan { UUID = 2 });
+            EditTests.Insert(DalFactory.EditorDB.Group, DalFactory.EditorDB.Group.GetInsertCommand, lConn, new JW_Group { UUID = 10, PlanUUID = 1 }, new JW_Group { UUID = 11, PlanUUID = 2 });
+            EditTests.Insert(DalFactory.EditorDB.Keyword, DalFactory.EditorDB.Keyword.GetAddCommand, lConn, new JW_Keyword { UUID = 20, GroupUUID = 10 }, new JW_Keyword { UUID = 21, GroupUUID = 11 });
+            EditTests.Insert(DalFactory.EditorDB.Idea, DalFactory.EditorDB.Idea.GetInsertCommand, lConn, new JW_Idea { UUID = 30, GroupUUID = 11 });
+
+            Assert.Equal(new long[] { 1, 2 }, BPlan.GetList(lKey).Select(p => p.UUID));
+            Assert.Equal(new long[] { 10 }, BGroup.GetListByPlan(lKey, new List<long> { 1 }).Select(g => g.UUID));
+            Assert.Equal(new long[] { 20 }, BKeyword.GetListByGroup(lKey, new List<long> { 10 }).Select(k => k.UUID));
+            Assert.Equal(new long[] { 30 }, BIdea.GetListByGroup(lKey, new List<long> { 10, 11 }).Select(i => i.UUID));
+            Assert.Empty(BKeyword.GetListByGroup(lKey, new List<long>()));
         }
 
         /// <summary>
