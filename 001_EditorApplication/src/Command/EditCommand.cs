@@ -273,6 +273,8 @@ namespace Editor.Application.Command
                     // "PriceRadio" and "PriceRatio" are distinct column keys: the first takes a
                     // PriceRatioEditModel and the second a plain double, so callers must send the
                     // exact spelling that matches the value's type.
+                    case "Ratio":
+                    case "Ratio_Multi":
                     case "PriceRadio":
                         PriceRatioEditModel priceRatioEditModel = (PriceRatioEditModel)aValue;
                         result = BGroup.EditRatio(a, aKey, aSelectedUuid, priceRatioEditModel);

@@ -37,6 +37,8 @@ namespace Editor.BLL.Factory
         {
             public static IAccountDailyRpt AccountDailyRpt = new DAccountDailyRpt();
             public static Editor.DalInterface.EditorReport.IKeywordRpt KeywordRpt = new Editor.DalSQLite.EditorReport.DKeywordRpt();
+            public static IQuerywordRpt QuerywordRpt = new DQuerywordRpt();
+            public static IRegionRpt RegionRpt = new DRegionRpt();
         }
     }
 }

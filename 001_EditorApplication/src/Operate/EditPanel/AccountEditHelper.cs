@@ -222,7 +222,7 @@ namespace Editor.Application.Operate.EditPanel
                 string regions = win.ReturnData;
                 if (this._LastAccount.Regions != regions)
                 {
-                    EditCommand.Account_Edit(_LastDBKey, "", regions);
+                    EditCommand.Account_Edit(_LastDBKey, "Regions", regions);
                 }
             }
             catch (Exception ex)

@@ -134,9 +134,9 @@ namespace Editor.Application.Operate.Report
 
                 List<SqlWhere> _whereList = new List<SqlWhere>();
 
-                // Only rows whose CheckDate falls between the start and end dates are read from
+                // Only rows whose ReportDate falls between the start and end dates are read from
                 // the report connection for this key.
-                SqlWhere _rptWhere = Editor.BLL.Factory.DalFactory.EditorReport.AccountDailyRpt.GetWhereBetweenAnd(ESqlConnectionSign.And, "CheckDate", aStartDate, aEndDate);
+                SqlWhere _rptWhere = Editor.BLL.Factory.DalFactory.EditorReport.AccountDailyRpt.GetWhereBetweenAnd(ESqlConnectionSign.And, "ReportDate", aStartDate, aEndDate);
 
                 _whereList.Add(_rptWhere);
 
