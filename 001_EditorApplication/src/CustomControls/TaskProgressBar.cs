@@ -39,6 +39,8 @@ namespace Editor.Application.CustomControls.CustomProgressBar
 
         /// <summary>
         /// Starts the command's worker with aArgs and shows the window until the command completes.
+        /// A command already running (CommandManager hands out the running task of a key) is not
+        /// started again (TaskCommand.Start runs once): the window shows its progress.
         /// </summary>
         public bool? ShowDialog(params object[] aArgs)
         {

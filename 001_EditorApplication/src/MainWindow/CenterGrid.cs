@@ -196,6 +196,14 @@ namespace Editor.Application.MainWindow
             }
         }
 
+        /// <summary>
+        /// Reloads the account report, even for the dates it shows.
+        /// </summary>
+        public void ToRefreshReport()
+        {
+            mReportHelper.LoadReportData(true);
+        }
+
         private void SetRows(Level aLevel, IEnumerable aRows)
         {
             List<long> selected = aLevel.Selected;

@@ -88,6 +88,28 @@ namespace Editor.Application.Manager
             }
         }
 
+        /// <summary>
+        /// Shows the center's rows under aType's row aUuid when aKey is the open account.
+        /// </summary>
+        public static void ToDisplayScope(DBKey aKey, EDataType aType, long aUuid)
+        {
+            if (IsCurrent(aKey))
+            {
+                InvokeHelper.Invoke(mWindow, () => mWindow.MyCenterGrid.ToSetScope(aType, aUuid));
+            }
+        }
+
+        /// <summary>
+        /// Reloads the account report when aKey is the open account.
+        /// </summary>
+        public static void ToDisplayReport(DBKey aKey)
+        {
+            if (IsCurrent(aKey))
+            {
+                InvokeHelper.Invoke(mWindow, () => mWindow.MyCenterGrid.ToRefreshReport());
+            }
+        }
+
         private static bool IsCurrent(DBKey aKey)
         {
             return mWindow != null && aKey != null && CurrentDBKey != null && aKey.ToString() == CurrentDBKey.ToString();

@@ -230,6 +230,15 @@ namespace Editor.DalSQLite.Basic
         }
 
         /// <summary>
+        /// 获取插入或替换命令对象: as GetTableInsertCommand; a row of the same primary key is replaced.
+        /// </summary>
+        protected DbCommand GetTableReplaceCommand(DbConnection aConn, string aTableName, Type aModelType)
+        {
+            List<string> lCols = GetModelColumns(aModelType);
+            return GetCustomCommand(aConn, "INSERT OR REPLACE INTO " + aTableName + " (" + string.Join(" , ", lCols) + ") VALUES (@" + string.Join(" , @", lCols) + ");");
+        }
+
+        /// <summary>
         /// 获取更新命令对象: "Col = @Col" for each column, the values left to the caller; with no
         /// columns a harmless SELECT 1.
         /// </summary>

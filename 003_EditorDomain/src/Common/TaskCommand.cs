@@ -29,6 +29,7 @@ namespace Editor.Domain.Common
         private readonly WorkEventHandler mWorkFun;
         private volatile bool mIsCancel;
         private volatile bool mIsComplate;
+        private int mStarted;
 
         public TaskCommand(DBKey aKey, string aTaskName, WorkEventHandler aWorkFun, ETaskType aTaskType, bool? aIsAutoClose)
         {
@@ -82,11 +83,16 @@ namespace Editor.Domain.Common
 
         #region 方法
         /// <summary>
-        /// Runs the worker on a background thread with aArgs. A worker that ends (or throws)
-        /// without calling Complate is completed with a null result.
+        /// Runs the worker on a background thread with aArgs, once: a task already started is left
+        /// running and a second Start does nothing. A worker that ends (or throws) without calling
+        /// Complate is completed with a null result.
         /// </summary>
         public void Start(params object[] aArgs)
         {
+            if (Interlocked.Exchange(ref mStarted, 1) == 1)
+            {
+                return;
+            }
             new Thread(() =>
             {
                 try

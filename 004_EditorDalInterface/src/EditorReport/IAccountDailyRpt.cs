@@ -14,5 +14,6 @@ namespace Editor.DalInterface.EditorReport
     {
         DbCommand GetSelectCommand(DbConnection aConn, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns);
         SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, DateTime aLeft, DateTime aRight);
+        DbCommand GetReplaceCommand(DbConnection aConn);
     }
 }

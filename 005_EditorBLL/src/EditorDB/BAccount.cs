@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
 using Editor.BLL.Factory;
+using Editor.DalInterface.Basic;
 using Editor.DalInterface.EditorDB;
+using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.EditorDB;
 using Editor.Domain.EditorDB.TableColumn;
@@ -34,6 +36,30 @@ namespace Editor.BLL.EditorDB
         {
             DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
             return Dal.GetList<MAccount>(Dal.GetSelectCommand(lConn, new List<SqlWhere> { Dal.GetWhereEqual(ESqlConnectionSign.And, CAccount.ID, aAccountID) }, null, null, aColumns)).FirstOrDefault();
+        }
+        #endregion
+
+        #region 还原
+        /// <summary>
+        /// 还原: every row of the account's database changed locally (Tag Update, or Add) gets its Bak
+        /// values back through the DAL's restore commands: the account, plans, groups, keywords and
+        /// ideas. An added row takes back its Bak tag, Add, and its values as added, so upload still
+        /// sends it. The rows are chosen by Tag: the restore commands bind @NeedSync themselves. The
+        /// number of rows restored.
+        /// </summary>
+        public static int Restore(DBKey aKey)
+        {
+            DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
+            return Dal.GetRestoreCommand(lConn, Changed(Dal)).ExecuteNonQuery()
+                + DalFactory.EditorDB.Plan.GetRestoreCommand(lConn, Changed(DalFactory.EditorDB.Plan)).ExecuteNonQuery()
+                + DalFactory.EditorDB.Group.GetRestoreCommand(lConn, Changed(DalFactory.EditorDB.Group)).ExecuteNonQuery()
+                + DalFactory.EditorDB.Keyword.GetRestoreBakCommand(lConn, Changed(DalFactory.EditorDB.Keyword)).ExecuteNonQuery()
+                + DalFactory.EditorDB.Idea.GetRestoreCommand(lConn, Changed(DalFactory.EditorDB.Idea)).ExecuteNonQuery();
+        }
+
+        private static List<SqlWhere> Changed(ITable aDal)
+        {
+            return new List<SqlWhere> { aDal.GetWhereContain(ESqlConnectionSign.And, "Tag", new List<int> { (int)ETagType.Add, (int)ETagType.Update }) };
         }
         #endregion
 

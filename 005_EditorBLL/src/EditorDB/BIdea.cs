@@ -79,6 +79,38 @@ namespace Editor.BLL.EditorDB
         }
 
         /// <summary>
+        /// 新增创意: a copy of aModel under each group of aGroupUuids that exists (with its plan's and
+        /// its own uuid and id), each under the next uuid; the new uuids. A cancel stops before the
+        /// next group.
+        /// </summary>
+        public static List<long> Add(TaskCommand aTask, DBKey aKey, List<long> aGroupUuids, MIdea aModel)
+        {
+            DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
+            List<MGroup> lGroups = BGroup.GetListUnion(aKey, aGroupUuids);
+            List<long> lUuids = new List<long>();
+            foreach (MGroup lGroup in lGroups)
+            {
+                if (aTask.IsCancel)
+                {
+                    break;
+                }
+                MIdea lIdea = new MIdea();
+                lIdea.Copy(aModel);
+                lIdea.UUID = Dal.GetMax(lConn, CIdea.UUID) + 1;
+                lIdea.PlanUUID = lGroup.PlanUUID;
+                lIdea.PlanID = lGroup.PlanID;
+                lIdea.GroupUUID = lGroup.UUID;
+                lIdea.GroupID = lGroup.ID;
+                DbCommand lCmd = Dal.GetInsertCommand(lConn);
+                Dal.SetModelParameter(lCmd, lIdea);
+                lCmd.ExecuteNonQuery();
+                lUuids.Add(lIdea.UUID);
+                aTask.ReportProgress(lUuids.Count, lGroups.Count);
+            }
+            return lUuids;
+        }
+
+        /// <summary>
         /// 备份: every column that has a Bak column copies its value into it.
         /// </summary>
         public static void UpdateBak(MIdea aModel)

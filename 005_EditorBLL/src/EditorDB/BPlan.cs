@@ -12,6 +12,8 @@ using Editor.Domain.EditorDB.TableColumn;
 using Editor.Domain.Error;
 using Editor.Domain.SQL.Enum;
 using Editor.Domain.SQL.Model;
+using Privonex.baiduapi;
+using Privonex.baiduapi.Model;
 using Pro.Common;
 
 namespace Editor.BLL.EditorDB
@@ -113,6 +115,18 @@ namespace Editor.BLL.EditorDB
         }
 
         /// <summary>
+        /// 新增计划: writes aModel as the dialog made it (defaults, values and backup set, negative
+        /// words as uuids); the new plan's uuid.
+        /// </summary>
+        public static List<long> Add(DBKey aKey, MPlan aModel)
+        {
+            DbCommand lCmd = Dal.GetAddCommand(DalFactory.DBManager.DBConn.GetConn(aKey));
+            Dal.SetModelParameter(lCmd, aModel);
+            lCmd.ExecuteNonQuery();
+            return new List<long> { aModel.UUID };
+        }
+
+        /// <summary>
         /// 备份: every column that has a Bak column copies its value into it.
         /// </summary>
         public static void UpdateBak(MPlan aModel)
@@ -139,6 +153,81 @@ namespace Editor.BLL.EditorDB
             aModel.IsDynamicTagSublinkBak = aModel.IsDynamicTagSublink;
             aModel.IsDynamicCreativeBak = aModel.IsDynamicCreative;
             aModel.IsDynamicTitleBak = aModel.IsDynamicTitle;
+        }
+        #endregion
+
+        #region 上传
+        /// <summary>
+        /// 上传: sends the plans changed locally (Tag Add or Update) to the platform's API, added and
+        /// updated ones apart, in batches of the upload setting's counts. Each plan of a batch the API
+        /// accepts is marked uploaded: its Tag goes back to Default, then the DAL's upload command
+        /// copies its values into the Bak columns (an added plan takes the id the API gave). A refused
+        /// batch stays as it was. The failures of the refused batches (none when all were accepted);
+        /// a cancel stops before the next batch.
+        /// </summary>
+        public static List<ApiResFailure> Upload(TaskCommand aTask, DBKey aKey)
+        {
+            DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(aKey);
+            List<SqlWhere> lWhere = new List<SqlWhere> { Dal.GetWhereContain(ESqlConnectionSign.And, CPlan.Tag, new List<int> { (int)ETagType.Add, (int)ETagType.Update }) };
+            List<MPlan> lPlans = Dal.GetList<MPlan>(Dal.GetSelectCommand(lConn, lWhere, null, null));
+            CampaignService lService = new CampaignService(new ApiHeader { accountId = MyConvert.ToLong(aKey.Key) });
+            List<ApiResFailure> lFailures = new List<ApiResFailure>();
+            int lDone = 0;
+            foreach (bool lAdd in new[] { true, false })
+            {
+                List<MPlan> lList = lPlans.Where(p => (p.Tag == ETagType.Add) == lAdd).ToList();
+                int lSize = Math.Max(1, lAdd ? OnlineConfig.Upload.PlanAddCount : OnlineConfig.Upload.PlanUpdateCount);
+                for (int i = 0; i < lList.Count; i += lSize)
+                {
+                    if (aTask.IsCancel)
+                    {
+                        return lFailures;
+                    }
+                    List<MPlan> lBatch = lList.Skip(i).Take(lSize).ToList();
+                    List<CampaignType> lSend = lBatch.Select(p => ToCampaign(aKey, p)).ToList();
+                    ApiResult<CampaignType> lResult = lAdd ? lService.addCampaign(lSend) : lService.updateCampaign(lSend);
+                    if (lResult.status != ResultStatus.Success)
+                    {
+                        lFailures.AddRange(lResult.header.failures);
+                    }
+                    else
+                    {
+                        for (int j = 0; j < lBatch.Count; j++)
+                        {
+                            DbCommand lTag = Dal.GetUpdateCommand(lConn, lBatch[j].UUID, CPlan.Tag);
+                            Dal.SetParameter(lTag, "@" + CPlan.Tag, (int)ETagType.Default);
+                            lTag.ExecuteNonQuery();
+                            (lAdd ? Dal.GetUploadAddCommand(lConn, lBatch[j].UUID, lResult.body.data[j].campaignId) : Dal.GetUploadUpdateCommand(lConn, lBatch[j].UUID)).ExecuteNonQuery();
+                        }
+                    }
+                    lDone += lBatch.Count;
+                    aTask.ReportProgress(lDone, lPlans.Count);
+                }
+            }
+            return lFailures;
+        }
+
+        /// <summary>
+        /// The plan as the API takes it: its negative words as words.
+        /// </summary>
+        private static CampaignType ToCampaign(DBKey aKey, MPlan aPlan)
+        {
+            return new CampaignType
+            {
+                campaignId = aPlan.ID,
+                campaignName = aPlan.Name,
+                budget = aPlan.Budget,
+                pause = aPlan.Pause == EPause.pause,
+                regionTarget = aPlan.Regions,
+                schedule = aPlan.Schedule,
+                negativeWords = BEdit.ToList(aPlan.Negative).Select(w => NegativeWordFactory.GetNegativeWord(aKey, w)).ToList(),
+                exactNegativeWords = BEdit.ToList(aPlan.ExactNegative).Select(w => NegativeWordFactory.GetNegativeWord(aKey, w)).ToList(),
+                excludeIp = aPlan.ExcludeIps,
+                showProb = (int)aPlan.ShowProb,
+                bidPrefer = (int)aPlan.BidPrefer,
+                priceRatio = aPlan.PriceRatio,
+                pcPriceRatio = aPlan.PCPriceRatio
+            };
         }
         #endregion
 

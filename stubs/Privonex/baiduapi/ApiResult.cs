@@ -40,9 +40,13 @@ namespace Privonex.baiduapi
     }
 
     /// <summary>
-    /// The account's credentials sent with each request; nothing reads them in the stand-in.
+    /// The account's credentials sent with each request; the stand-in reads only the account.
     /// </summary>
     public class ApiHeader
     {
+        /// <summary>
+        /// The account the request is for (its id).
+        /// </summary>
+        public long accountId { get; set; }
     }
 }
