@@ -159,6 +159,8 @@ namespace Editor.Application.Command
                         string planName = (string)aValue;
                         result = BPlan.EditName(a, aKey, aSelectedUuid, planName);
                         break;
+                    case "CommonNegativeWordEdit":
+                    case "NegativeWordEdit":
                     case "NegativeWord":
                         NegativeWordModel negativeWordModel = (NegativeWordModel)aValue;
                         result = BPlan.EditNegativeWord(a, aKey, aSelectedUuid, negativeWordModel);
@@ -255,18 +257,24 @@ namespace Editor.Application.Command
                 switch (aColumn)
                 {
                     case "Price":
+                    case "Price_Multi":
                         double d = (double)aValue;
                         result = BGroup.EditPrice(a, aKey, aSelectedUuid, d);
                         break;
                     case "Name":
+                    case "Name_Multi":
                         string planName = (string)aValue;
                         result = BGroup.EditName(a, aKey, aSelectedUuid, planName);
                         break;
+                    case "Negative":
+                    case "Negative_Multi":
+                    case "Negative_Multi2":
                     case "NegativeWord":
                         NegativeWordModel negativeWordModel = (NegativeWordModel)aValue;
                         result = BGroup.EditNegativeWord(a, aKey, aSelectedUuid, negativeWordModel);
                         break;
                     case "Pause":
+                    case "Pause_Multi":
                         EPause pause = (EPause)aValue;
                         result = BGroup.EditPause(a, aKey, aSelectedUuid, pause);
                         break;
@@ -280,12 +288,14 @@ namespace Editor.Application.Command
                         result = BGroup.EditRatio(a, aKey, aSelectedUuid, priceRatioEditModel);
                         break;
                     case "PCPriceRatio":
+                    case "PCPriceRatio_Multi":
                         // Unlike the plan ratios, group ratios are unboxed directly and must be
                         // boxed doubles.
                         double pcPriceRadio = (double)aValue;
                         result = BGroup.EditPcPriceRadio(a, aKey, aSelectedUuid, pcPriceRadio);
                         break;
                     case "PriceRatio":
+                    case "PriceRatio_Multi":
                         double priceRadio = (double)aValue;
                         result = BGroup.EditPriceRadio(a, aKey, aSelectedUuid, priceRadio);
                         break;
@@ -385,6 +395,7 @@ namespace Editor.Application.Command
                         EPause pause = (EPause)aValue;
                         result = BIdea.EditPause(a, aKey, aSelectedUuid, pause);
                         break;
+                    case "Device":
                     case "DevicePrefer":
                         EDevicePreference devicePrefer = (EDevicePreference)aValue;
                         result = BIdea.EditDevicePrefer(a, aKey, aSelectedUuid, devicePrefer);

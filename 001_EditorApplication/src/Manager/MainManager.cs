@@ -73,7 +73,7 @@ namespace Editor.Application.Manager
         {
             if (IsCurrent(aKey))
             {
-                InvokeHelper.Invoke(mWindow, () => mWindow.MyCenterGrid.ToRefresh());
+                Invoke(() => mWindow.MyCenterGrid.ToRefresh());
             }
         }
 
@@ -84,7 +84,7 @@ namespace Editor.Application.Manager
         {
             if (IsCurrent(aKey))
             {
-                InvokeHelper.Invoke(mWindow, () => mWindow.MyNavigationTree.ToLoadData(CurrentDBKey));
+                Invoke(() => mWindow.MyNavigationTree.ToLoadData(CurrentDBKey));
             }
         }
 
@@ -95,7 +95,7 @@ namespace Editor.Application.Manager
         {
             if (IsCurrent(aKey))
             {
-                InvokeHelper.Invoke(mWindow, () => mWindow.MyCenterGrid.ToSetScope(aType, aUuid));
+                Invoke(() => mWindow.MyCenterGrid.ToSetScope(aType, aUuid));
             }
         }
 
@@ -106,13 +106,25 @@ namespace Editor.Application.Manager
         {
             if (IsCurrent(aKey))
             {
-                InvokeHelper.Invoke(mWindow, () => mWindow.MyCenterGrid.ToRefreshReport());
+                Invoke(() => mWindow.MyCenterGrid.ToRefreshReport());
+            }
+        }
+
+        /// <summary>
+        /// Runs aAction on the window's thread when a window is open. Only this method and the
+        /// actions name the window, so the workers' calls above load no WPF type while none is.
+        /// </summary>
+        private static void Invoke(Action aAction)
+        {
+            if (mWindow != null)
+            {
+                InvokeHelper.Invoke(mWindow, aAction);
             }
         }
 
         private static bool IsCurrent(DBKey aKey)
         {
-            return mWindow != null && aKey != null && CurrentDBKey != null && aKey.ToString() == CurrentDBKey.ToString();
+            return aKey != null && CurrentDBKey != null && aKey.ToString() == CurrentDBKey.ToString();
         }
     }
 }

@@ -96,7 +96,7 @@ namespace Editor.Application.Operate.Add
 				// 值
 				this.ComboBox_Pause.SelectedValuePath = "Value";
 				// 值显示
-				this.ComboBox_Pause.DisplayMemberPath = "Display";
+				this.ComboBox_Pause.DisplayMemberPath = "Text";
 				// 源
 				this.ComboBox_Pause.ItemsSource = CommonDataSource.PauseSource;
 				// 默认暂停

@@ -76,17 +76,17 @@ namespace Editor.Application.Operate.Add
                 this.Button_SaveContinue.Click += Button_SaveContinue_Click;
 
                 this.ComboBox_Pause.SelectedValuePath = "Value";
-                this.ComboBox_Pause.DisplayMemberPath = "Name";
+                this.ComboBox_Pause.DisplayMemberPath = "Text";
                 this.ComboBox_Pause.ItemsSource = CommonDataSource.PauseSource;
                 this.ComboBox_Pause.SelectedIndex = 0;
 
                 this.ComboBox_ShowProb.SelectedValuePath = "Value";
-                this.ComboBox_ShowProb.DisplayMemberPath = "Name";
+                this.ComboBox_ShowProb.DisplayMemberPath = "Text";
                 this.ComboBox_ShowProb.ItemsSource = CommonDataSource.ShowProbSource;
                 this.ComboBox_ShowProb.SelectedIndex = 0;
 
                 this.ComboBox_BidPrefer.SelectedValuePath = "Value";
-                this.ComboBox_BidPrefer.DisplayMemberPath = "Name";
+                this.ComboBox_BidPrefer.DisplayMemberPath = "Text";
                 this.ComboBox_BidPrefer.ItemsSource = CommonDataSource.CampaignBidPreferSource;
                 this.ComboBox_BidPrefer.SelectedIndex = 0;
                 // Attached after SelectedIndex is set, so the handler does not run for the initial

@@ -197,7 +197,7 @@ namespace Editor.Application.Operate.EditPanel
                 // Confirming an unchanged value sends nothing.
                 if (this._LastAccount.ExcludeIps != excludeIps)
                 {
-                    EditCommand.Account_Edit(_LastDBKey, "", excludeIps);
+                    EditCommand.Account_Edit(_LastDBKey, "ExcludeIps", excludeIps);
                 }
             }
             catch (Exception ex)
@@ -248,7 +248,7 @@ namespace Editor.Application.Operate.EditPanel
                 // account is passed to the edit command.
                 if (this._LastAccount.BudgetType != account.BudgetType || this._LastAccount.Budget != account.Budget)
                 {
-                    EditCommand.Account_Edit(_LastDBKey, "", account);
+                    EditCommand.Account_Edit(_LastDBKey, "Budget", account);
                 }
             }
             catch (Exception ex)

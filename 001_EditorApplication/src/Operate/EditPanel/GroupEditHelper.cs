@@ -124,7 +124,7 @@
                   #endregion
                   #region ComboBox_Pause
                   MemberControl.ComboBox_Pause.SelectedValuePath = "Value";
-                  MemberControl.ComboBox_Pause.DisplayMemberPath = "Title";
+                  MemberControl.ComboBox_Pause.DisplayMemberPath = "Text";
                   MemberControl.ComboBox_Pause.ItemsSource = CommonDataSource.PauseSource;
                   MemberControl.ComboBox_Pause.SelectedItem = null;
                   MemberControl.ComboBox_Pause.SelectionChanged += ComboBox_Pause_SelectionChanged;
@@ -554,7 +554,7 @@
                   // does nothing. The check box's own Checked or Unchecked handler decides the
                   // value, so a half-typed number is not sent just before -1 replaces it.
                   var element = GetElementHelper.GetElementUnderMouse<CheckBox>();
-                  if (element != null && element.Name == "JwCheckBox_IsPlanRadio")
+                  if (element != null && element.Name == "CheckBox_IsPlanRadio")
                   {
                       return;
                   }
@@ -640,7 +640,7 @@
                       return;
                   }
                   var element = GetElementHelper.GetElementUnderMouse<CheckBox>();
-                  if (element != null && element.Name == "JwCheckBox_IsPlanMobileRadio")
+                  if (element != null && element.Name == "CheckBox_IsPlanMobileRadio")
                   {
                       return;
                   }

@@ -107,21 +107,21 @@ namespace Editor.Application.Operate.EditPanel
 
                 //匹配方式
                 _Kc.ComboBox_MatchType.SelectedValuePath = "Value";
-                _Kc.ComboBox_MatchType.DisplayMemberPath = "Attach";
+                _Kc.ComboBox_MatchType.DisplayMemberPath = "Text";
                 _Kc.ComboBox_MatchType.ItemsSource = CommonDataSource.MatchTypeSource;
                 _Kc.ComboBox_MatchType.SelectedItem = null;
                 this._Kc.ComboBox_MatchType.SelectionChanged += new SelectionChangedEventHandler(Ctl_MatchType_OnSelectedEvent);
 
                 //暂停状态
                 _Kc.ComboBox_Pause.SelectedValuePath = "Value";
-                _Kc.ComboBox_Pause.DisplayMemberPath = "Attach";
+                _Kc.ComboBox_Pause.DisplayMemberPath = "Text";
                 _Kc.ComboBox_Pause.ItemsSource = CommonDataSource.PauseSource;
                 _Kc.ComboBox_Pause.SelectedItem = null;
                 this._Kc.ComboBox_Pause.SelectionChanged += new SelectionChangedEventHandler(Ctl_Pause_OnSelectedEvent);
 
                 //匹配位置
                 _Kc.ComboBox_MatchPrefer.SelectedValuePath = "Value";
-                _Kc.ComboBox_MatchPrefer.DisplayMemberPath = "Attach";
+                _Kc.ComboBox_MatchPrefer.DisplayMemberPath = "Text";
                 _Kc.ComboBox_MatchPrefer.ItemsSource = CommonDataSource.MatchPreferSource;
                 _Kc.ComboBox_MatchPrefer.SelectedItem = null;
                 this._Kc.ComboBox_MatchPrefer.SelectionChanged += new SelectionChangedEventHandler(Ctl_Prefer_OnSelectedEvent);

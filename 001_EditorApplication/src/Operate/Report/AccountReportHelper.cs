@@ -42,7 +42,7 @@ namespace Editor.Application.Operate.Report
                     try
                     {
                         MyControl.ComboBox_ReportDate.SelectedValuePath = @"Value";
-                        MyControl.ComboBox_ReportDate.DisplayMemberPath = @"DisplayMember";
+                        MyControl.ComboBox_ReportDate.DisplayMemberPath = @"Text";
                         MyControl.ComboBox_ReportDate.ItemsSource = CommonDataSource.AccountReportDateSource;
                         // SelectedIndex is set before SelectionChanged is attached, so this first
                         // selection does not start a load.
@@ -54,7 +54,7 @@ namespace Editor.Application.Operate.Report
                         MyControl.ComboBox_ReportDate.SelectionChanged += ComboBox_ReportDate_SelectionChanged;
 
                         MyControl.ComboBox_ReportDevice.SelectedValuePath = @"Value";
-                        MyControl.ComboBox_ReportDevice.DisplayMemberPath = @"DisplayMember";
+                        MyControl.ComboBox_ReportDevice.DisplayMemberPath = @"Text";
                         MyControl.ComboBox_ReportDevice.ItemsSource = CommonDataSource.AccountReportDeviceTypeSource;
                         MyControl.ComboBox_ReportDevice.SelectedIndex = 0;
 
