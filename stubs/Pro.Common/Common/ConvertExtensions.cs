@@ -19,8 +19,7 @@ namespace Pro.Common
         /// </summary>
         public static long ToLong(this object aValue)
         {
-            long result;
-            return long.TryParse(System.Convert.ToString(aValue), out result) ? result : 0;
+            return MyConvert.ToLong(aValue);
         }
     }
 }
