@@ -17,7 +17,7 @@ namespace Editor.Domain.Config
         /// <summary>
         /// Regions value meaning every region (no region filter).
         /// </summary>
-        public static string NoRegionFilterString = @"[""全部地域-默认省份""]";
+        public static string NoRegionFilterString = PlanSettings.RegionsDefault;
 
         /// <summary>
         /// Whether the grid shows the local error cell and tag.

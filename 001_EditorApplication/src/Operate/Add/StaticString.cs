@@ -1,3 +1,5 @@
+using Editor.Domain.Config;
+
 namespace Editor.Application.Operate.Add
 {
     /// <summary>
@@ -22,7 +24,7 @@ namespace Editor.Application.Operate.Add
     /// </summary>
     public static class ButtonRegionsDefault
     {
-        public const string Nationwide = @"[""全部地域-默认省份""]";
-        public const string ProvinceMunicipalities = @"[""全部地域-默认城市""]";
+        public static readonly string Nationwide = PlanSettings.RegionsDefault;
+        public static readonly string ProvinceMunicipalities = PlanSettings.RegionsExtendKey;
     }
 }
