@@ -9,6 +9,7 @@ using Editor.BLL.EditorReport;
 using Editor.BLL.Factory;
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
+using Editor.Domain.Config;
 using Editor.Domain.EditorDB;
 using Editor.Domain.EditorReport.TableColumn;
 using Editor.Domain.SQL.Enum;
@@ -104,12 +105,12 @@ namespace Editor.Tests.Bll
         [Fact]
         public void AccountByID_FromTheHostsListAndTheAccountDatabase()
         {
-            SDKManager.AccountListFile = Path.Combine(Path.GetTempPath(), "EditorBllAccounts.json");
+            DbConnection lConn = EditTests.NewDb(out DBKey lKey);
+            SDKManager.AccountListFile = Path.Combine(EditorConfig.SysBaseFilePath, "AccountList.json");
             File.WriteAllText(SDKManager.AccountListFile, "[{\"AccID\":11,\"AccName\":\"one\"},{\"AccID\":12,\"AccName\":\"two\"}]");
             Assert.Equal("two", AccountManager.GetAccountByID(12).AccName);
             Assert.Null(AccountManager.GetAccountByID(13));
 
-            DbConnection lConn = EditTests.NewDb(out DBKey lKey);
             DbCommand lInsert = DalFactory.EditorDB.Account.GetInsertCommand(lConn);
             DalFactory.EditorDB.Account.SetParameter(lInsert, new JW_Account { UUID = 1, ID = long.Parse(lKey.Key), Name = "acc", UserLevel = 2 });
             lInsert.ExecuteNonQuery();

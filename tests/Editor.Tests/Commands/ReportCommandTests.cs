@@ -7,6 +7,7 @@ using Editor.BLL.EditorReport;
 using Editor.BLL.Factory;
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
+using Editor.Domain.Config;
 using Editor.Domain.EditorReport;
 using Editor.Domain.EditorReport.TableColumn;
 using Editor.Domain.SQL.Enum;
@@ -30,8 +31,8 @@ namespace Editor.Tests.Commands
         private static DBKey NewAccount()
         {
             DBKey lKey = DalTestDb.NewKey(EDBType.EditorReport);
-            ReportService.ReportFolder = Path.Combine(Path.GetTempPath(), "EditorReportTests", "Report");
-            ReportService.ReportDataFolder = Path.Combine(Path.GetTempPath(), "EditorReportTests", "Data");
+            ReportService.ReportFolder = Path.Combine(EditorConfig.SysBaseFilePath, "Report");
+            ReportService.ReportDataFolder = Path.Combine(EditorConfig.SysBaseFilePath, "ReportData");
             Directory.CreateDirectory(ReportService.ReportDataFolder);
             File.WriteAllLines(Path.Combine(ReportService.ReportDataFolder, lKey.Key + ".txt"), new[]
             {

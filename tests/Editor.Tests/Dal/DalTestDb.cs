@@ -14,8 +14,9 @@ using Editor.Domain.SQL.Model;
 namespace Editor.Tests.Dal
 {
     /// <summary>
-    /// Databases for the DAL tests: the data folder points at a temporary folder and every call
-    /// gets a database of its own through the DB manager.
+    /// Databases for the DAL tests: the data folder points at a new temporary folder of this run
+    /// (runs side by side do not share it) and every call gets a database of its own through the
+    /// DB manager.
     /// </summary>
     internal static class DalTestDb
     {
@@ -23,11 +24,7 @@ namespace Editor.Tests.Dal
 
         static DalTestDb()
         {
-            EditorConfig.SysBaseFilePath = Path.Combine(Path.GetTempPath(), "EditorDalTests");
-            if (Directory.Exists(EditorConfig.SysBaseFilePath))
-            {
-                Directory.Delete(EditorConfig.SysBaseFilePath, true);
-            }
+            EditorConfig.SysBaseFilePath = Path.Combine(Path.GetTempPath(), "EditorDalTests", Guid.NewGuid().ToString("N"));
         }
 
         private static long mNextKey;
