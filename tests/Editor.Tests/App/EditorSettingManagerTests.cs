@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using Editor.Application.Manager;
+using Editor.Domain.CommEnum;
 using Editor.Domain.Config;
 using Editor.Domain.Setting;
+using Editor.Tests.Dal;
 using Xunit;
 
 namespace Editor.Tests.App
@@ -16,6 +18,8 @@ namespace Editor.Tests.App
         [Fact]
         public void Settings_SavedToTheNamedFilesAreReadBack()
         {
+            // The run's data folder (DalTestDb) is set first, so that the files keep their names.
+            DalTestDb.NewKey(EDBType.EditorDB);
             EditorSettingManager.SaveUploadSetting(new UploadSetting { PlanAddCount = 7, IdeaDeleteCount = 9 });
             EditorSettingManager.SaveEditorConfigSetting(new EditorConfigSetting { IgnoreValidate = 1 });
             EditorSettingManager.SaveRemarkSetting(new List<RemarkSetting> { new RemarkSetting { AccountID = 5, Remark = "note" } });
