@@ -15,18 +15,15 @@ namespace Editor.Application.Operate.Advanced
     /// </summary>
     public partial class PlanRegionsEdit : PopupWindow
     {
-        /// <summary>
-        /// 账户库, as the callers hand it in.
-        /// </summary>
-        private DBKey mKey;
-
         public bool ReturnResult;
         public string ReturnData = "";
 
+        /// <summary>
+        /// aKey, the account's database as the callers hand it in, is not needed to edit the value.
+        /// </summary>
         public PlanRegionsEdit(DBKey aKey, string aRegions)
         {
             InitializeComponent();
-            mKey = aKey;
             Init(aRegions);
         }
 
