@@ -175,14 +175,14 @@ namespace Editor.Application.MainWindow
                         break;
                     case EDataType.Group:
                         groups = BGroup.GetListUnion(mKey, scope);
-                        plans = BPlan.GetList(mKey, (groups ?? new List<MGroup>()).Select(g => g.PlanUUID).ToList());
+                        plans = BPlan.GetList(mKey, groups.Select(g => g.PlanUUID).ToList());
                         break;
                     default:
                         plans = BPlan.GetList(mKey);
-                        groups = BGroup.GetListByPlan(mKey, (plans ?? new List<MPlan>()).Select(p => p.UUID).ToList());
+                        groups = BGroup.GetListByPlan(mKey, plans.Select(p => p.UUID).ToList());
                         break;
                 }
-                List<long> groupUuids = (groups ?? new List<MGroup>()).Select(g => g.UUID).ToList();
+                List<long> groupUuids = groups.Select(g => g.UUID).ToList();
                 SetRows(mPlan, plans);
                 SetRows(mGroup, groups);
                 SetRows(mKeyword, BKeyword.GetListByGroup(mKey, groupUuids));

@@ -107,8 +107,8 @@ namespace Editor.Application.MainWindow
         /// </summary>
         public static List<KeyValuePair<MPlan, List<MGroup>>> GetSearchData(TreeViewSearchTask aTask)
         {
-            List<MPlan> plans = BPlan.GetList(aTask.Key) ?? new List<MPlan>();
-            List<MGroup> groups = BGroup.GetListByPlan(aTask.Key, plans.Select(p => p.UUID).ToList()) ?? new List<MGroup>();
+            List<MPlan> plans = BPlan.GetList(aTask.Key);
+            List<MGroup> groups = BGroup.GetListByPlan(aTask.Key, plans.Select(p => p.UUID).ToList());
             object value;
             string text = aTask.Search.TryGetValue(TreeViewSearchType.Text, out value) ? (string)value ?? "" : "";
             if (aTask.Search.TryGetValue(TreeViewSearchType.OnlineStatus, out value))

@@ -53,8 +53,8 @@ namespace Editor.Application.MainWindow
                 root.IsExpanded = true;
                 mTree.Items.Add(root);
 
-                List<MPlan> plans = BPlan.GetList(aKey) ?? new List<MPlan>();
-                List<MGroup> groups = BGroup.GetListByPlan(aKey, plans.Select(p => p.UUID).ToList()) ?? new List<MGroup>();
+                List<MPlan> plans = BPlan.GetList(aKey);
+                List<MGroup> groups = BGroup.GetListByPlan(aKey, plans.Select(p => p.UUID).ToList());
                 foreach (MPlan plan in plans)
                 {
                     TreeViewItem planNode = Node(plan.Name, EDataType.Plan, plan.UUID, selected);
