@@ -31,12 +31,14 @@ namespace Editor.Domain.Common
         private volatile bool mIsComplate;
         private int mStarted;
 
+        /// <summary>
+        /// aTaskType, the kind its callers name, is not read by anything that runs or shows the task.
+        /// </summary>
         public TaskCommand(DBKey aKey, string aTaskName, WorkEventHandler aWorkFun, ETaskType aTaskType, bool? aIsAutoClose)
         {
             Key = aKey;
             TaskName = aTaskName;
             mWorkFun = aWorkFun;
-            TaskType = aTaskType;
             IsAutoClose = aIsAutoClose;
         }
 
@@ -44,8 +46,6 @@ namespace Editor.Domain.Common
         public DBKey Key { get; private set; }
 
         public string TaskName { get; private set; }
-
-        public ETaskType TaskType { get; private set; }
 
         /// <summary>
         /// Whether the progress window closes by itself when the task completes.
@@ -68,17 +68,6 @@ namespace Editor.Domain.Common
         public int Current { get; private set; }
 
         public int Total { get; private set; }
-
-        /// <summary>
-        /// The outcome given to Complate.
-        /// </summary>
-        public bool? Result { get; private set; }
-
-        public string Message { get; private set; }
-
-        public object Tag { get; private set; }
-
-        public int Code { get; private set; }
         #endregion
 
         #region 方法
@@ -121,12 +110,11 @@ namespace Editor.Domain.Common
             mIsCancel = true;
         }
 
+        /// <summary>
+        /// Ends the task: CompleteEvent gets the outcome, the message and aTag; aCode is not read.
+        /// </summary>
         public void Complate(bool? aResult, object aTag, string aMessage, int aCode)
         {
-            Result = aResult;
-            Tag = aTag;
-            Message = aMessage;
-            Code = aCode;
             mIsComplate = true;
             CompleteEvent?.Invoke(this, aResult, aMessage, aTag);
         }

@@ -20,16 +20,21 @@ namespace Editor.Tests.Mends
     /// </summary>
     public class EditCommandTests
     {
-        private static TaskCommand Run(string aWorker, params object[] aArgs)
+        /// <summary>
+        /// The worker's outcome as it completes the task: "result message".
+        /// </summary>
+        private static string Run(string aWorker, params object[] aArgs)
         {
             TaskCommand lTask = EditTests.NewTask((DBKey)aArgs[0]);
+            string lOutcome = null;
+            lTask.CompleteEvent += (t, r, m, g) => lOutcome = r + " " + m;
             ((TaskCommand.WorkEventHandler)Delegate.CreateDelegate(typeof(TaskCommand.WorkEventHandler), typeof(EditCommand), aWorker))(lTask, aArgs);
-            return lTask;
+            return lOutcome;
         }
 
-        private static void Written(TaskCommand aTask)
+        private static void Written(string aOutcome)
         {
-            Assert.Equal("True 写入完成", aTask.Result + " " + aTask.Message);
+            Assert.Equal("True 写入完成", aOutcome);
         }
 
         /// <summary>
@@ -125,8 +130,7 @@ namespace Editor.Tests.Mends
             DbConnection lConn = EditTests.NewDb(out DBKey lKey);
             EditTests.Insert(DalFactory.EditorDB.Keyword, DalFactory.EditorDB.Keyword.GetAddCommand, lConn, new JW_Keyword { UUID = 1, Word = "a", Price = 2 });
 
-            TaskCommand lUnknown = Run("TaskWork_Self_Edit", lKey, new List<long> { 1 }, "", 0.0);
-            Assert.Equal("False 写入失败", lUnknown.Result + " " + lUnknown.Message);
+            Assert.Equal("False 写入失败", Run("TaskWork_Self_Edit", lKey, new List<long> { 1 }, "", 0.0));
             Assert.Equal(2.0, BKeyword.GetByIndex(lKey, 1).Price);
 
             Written(Run("TaskWork_Self_Edit", lKey, new List<long> { 1 }, "Price", 0.0));
