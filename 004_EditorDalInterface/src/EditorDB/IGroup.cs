@@ -14,7 +14,6 @@ namespace Editor.DalInterface.EditorDB
     {
         DbCommand GetInsertCommand(DbConnection aConn);
         DbCommand GetRestoreCommand(DbConnection aConn, List<SqlWhere> aWhere);
-        DbCommand GetRestoreCommand(DbConnection aConn, long aUuid);
         DbCommand GetCopyCommand(DbConnection aConn, long aSUUID, long aPlanUUID, long aPlanID, long aUUID);
         void SetParameter(DbCommand aComm, JW_Group aData);
         void SetParameter(DbCommand aComm, JW_Group aModel, params string[] aColumns);

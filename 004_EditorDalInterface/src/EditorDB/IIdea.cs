@@ -11,7 +11,7 @@ namespace Editor.DalInterface.EditorDB
     public interface IIdea : ITable
     {
         DbCommand GetInsertCommand(DbConnection aConn);
+        long GetMax(DbConnection aConn, string aColumn);
         DbCommand GetRestoreCommand(DbConnection aConn, List<SqlWhere> aWhere);
-        DbCommand GetRestoreCommand(DbConnection aConn, long aUuid);
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using Editor.DalInterface.Basic;
 using Editor.Domain.EditorDB;
+using Editor.Domain.SQL.Enum;
 using Editor.Domain.SQL.Model;
 
 namespace Editor.DalInterface.EditorDB
@@ -17,6 +18,8 @@ namespace Editor.DalInterface.EditorDB
         DbCommand GetInsertCommand(DbConnection aConn);
         DbCommand GetReplaceCommand(DbConnection aConn);
         DbCommand GetAddCommand(DbConnection aConn);
+        long GetMax(DbConnection aConn, string aColumn);
+        SqlWhere GetWhereNotEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue);
         DbCommand GetRestoreCommand(DbConnection aConn, List<SqlWhere> aWhere);
         DbCommand GetRestoreCommand(DbConnection aConn, long aUuid);
         DbCommand GetUploadAddCommand(DbConnection aConn, long aUuid, long aID);
