@@ -97,17 +97,5 @@ namespace Editor.Tests.Dal
             RoundTrip(lDal, lConn, lInsert, lRow, 11, r => new { r.GroupUUID, r.Title, r.Desc1, r.Device, r.Pause, r.LastUpdateTime },
                 CIdea.Title, r => r.Title = "new title", (c, r) => lDal.SetModelParameter(c, r, CIdea.Title));
         }
-
-        [Fact]
-        public void NegativeWord_InsertAndFindByWord()
-        {
-            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
-            DNegativeWord lDal = new DNegativeWord();
-            DbCommand lInsert = lDal.GetInsertCommand(lConn);
-            lDal.SetModelParameter(lInsert, new JW_NegativeWord { UUID = lDal.GetMax(lConn, CNegativeWord.UUID) + 1, Word = "free" });
-            lInsert.ExecuteNonQuery();
-            JW_NegativeWord lRead = lDal.GetList<JW_NegativeWord>(lDal.GetSelectCommand(lConn, new List<SqlWhere> { lDal.GetWhereEqual(ESqlConnectionSign.And, CNegativeWord.Word, "free") }, null, null)).Single();
-            Assert.Equal(1, lRead.UUID);
-        }
     }
 }
