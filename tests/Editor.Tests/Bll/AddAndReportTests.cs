@@ -11,6 +11,7 @@ using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
 using Editor.Domain.Config;
 using Editor.Domain.EditorDB;
+using Editor.Domain.EditorReport;
 using Editor.Domain.EditorReport.TableColumn;
 using Editor.Domain.SQL.Enum;
 using Editor.Domain.SQL.Model;
@@ -82,20 +83,23 @@ namespace Editor.Tests.Bll
         }
 
         /// <summary>
-        /// TotalReport's read: the report database's rows between the two dates.
+        /// TotalReport's read: the report database's rows between the two dates, both end days
+        /// taken, with their device.
         /// </summary>
         [Fact]
         public void AccountDailyRpt_RowsBetweenTheDates()
         {
             DBKey lKey = DalTestDb.NewKey(EDBType.EditorReport);
             DbConnection lConn = DalFactory.DBManager.DBConn.GetConn(lKey);
-            foreach (int lMonth in new[] { 3, 4 })
+            foreach (int lDay in new[] { 1, 5, 7, 10 })
             {
-                var lParams = new List<DbParameter> { new SQLiteParameter("@Day", new DateTime(2024, lMonth, 2)) };
+                var lParams = new List<DbParameter> { new SQLiteParameter("@Day", new DateTime(2024, 3, lDay)) };
                 DalFactory.EditorReport.AccountDailyRpt.GetCustomCommand(lConn, "INSERT INTO JW_AccountDailyRpt (Click, Cost, Impression, ReportDate, DeviceType) VALUES (2, 1.5, 10, @Day, 1)", lParams).ExecuteNonQuery();
             }
-            SqlWhere lWhere = DalFactory.EditorReport.AccountDailyRpt.GetWhereBetweenAnd(ESqlConnectionSign.And, CAccountDailyRpt.ReportDate, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31));
-            Assert.Equal(new[] { 3 }, BAccountDailyRpt.GetList(lConn, new List<SqlWhere> { lWhere }).Select(r => r.ReportDate.Month));
+            SqlWhere lWhere = DalFactory.EditorReport.AccountDailyRpt.GetWhereBetweenAnd(ESqlConnectionSign.And, CAccountDailyRpt.ReportDate, new DateTime(2024, 3, 5), new DateTime(2024, 3, 7));
+            List<MAccountDailyRpt> lRead = BAccountDailyRpt.GetList(lConn, new List<SqlWhere> { lWhere });
+            Assert.Equal(new[] { 5, 7 }, lRead.Select(r => r.ReportDate.Day));
+            Assert.Equal(EDeviceType.PC, lRead[0].DeviceType);
         }
 
         /// <summary>

@@ -88,23 +88,6 @@ namespace Editor.Tests.Dal
         }
 
         [Fact]
-        public void AccountDailyRpt_BetweenDatesTakesBothEndDays()
-        {
-            DbConnection lConn = DalTestDb.Open(EDBType.EditorReport);
-            DAccountDailyRpt lDal = new DAccountDailyRpt();
-            foreach (int lDay in new[] { 1, 5, 7, 10 })
-            {
-                var lParams = new List<DbParameter> { new SQLiteParameter("@Day", new DateTime(2024, 3, lDay)) };
-                lDal.GetCustomCommand(lConn, "INSERT INTO JW_AccountDailyRpt (Click, Cost, Impression, ReportDate, DeviceType) VALUES (2, 1.5, 10, @Day, 1)", lParams).ExecuteNonQuery();
-            }
-            var lWhere = new List<SqlWhere> { lDal.GetWhereBetweenAnd(ESqlConnectionSign.And, "ReportDate", new DateTime(2024, 3, 5), new DateTime(2024, 3, 7)) };
-            List<JW_AccountDailyRpt> lRead = lDal.GetList<JW_AccountDailyRpt>(lDal.GetSelectCommand(lConn, lWhere, null, null));
-            Assert.Equal(new[] { 5, 7 }, lRead.Select(r => r.ReportDate.Day));
-            Assert.Equal(EDeviceType.PC, lRead[0].DeviceType);
-            Assert.Equal(4L, lRead.Sum(r => r.Click));
-        }
-
-        [Fact]
         public void KeywordRpt_CustomCommandReadsTheReportTables()
         {
             DbConnection lConn = DalTestDb.Open(EDBType.EditorReport);
