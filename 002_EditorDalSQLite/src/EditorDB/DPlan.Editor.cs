@@ -29,7 +29,6 @@ namespace Editor.DalSQLite.EditorDB
         public DbCommand GetUpdateCommand(DbConnection aConn, List<SqlWhere> aWhere, params string[] aColumns) { return GetTableUpdateCommand(aConn, planTableName, aWhere, aColumns); }
         public DbCommand GetUpdateCommand(DbConnection aConn, long aUuid, params string[] aColumns) { return GetTableUpdateCommand(aConn, planTableName, GetUuidWhere(planTableName, aUuid), aColumns); }
         public DbCommand GetRestoreCommand(DbConnection aConn, List<SqlWhere> aWhere) { return GetTableRestoreCommand(aConn, planTableName, typeof(JW_Plan), aWhere); }
-        public DbCommand GetRestoreCommand(DbConnection aConn, long aUuid) { return GetTableRestoreCommand(aConn, planTableName, typeof(JW_Plan), GetUuidWhere(planTableName, aUuid)); }
         public DbCommand GetUploadAddCommand(DbConnection aConn, long aUuid, long aID) { return GetTableUploadCommand(aConn, planTableName, typeof(JW_Plan), aUuid, aID); }
         public DbCommand GetUploadUpdateCommand(DbConnection aConn, long aUuid) { return GetTableUploadCommand(aConn, planTableName, typeof(JW_Plan), aUuid, null); }
         public long GetMax(DbConnection aConn, string aColumn) { return MyConvert.ToLong(ExecuteScalar(aConn, string.Format("SELECT MAX({0}) FROM {1};", aColumn, planTableName))); }

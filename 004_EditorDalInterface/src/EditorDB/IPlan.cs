@@ -21,7 +21,6 @@ namespace Editor.DalInterface.EditorDB
         long GetMax(DbConnection aConn, string aColumn);
         SqlWhere GetWhereNotEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue);
         DbCommand GetRestoreCommand(DbConnection aConn, List<SqlWhere> aWhere);
-        DbCommand GetRestoreCommand(DbConnection aConn, long aUuid);
         DbCommand GetUploadAddCommand(DbConnection aConn, long aUuid, long aID);
         DbCommand GetUploadUpdateCommand(DbConnection aConn, long aUuid);
         DbCommand GetUploadUpdateChildIDCommand(DbConnection aConn, long aUuid, long aID);

@@ -56,19 +56,15 @@ namespace Editor.Tests.Bll
 
         /// <summary>
         /// An added row keeps its Add tag; an unchanged one becomes Update and keeps its Bak
-        /// values, which the DAL's restore brings back.
+        /// values, which restore brings back (RestoreCommandTests).
         /// </summary>
         [Fact]
-        public void ChangeMarks_AddedRowKeepsAdd_RestoreBringsBackTheBakValue()
+        public void ChangeMarks_AddedRowKeepsAdd_BakValueKept()
         {
             DbConnection lConn = NewPlans(out DBKey lKey, new JW_Plan { UUID = 1, Name = "a", Tag = ETagType.Add }, new JW_Plan { UUID = 2, Name = "b", NameBak = "b" });
             Assert.True(BPlan.EditName(EditTests.NewTask(lKey), lKey, new List<long> { 1, 2 }, "x"));
             Assert.Equal("11,21", EditTests.State(DalFactory.EditorDB.Plan, lConn, "JW_Plan"));
             Assert.Equal("b", BPlan.GetByIndex(lKey, 2).NameBak);
-
-            DalFactory.EditorDB.Plan.GetRestoreCommand(lConn, 2).ExecuteNonQuery();
-            Assert.Equal(new[] { "x", "b" }, Names(lKey));
-            Assert.Equal("11,00", EditTests.State(DalFactory.EditorDB.Plan, lConn, "JW_Plan"));
         }
     }
 }
