@@ -393,7 +393,7 @@ namespace Editor.Application.Operate.Add
 				// 有效
 				else if (this.radioButton_Effective.IsChecked == true)
 				{
-					aSearch.Search[TreeViewSearchType.OnlineStatus] = EOnlineStatus.None;
+					aSearch.Search[TreeViewSearchType.OnlineStatus] = EOnlineStatus.Group_Effective;
 				}
 				// 暂停
 				else if (this.radioButton_Pause.IsChecked == true)
