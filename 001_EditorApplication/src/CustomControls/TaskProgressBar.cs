@@ -8,7 +8,7 @@ namespace Editor.Application.CustomControls.CustomProgressBar
     /// <summary>
     /// Runs a TaskCommand while showing its progress: ShowDialog starts the command's worker with
     /// the given arguments in their order, Cancel asks the worker to stop, and the window closes
-    /// when the command completes (or shows its message and waits, when it does not close by itself).
+    /// when the command succeeds (or shows its message and waits, when it does not close by itself or did not succeed).
     /// </summary>
     public class TaskProgressBar : Window
     {
@@ -76,7 +76,7 @@ namespace Editor.Application.CustomControls.CustomProgressBar
             mCommand.CompleteEvent -= Command_CompleteEvent;
             Dispatcher.BeginInvoke(new Action(() =>
             {
-                if (aCommand.IsAutoClose == true)
+                if (aCommand.IsAutoClose == true && aResult == true)
                 {
                     Close();
                     return;
