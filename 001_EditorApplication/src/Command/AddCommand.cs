@@ -4,9 +4,6 @@ using Editor.BLL.EditorDB;
 using Editor.Domain.Common;
 using Editor.Domain.CommEnum;
 using Editor.Domain;
-using Privonex.Tracking;
-using Privonex.Tracking.model;
-using Pro.Common;
 using System;
 using System.Collections.Generic;
 using Editor.Domain.EditorDB;
@@ -19,13 +16,6 @@ namespace Editor.Application.Command
     /// </summary>
     public class AddCommand
     {
-        #region 埋点
-        public static void TrackingAdd(EDataType eDataType)
-        {
-            TrackingManager.Click(EModuleCode.账户编辑, 164L, "新增" + eDataType.GetAttachBinderData(), EDepth.基本, "");
-        }
-        #endregion
-
         #region 推广计划
         /// <summary>
         /// 新增计划: writes aModel (PlanAdd's model, its negative words already uuids), then calls
@@ -33,8 +23,6 @@ namespace Editor.Application.Command
         /// </summary>
         public static void AddPlanZip(DBKey aKey, MPlan aModel, Action<List<long>> aCallBack)
         {
-            TrackingAdd(EDataType.Plan);
-
             TaskCommand lCommand = CommandManager.CreateCommand(aKey, "新增推广计划", new TaskCommand.WorkEventHandler(TaskWork_Plan_Add), ETaskType.Edit, true);
             if (lCommand != null)
             {
@@ -98,8 +86,6 @@ namespace Editor.Application.Command
         /// </summary>
         public static void ToAddIdea(DBKey aKey, List<long> aGroupUuids, MIdea aModel, Action<List<long>> aCallBack)
         {
-            TrackingAdd(EDataType.Idea);
-
             TaskCommand lCommand = CommandManager.CreateCommand(aKey, "新增创意", new TaskCommand.WorkEventHandler(TaskWork_Idea_Add), ETaskType.Edit, true);
             if (lCommand != null)
             {

@@ -5,9 +5,6 @@ using Editor.Domain.Common;
 using Editor.Domain.CommEnum;
 using Editor.Domain;
 using Privonex.baiduapi;
-using Privonex.Tracking;
-using Privonex.Tracking.model;
-using Pro.Common;
 using System;
 
 namespace Editor.Application.Command
@@ -25,8 +22,6 @@ namespace Editor.Application.Command
         /// </summary>
         public static void Account_Report(long aAccountID, DateTime aStartDate, DateTime aEndDate)
         {
-            TrackingManager.Click(EModuleCode.账户编辑, 164L, "下载报告" + EDataType.Account.GetAttachBinderData(), EDepth.基本, "");
-
             DBKey lKey = new DBKey { DBType = EDBType.EditorReport, Key = aAccountID.ToString() };
             TaskCommand lCommand = CommandManager.CreateCommand(lKey, "下载账户报告", new TaskCommand.WorkEventHandler(TaskWork_Account_Report), ETaskType.Download, true);
             if (lCommand != null)

@@ -4,9 +4,6 @@ using Editor.BLL.EditorDB;
 using Editor.Domain.Common;
 using Editor.Domain.CommEnum;
 using Editor.Domain;
-using Privonex.Tracking;
-using Privonex.Tracking.model;
-using Pro.Common;
 using System;
 
 namespace Editor.Application.Command
@@ -22,8 +19,6 @@ namespace Editor.Application.Command
         /// </summary>
         public static void Restore(DBKey aKey)
         {
-            TrackingManager.Click(EModuleCode.账户编辑, 164L, "还原" + EDataType.Account.GetAttachBinderData(), EDepth.基本, "");
-
             TaskCommand lCommand = CommandManager.CreateCommand(aKey, "还原账户数据", new TaskCommand.WorkEventHandler(TaskWork_Restore), ETaskType.Edit, true);
             if (lCommand != null)
             {

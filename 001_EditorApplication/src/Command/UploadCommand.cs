@@ -5,9 +5,6 @@ using Editor.Domain.Common;
 using Editor.Domain.CommEnum;
 using Editor.Domain;
 using Privonex.baiduapi;
-using Privonex.Tracking;
-using Privonex.Tracking.model;
-using Pro.Common;
 using System;
 using System.Collections.Generic;
 
@@ -24,8 +21,6 @@ namespace Editor.Application.Command
         /// </summary>
         public static void PlanList(DBKey aKey)
         {
-            TrackingManager.Click(EModuleCode.账户编辑, 164L, "上传" + EDataType.Plan.GetAttachBinderData(), EDepth.基本, "");
-
             TaskCommand lCommand = CommandManager.CreateCommand(aKey, "上传推广计划", new TaskCommand.WorkEventHandler(TaskWork_Plan_Upload), ETaskType.Upload, true);
             if (lCommand != null)
             {

@@ -255,18 +255,6 @@ namespace Editor.DalSQLite.Basic
         }
 
         /// <summary>
-        /// 获取删除命令对象
-        /// </summary>
-        protected DbCommand GetTableDeleteCommand(DbConnection aConn, string aTableName, List<SqlWhere> aWhere)
-        {
-            StringBuilder lSB = new StringBuilder("DELETE FROM " + aTableName + " ");
-            List<SQLiteParameter> lParams = new List<SQLiteParameter>();
-            SqlClauseHelper.AppendWhereClause(lSB, aWhere, lParams);
-            lSB.Append(";");
-            return GetCustomCommand(aConn, lSB.ToString(), lParams.Cast<DbParameter>().ToList());
-        }
-
-        /// <summary>
         /// UUID等于条件(单行命令用)
         /// </summary>
         protected List<SqlWhere> GetUuidWhere(string aTableName, long aUuid)

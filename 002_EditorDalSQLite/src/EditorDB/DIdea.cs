@@ -24,7 +24,6 @@ namespace Editor.DalSQLite.EditorDB
         #endregion
 
         #region 基础
-        public DbCommand GetDeleteCommand(DbConnection aConn, long aUuid) { return GetTableDeleteCommand(aConn, mTableName, GetUuidWhere(mTableName, aUuid)); }
         /// <summary>
         /// 获取插入命令对象: every column of the entity, bound with SetModelParameter(aComm, aModel).
         /// </summary>

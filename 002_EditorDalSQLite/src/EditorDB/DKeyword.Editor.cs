@@ -22,6 +22,5 @@ namespace Editor.DalSQLite.EditorDB
         /// 获取还原命令对象: the Bak values back, as DAccount's restore.
         /// </summary>
         public DbCommand GetRestoreBakCommand(DbConnection aConn, List<SqlWhere> aWhere) { return GetTableRestoreCommand(aConn, keywordTableName, typeof(JW_Keyword), aWhere); }
-        public DbCommand GetRestoreBakCommand(DbConnection aConn, long aUuid) { return GetTableRestoreCommand(aConn, keywordTableName, typeof(JW_Keyword), GetUuidWhere(keywordTableName, aUuid)); }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using Editor.Domain.EditorDB;
@@ -7,7 +6,6 @@ using Editor.Domain.SQL.Model;
 using Editor.DalInterface.EditorDB;
 using Editor.DalSQLite.Basic;
 using Pro.Common;
-using SqlClauses;
 
 namespace Editor.DalSQLite.EditorDB
 {
@@ -19,8 +17,6 @@ namespace Editor.DalSQLite.EditorDB
     public partial class DPlan : DBasic, IPlan
     {
         #region 基础
-        public DbCommand GetDeleteCommand(DbConnection aConn, List<SqlWhere> aWhere) { return GetTableDeleteCommand(aConn, planTableName, aWhere); }
-        public DbCommand GetDeleteCommand(DbConnection aConn, long aUuid) { return GetTableDeleteCommand(aConn, planTableName, GetUuidWhere(planTableName, aUuid)); }
         /// <summary>
         /// 获取新增命令对象: every plan column, bound with SetModelParameter(aComm, aModel).
         /// </summary>
@@ -37,21 +33,8 @@ namespace Editor.DalSQLite.EditorDB
         #region Where
         public SqlWhere GetWhereEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Equal, aValue); }
         public SqlWhere GetWhereNotEqual(ESqlConnectionSign aConnectionSign, string aColumnName, object aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.UnEqual, aValue); }
-        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, long aLeft, long aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { aLeft, aRight }); }
-        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, string aLeft, string aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { aLeft, aRight }); }
-        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, int aLeft, int aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { aLeft, aRight }); }
-        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, double aLeft, double aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { aLeft, aRight }); }
-        public SqlWhere GetWhereBetweenAnd(ESqlConnectionSign aConnectionSign, string aColumnName, DateTime aLeft, DateTime aRight) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.BetweenAnd, new object[] { SqlClauseHelper.FormatDate(aLeft), SqlClauseHelper.FormatTimestamp(aRight) }); }
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<long> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray()); }
         public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray()); }
-        public SqlWhere GetWhereContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Contain, aValue.ToArray()); }
-        public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<int> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray()); }
-        public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<long> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray()); }
-        public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, List<string> aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, aValue.ToArray()); }
-        public SqlWhere GetWhereNotContain(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotContain, null, false, aTag); }
-        public SqlWhere GetWhereCustom(ESqlConnectionSign aConnectionSign, string aTag) { return GetWhere(planTableName, "", aConnectionSign, ESqlSearchSign.Custom, null, false, aTag); }
-        public SqlWhere GetWhereLike(ESqlConnectionSign aConnectionSign, string aColumnName, string aValue) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.Like, "%" + aValue.Trim() + "%"); }
-        public SqlWhere GetWhereNotExists(ESqlConnectionSign aConnectionSign, string aColumnName, string aTag) { return GetWhere(planTableName, aColumnName, aConnectionSign, ESqlSearchSign.NotExists, null, false, aTag); }
         #endregion
     }
 }

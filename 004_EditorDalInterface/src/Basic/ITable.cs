@@ -7,13 +7,12 @@ namespace Editor.DalInterface.Basic
 {
     /// <summary>
     /// The builders every editable table of the editor database has, with the same signatures in
-    /// each data access class, as the business layer's shared edit and restore use them: select,
-    /// update and delete, and the where and column parts that qualify a column with the class's
+    /// each data access class, as the business layer's shared edit and restore use them: select
+    /// and update, and the where and column parts that qualify a column with the class's
     /// own table.
     /// </summary>
     public interface ITable : IBasic
     {
-        DbCommand GetDeleteCommand(DbConnection aConn, long aUuid);
         DbCommand GetSelectCommand(DbConnection aConn, List<SqlWhere> aWhere, List<SqlSort> aSorts, List<SqlGroup> aGroups, params SqlColumn[] aColumns);
         DbCommand GetUpdateCommand(DbConnection aConn, List<SqlWhere> aWhere, params string[] aColumns);
         DbCommand GetUpdateCommand(DbConnection aConn, long aUuid, params string[] aColumns);

@@ -2,28 +2,25 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SQLite;
-using System.IO;
 using System.Linq;
 using Editor.BLL.EditorDB;
 using Editor.BLL.EditorReport;
 using Editor.BLL.Factory;
 using Editor.Domain.CommEnum;
 using Editor.Domain.Common;
-using Editor.Domain.Config;
 using Editor.Domain.EditorDB;
 using Editor.Domain.EditorReport;
 using Editor.Domain.EditorReport.TableColumn;
 using Editor.Domain.SQL.Enum;
 using Editor.Domain.SQL.Model;
 using Editor.Tests.Dal;
-using Privonex.MainSDK;
 using Xunit;
 
 namespace Editor.Tests.Bll
 {
     /// <summary>
     /// The add screens' model steps in their order (defaults, form values, repeat, backup, check),
-    /// the tree's and grid's reads, the total report's read, and the account panel's lookups.
+    /// the tree's and grid's reads, the total report's read, and the account panel's lookup.
     /// </summary>
     public class AddAndReportTests
     {
@@ -103,18 +100,13 @@ namespace Editor.Tests.Bll
         }
 
         /// <summary>
-        /// The account panel's lookups: the user's account by id from the host's list (none for an
-        /// id not in it) and the account row of its database by that id.
+        /// The account panel's lookup: the account row of its database by the account's id, only
+        /// the columns asked for (none for an id not stored).
         /// </summary>
         [Fact]
-        public void AccountByID_FromTheHostsListAndTheAccountDatabase()
+        public void AccountByID_FromTheAccountDatabase()
         {
             DbConnection lConn = EditTests.NewDb(out DBKey lKey);
-            SDKManager.AccountListFile = Path.Combine(EditorConfig.SysBaseFilePath, "AccountList.json");
-            File.WriteAllText(SDKManager.AccountListFile, "[{\"AccID\":11,\"AccName\":\"one\"},{\"AccID\":12,\"AccName\":\"two\"}]");
-            Assert.Equal("two", AccountManager.GetAccountByID(12).AccName);
-            Assert.Null(AccountManager.GetAccountByID(13));
-
             DbCommand lInsert = DalFactory.EditorDB.Account.GetInsertCommand(lConn);
             DalFactory.EditorDB.Account.SetParameter(lInsert, new JW_Account { UUID = 1, ID = long.Parse(lKey.Key), Name = "acc", UserLevel = 2 });
             lInsert.ExecuteNonQuery();

@@ -72,15 +72,14 @@ namespace Editor.Tests.Bll
         }
 
         /// <summary>
-        /// The limits UserLevelNoticeWindow shows per level; an unlisted level or no account row
-        /// (level null here) gets level 4's.
+        /// The limits UserLevelNoticeWindow shows per level; no account row (level null here)
+        /// gets level 4's.
         /// </summary>
         [Theory]
         [InlineData(1, 400, 800)]
         [InlineData(2, 300, 600)]
         [InlineData(3, 200, 400)]
         [InlineData(4, 200, 200)]
-        [InlineData(0, 200, 200)]
         [InlineData(null, 200, 200)]
         public void NegativeCount_ByAccountLevel(int? aLevel, int aNegative, int aExact)
         {

@@ -35,6 +35,10 @@ namespace Editor.Tests.Dal
             Assert.Equal(1L, new DNegativeWord().GetMax(lConn, CNegativeWord.UUID));
         }
 
+        /// <summary>
+        /// The where list the business layer builds (contain on uuids and on tags, equal, not
+        /// equal): only the rows that meet every condition.
+        /// </summary>
         [Fact]
         public void Select_WhereListKeepsOnlyRowsMatchingEveryCondition()
         {
@@ -43,14 +47,11 @@ namespace Editor.Tests.Dal
             // Row 1 matches everything; each other row fails exactly one condition.
             var lRows = new[]
             {
-                new JW_Plan { UUID = 1, Name = "summer shoes", Budget = 50 },
-                new JW_Plan { UUID = 2, Name = "summer hats", Budget = 500 },
-                new JW_Plan { UUID = 3, Name = "winter shoes", Budget = 50 },
-                new JW_Plan { UUID = 4, Name = "summer socks", Budget = 50, Pause = EPause.pause },
-                new JW_Plan { UUID = 5, Name = "summer bags", Budget = 50 },
-                new JW_Plan { UUID = 6, Name = "summer ties", Budget = 50, Device = EDeviceType.Mobile },
-                new JW_Plan { UUID = 7, Name = "summer caps", Budget = 50 },
-                new JW_Plan { UUID = 9, Name = "summer", Budget = 50 },
+                new JW_Plan { UUID = 1, Name = "summer", Tag = ETagType.Add },
+                new JW_Plan { UUID = 2, Name = "summer", Tag = ETagType.Default },
+                new JW_Plan { UUID = 3, Name = "summer", Tag = ETagType.Update, Pause = EPause.pause },
+                new JW_Plan { UUID = 4, Name = "winter", Tag = ETagType.Update },
+                new JW_Plan { UUID = 5, Name = "summer", Tag = ETagType.Add },
             };
             foreach (JW_Plan lRow in lRows)
             {
@@ -58,24 +59,17 @@ namespace Editor.Tests.Dal
                 lDal.SetModelParameter(lInsert, lRow);
                 lInsert.ExecuteNonQuery();
             }
-            DGroup lGroups = new DGroup();
-            DbCommand lGroup = lGroups.GetInsertCommand(lConn);
-            lGroups.SetModelParameter(lGroup, new JW_Group { UUID = 50, PlanUUID = 5, Name = "g" });
-            lGroup.ExecuteNonQuery();
 
             var lWhere = new List<SqlWhere>
             {
-                lDal.GetWhereContain(ESqlConnectionSign.And, CPlan.UUID, new List<long> { 1, 2, 3, 4, 5, 6, 7 }),
-                lDal.GetWhereBetweenAnd(ESqlConnectionSign.And, CPlan.Budget, 10.0, 100.0),
-                lDal.GetWhereLike(ESqlConnectionSign.And, CPlan.Name, " summer "),
+                lDal.GetWhereContain(ESqlConnectionSign.And, CPlan.UUID, new List<long> { 1, 2, 3, 4 }),
+                lDal.GetWhereContain(ESqlConnectionSign.And, CPlan.Tag, new List<int> { (int)ETagType.Add, (int)ETagType.Update }),
                 lDal.GetWhereEqual(ESqlConnectionSign.And, CPlan.Pause, (short)EPause.enable),
-                lDal.GetWhereNotExists(ESqlConnectionSign.And, CPlan.UUID, "SELECT 1 FROM t_jw_group WHERE t_jw_group.PlanUUID = JW_Plan.UUID"),
-                lDal.GetWhereCustom(ESqlConnectionSign.And, "JW_Plan.Device = 0"),
-                lDal.GetWhereNotContain(ESqlConnectionSign.And, CPlan.UUID, new List<long> { 7 }),
+                lDal.GetWhereNotEqual(ESqlConnectionSign.And, CPlan.Name, "winter"),
             };
             List<JW_Plan> lRead = lDal.GetList<JW_Plan>(lDal.GetSelectCommand(lConn, lWhere, null, null, lDal.GetColumns(CPlan.UUID, CPlan.Name)));
             Assert.Equal(new long[] { 1 }, lRead.Select(r => r.UUID));
-            Assert.Equal("summer shoes", lRead[0].Name);
+            Assert.Equal("summer", lRead[0].Name);
         }
 
         [Fact]

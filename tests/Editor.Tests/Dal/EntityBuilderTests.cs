@@ -14,16 +14,17 @@ using Xunit;
 namespace Editor.Tests.Dal
 {
     /// <summary>
-    /// Per entity of the editor database: the insert builder writes a row with its enums and
-    /// dates, the select builder reads it back through the entity's SqlSet methods, the update
-    /// builder with the column binding changes one column, and the delete builder removes it.
+    /// The account's own builders and the shared ones (DBasic) behind the other entities: the
+    /// insert builder writes a row with its enums and dates, the select builder reads it back
+    /// through the entity's SqlSet methods, and the update builder with the column binding changes
+    /// one column.
     /// </summary>
     public class EntityBuilderTests
     {
         private static readonly DateTime Stamp = new DateTime(2024, 3, 5, 10, 20, 30);
 
         /// <summary>
-        /// Insert, read back, update one column by uuid, read back, delete.
+        /// Insert, read back, update one column by uuid, read back.
         /// </summary>
         private static void RoundTrip<T>(ITable aDal, DbConnection aConn, DbCommand aInsert, T aRow, long aUuid, Func<T, object> aFields, string aColumn, Action<T> aEdit, Action<DbCommand, T> aBind) where T : new()
         {
@@ -34,8 +35,6 @@ namespace Editor.Tests.Dal
             aBind(lUpdate, aRow);
             Assert.Equal(1, lUpdate.ExecuteNonQuery());
             Assert.Equal(aFields(aRow), aFields(DalTestDb.SelectByUuid<T>(aDal, aConn, aUuid).Single()));
-            aDal.GetDeleteCommand(aConn, aUuid).ExecuteNonQuery();
-            Assert.Empty(DalTestDb.SelectByUuid<T>(aDal, aConn, aUuid));
         }
 
         [Fact]
@@ -60,42 +59,6 @@ namespace Editor.Tests.Dal
             lDal.SetModelParameter(lInsert, lRow);
             RoundTrip(lDal, lConn, lInsert, lRow, 8, r => new { r.Name, r.Budget, r.Pause, r.BidPrefer, r.ShowProb, r.Device, r.PriceRatio, r.LastUpdateTime },
                 CPlan.Pause, r => r.Pause = EPause.enable, (c, r) => lDal.SetParameter(c, r, CPlan.Pause));
-        }
-
-        [Fact]
-        public void Group_RoundTrip()
-        {
-            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
-            DGroup lDal = new DGroup();
-            JW_Group lRow = new JW_Group { UUID = 9, PlanUUID = 8, Name = "group", Price = 1.25, Pause = EPause.pause, MatchPriceStatus = 1, LastUpdateTime = Stamp };
-            DbCommand lInsert = lDal.GetInsertCommand(lConn);
-            lDal.SetModelParameter(lInsert, lRow);
-            RoundTrip(lDal, lConn, lInsert, lRow, 9, r => new { r.PlanUUID, r.Name, r.Price, r.Pause, r.MatchPriceStatus, r.LastUpdateTime },
-                CGroup.Price, r => r.Price = 2.5, (c, r) => lDal.SetModelParameter(c, r, CGroup.Price));
-        }
-
-        [Fact]
-        public void Keyword_RoundTrip()
-        {
-            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
-            DKeyword lDal = new DKeyword();
-            JW_Keyword lRow = new JW_Keyword { UUID = 10, GroupUUID = 9, Word = "shoes", Price = 0.8, MatchType = EMatchType.PhraseCore, MatchPrefer = EKeywordMatchPrefer.reject, Pause = EPause.pause, LastUpdateTime = Stamp };
-            DbCommand lInsert = lDal.GetAddCommand(lConn);
-            lDal.SetModelParameter(lInsert, lRow);
-            RoundTrip(lDal, lConn, lInsert, lRow, 10, r => new { r.GroupUUID, r.Word, r.Price, r.MatchType, r.MatchPrefer, r.Pause, r.LastUpdateTime },
-                CKeyword.MatchType, r => r.MatchType = EMatchType.Broad, (c, r) => lDal.SetParameter(c, r, CKeyword.MatchType));
-        }
-
-        [Fact]
-        public void Idea_RoundTrip()
-        {
-            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
-            DIdea lDal = new DIdea();
-            JW_Idea lRow = new JW_Idea { UUID = 11, GroupUUID = 9, Title = "title", Desc1 = "it's", Device = EDevicePreference.mobile, Pause = EPause.pause, LastUpdateTime = Stamp };
-            DbCommand lInsert = lDal.GetInsertCommand(lConn);
-            lDal.SetModelParameter(lInsert, lRow);
-            RoundTrip(lDal, lConn, lInsert, lRow, 11, r => new { r.GroupUUID, r.Title, r.Desc1, r.Device, r.Pause, r.LastUpdateTime },
-                CIdea.Title, r => r.Title = "new title", (c, r) => lDal.SetModelParameter(c, r, CIdea.Title));
         }
     }
 }

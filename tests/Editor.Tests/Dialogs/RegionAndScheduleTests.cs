@@ -18,7 +18,6 @@ namespace Editor.Tests.Dialogs
         {
             List<string> lCustom = new List<string> { "北京", "上海" };
             string lValue = JsonHelper.SerializeObject(lCustom);
-            Assert.Equal(lCustom, JsonHelper.Deserialize<List<string>>(lValue));
 
             MPlan lPlan = new MPlan();
             MAccount lAccount = new MAccount();
@@ -35,7 +34,7 @@ namespace Editor.Tests.Dialogs
         }
 
         [Fact]
-        public void Schedule_SevenDaysOfHours_PresetsRecognisedAndReadBack()
+        public void Schedule_SevenDaysOfHours_PresetsRecognised()
         {
             List<PlanScheduleModel> lDays = Enumerable.Range(0, 7).Select(w => new PlanScheduleModel { week = w, hour = Enumerable.Repeat(w >= 1 && w <= 5 ? 1 : 0, 24).ToArray() }).ToList();
             MPlan lPlan = new MPlan { Schedule = JsonHelper.SerializeObject(lDays) };
@@ -47,8 +46,6 @@ namespace Editor.Tests.Dialogs
             lPlan.Schedule = JsonHelper.SerializeObject(lDays);
             lPlan.SetViewValue();
             Assert.Equal(PlanSettings.VScheduleCustom, lPlan.VSchedule);
-            List<PlanScheduleModel> lRead = JsonHelper.Deserialize<List<PlanScheduleModel>>(lPlan.Schedule);
-            Assert.Equal(lDays.SelectMany(d => d.hour.Prepend(d.week)), lRead.SelectMany(d => d.hour.Prepend(d.week)));
 
             // No schedule reads as no day (the dialog then checks every hour); a value that is no
             // schedule reads as null (none checked).

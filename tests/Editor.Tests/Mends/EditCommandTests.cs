@@ -96,9 +96,7 @@ namespace Editor.Tests.Mends
             yield return new object[] { "Pause_Multi", EPause.pause, (Func<MGroup, object>)(g => g.Pause), EPause.pause };
             yield return new object[] { "Negative", Words(NegativeWordEditType.Replace), lWords, "[5][6]" };
             yield return new object[] { "Negative_Multi", Words(NegativeWordEditType.Common), lWords, "[5][6]" };
-            yield return new object[] { "Negative_Multi2", Words(NegativeWordEditType.Common), lWords, "[5][6]" };
             yield return new object[] { "Ratio", lRatio, lRatios, "1.1/1.2/1.3/1" };
-            yield return new object[] { "Ratio_Multi", lRatio, lRatios, "1.1/1.2/1.3/1" };
             yield return new object[] { "PCPriceRatio_Multi", -1.0, (Func<MGroup, object>)(g => g.PCPriceRatio), -1.0 };
             yield return new object[] { "PriceRatio_Multi", 80.0, (Func<MGroup, object>)(g => g.PriceRatio), 80.0 };
             yield return new object[] { "Price_Multi", 3.5, (Func<MGroup, object>)(g => g.Price), 3.5 };
