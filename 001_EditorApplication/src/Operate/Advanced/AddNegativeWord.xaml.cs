@@ -220,7 +220,7 @@ namespace Editor.Application.Operate.Advanced
                     string name = TextEditor_ExactNegative.Document.GetText(line.Offset, line.Length);
                     name = Regex.Replace(name, p, "");
 
-                    if (!string.IsNullOrEmpty(name))
+                    if (!string.IsNullOrWhiteSpace(name))
                     {
                         int nameLineIndex = 0;
                         // Duplicates keep the first 1-based line number they appear on. That
@@ -264,7 +264,7 @@ namespace Editor.Application.Operate.Advanced
                     string name = TextEditor_Negative.Document.GetText(line.Offset, line.Length);
                     name = Regex.Replace(name, p, "");
 
-                    if (!string.IsNullOrEmpty(name))
+                    if (!string.IsNullOrWhiteSpace(name))
                     {
                         int nameLineIndex = 0;
                         if (!_negatives.TryGetValue(name, out nameLineIndex))
