@@ -223,9 +223,9 @@ namespace Editor.Application.Operate.Advanced
         {
             try
             {
-                // Each entry must be two dotted addresses joined by a single hyphen, anchored at
-                // both ends.
-                string IPRegex = @"^((25[0-5]|2[0-4][0-9]|1[0-9][0-9])|([0-9]{1,2}))([.](?!$)|$)(?<!//.)(25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[0-9]{1,2}){3}\-((25[0-5]|2[0-4][0-9]|1[0-9][0-9])|([0-9]{1,2}))([.](?!$)|$)(?<!//.)(25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[0-9]{1,2}){3}$";
+                // Each entry must be one dotted address, optionally followed by a single hyphen and
+                // a second address or by a slash and a prefix length, anchored at both ends.
+                string IPRegex = @"^((25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[0-9]{1,2})\.){3}(25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[0-9]{1,2})(\-((25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[0-9]{1,2})\.){3}(25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[0-9]{1,2})|/[0-9]{1,2})?$";
                 if (DicValues.Count > 0)
                 {
                     Regex regex = new Regex(IPRegex, RegexOptions.IgnoreCase);
