@@ -54,6 +54,11 @@ namespace Editor.Application.Operate.Advanced
                 btnSure.Click += new RoutedEventHandler(btnSure_Click);
                 this.TextEditor_Negative.TextChanged += TextEditor_Negative_TextChanged;
                 this.TextEditor_ExactNegative.TextChanged += TextEditor_ExactNegative_TextChanged;
+                this.Loaded += (s, args) =>
+                {
+                    TextEditor_Negative_TextChanged(this, EventArgs.Empty);
+                    TextEditor_ExactNegative_TextChanged(this, EventArgs.Empty);
+                };
 
                 // The count label shows the same value that ToValidation later uses as the limit.
                 Record_Negative.RecordCountTextStr = NegativeWordFactory.GetNegativeCount(EditorDbKey).ToString();
@@ -225,8 +230,8 @@ namespace Editor.Application.Operate.Advanced
             try
             {
                 // TextChanged can fire during construction, before the window is loaded. Those
-                // early changes are ignored here, and the real rebuild happens when the background
-                // load sets the text.
+                // early changes are ignored here, and the real rebuild happens when the window has
+                // loaded or when the background load sets the text.
                 if (!this.IsLoaded)
                     return;
                 IList<DocumentLine> lines = TextEditor_ExactNegative.TextArea.Document.Lines;
@@ -241,7 +246,7 @@ namespace Editor.Application.Operate.Advanced
                     DocumentLine line = lines[i];
                     string content = TextEditor_ExactNegative.Document.GetText(line.Offset, line.Length);
                     content = Regex.Replace(content, pattern, "");
-                    if (!string.IsNullOrEmpty(content))
+                    if (!string.IsNullOrWhiteSpace(content))
                     {
                         int currentOffset;
                         // Only the first occurrence of a word is kept, so the stored value is the
@@ -278,7 +283,7 @@ namespace Editor.Application.Operate.Advanced
                     DocumentLine line = lines[i];
                     string content = TextEditor_Negative.Document.GetText(line.Offset, line.Length);
                     content = Regex.Replace(content, pattern, "");
-                    if (!string.IsNullOrEmpty(content))
+                    if (!string.IsNullOrWhiteSpace(content))
                     {
                         int currentOffset;
                         if (!NegativeBeginOffsetDic.TryGetValue(content, out currentOffset))
