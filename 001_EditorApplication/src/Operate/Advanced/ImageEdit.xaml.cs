@@ -28,8 +28,8 @@ namespace Editor.Application.Operate.Advanced
         /// </summary>
         private static ImageEdit _instance;
         /// <summary>
-        /// This field is static and is not reset by ToShowDialog. A path chosen in an earlier
-        /// session still satisfies the check in Save until a new image is picked.
+        /// This field is static and is reset by ToShowDialog only when the key changes. A path
+        /// chosen in an earlier session for the same key still satisfies the check in Save.
         /// </summary>
         private static string ImagePath = null;
         public bool ReturnResult;
@@ -60,6 +60,8 @@ namespace Editor.Application.Operate.Advanced
         {
             try
             {
+                if (Key == null || aKey == null || Key.Key != aKey.Key)
+                    ImagePath = null;
                 Key = aKey;
                 // Clears the previous session's result so that cancelling or closing reports
                 // false.
