@@ -71,6 +71,11 @@ namespace Editor.Application.Operate.Advanced
                 this.btnSure.Click += this.BtnSure_Click;
                 this.TextEditor_Negative.TextChanged += this.TextEditor_Negative_TextChanged;
                 this.TextEditor_ExactNegative.TextChanged += this.TextEditor_ExactNegative_TextChanged;
+                this.Loaded += (s, e) =>
+                {
+                    this.TextEditor_Negative_TextChanged(this.TextEditor_Negative, EventArgs.Empty);
+                    this.TextEditor_ExactNegative_TextChanged(this.TextEditor_ExactNegative, EventArgs.Empty);
+                };
                 // The record controls show the allowed maximum per list, and the TextChanged
                 // handlers fill in the current entry count.
                 this.Record_Negative.RecordCountTextStr = NegativeWordFactory.GetNegativeCount(this.dbKey).ToString();
@@ -252,8 +257,8 @@ namespace Editor.Application.Operate.Advanced
         {
             try
             {
-                // Changes raised before the window has loaded are not parsed, so the word set
-                // stays as it was until a later edit.
+                // Changes raised before the window has loaded are not parsed here; the word set
+                // is rebuilt once the window raises Loaded.
                 if (!this.IsLoaded)
                 {
                     return;
@@ -271,7 +276,7 @@ namespace Editor.Application.Operate.Advanced
                     string aStr =
                         this.TextEditor_ExactNegative.Document.GetText(tmpDocumentLine.Offset, tmpDocumentLine.Length);
                     aStr = Regex.Replace(aStr, tmpRegexFilter, "");
-                    if (!string.IsNullOrEmpty(aStr))
+                    if (!string.IsNullOrWhiteSpace(aStr))
                     {
                         int tmpV2 = 0;
                         // A repeated line keeps the line number of its first occurrence and adds
@@ -298,8 +303,8 @@ namespace Editor.Application.Operate.Advanced
         {
             try
             {
-                // Same load guard as the exact box: changes before load leave the word set
-                // untouched.
+                // Same load guard as the exact box: changes before load are parsed when the
+                // window raises Loaded.
                 if (!this.IsLoaded)
                 {
                     return;
@@ -315,7 +320,7 @@ namespace Editor.Application.Operate.Advanced
                     DocumentLine tmpDocumentLine = tmpDocumentLines[i];
                     string aStr = this.TextEditor_Negative.Document.GetText(tmpDocumentLine.Offset, tmpDocumentLine.Length);
                     aStr = Regex.Replace(aStr, tmpRegexFilter, "");
-                    if (!string.IsNullOrEmpty(aStr))
+                    if (!string.IsNullOrWhiteSpace(aStr))
                     {
                         int tmpV2 = 0;
                         if (!this.negativeWords.TryGetValue(aStr, out tmpV2))
