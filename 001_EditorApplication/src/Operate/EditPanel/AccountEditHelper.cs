@@ -421,6 +421,7 @@ namespace Editor.Application.Operate.EditPanel
                     if (aKey == null) return;
 
                     long accountId = MyConvert.ToLong(aKey.Key);
+                    if (_LastDBKey == null || MyConvert.ToLong(_LastDBKey.Key) != accountId) return;
                     // A status for an account the manager no longer knows is ignored, so the panel
                     // is not changed for it.
                     if (BLL.Factory.AccountManager.GetAccountByID(accountId) == null) return;
