@@ -353,6 +353,7 @@
                   }
                   else
                   {
+                      mMultiModel.PCPriceRatio = mValue;
                       EditCommand.Group_Edit(mDBKey, mSelectedUuid, "PCPriceRatio_Multi", mValue);
                   }
               }
@@ -415,6 +416,7 @@
                   }
                   else
                   {
+                      mMultiModel.PriceRatio = mValue;
                       EditCommand.Group_Edit(mDBKey, mSelectedUuid, "PriceRatio_Multi", mValue);
                   }
               }
@@ -1191,13 +1193,14 @@
                       if (model.BidPrefer == EBidPrefer.PC)
                       {
                           // When PC is preferred, the mobile ratio applies. -1 shows the plan
-                          // label. 0 ticks the PC plan box, even though the PC input is locked
-                          // below.
+                          // label. 0 is shown the same way, with the mobile plan box ticked.
                           if (model.PriceRatio != -1)
                           {
                               if (model.PriceRatio == 0)
                               {
-                                  MemberControl.CheckBox_IsPlanRadio.IsChecked = true;
+                                  MemberControl.TextBox_MobileRadio.Text = "计划出价";
+                                  MemberControl.CheckBox_IsPlanMobileRadio.IsChecked = true;
+                                  MemberControl.TextBox_MobileRadio.IsEnabled = false;
                               }
                               else
                               {
