@@ -345,6 +345,7 @@ namespace Editor.Application.Operate.EditPanel
                         {
                             // In multi-select mode the budget is sent to every selected plan with
                             // no comparison, because the plans' current values are unknown here.
+                            MultiModel.Budget = NowValue;
                             EditCommand.Plan_Edit(TheDBKey, SelectedUuid, "Budget", NowValue);
                         }
                     }
@@ -1019,14 +1020,14 @@ namespace Editor.Application.Operate.EditPanel
                     var PlanList = BPlan.GetList(TheDBKey, SelectedUuid);
                     if (PlanList != null && PlanList.Count > 0)
                     {
-                        // When every selected plan is found, the PC ratio is locked and the mobile
-                        // ratio is editable. Otherwise both ratio boxes stay editable.
-                        if (PlanList.Count == SelectedUuid.Count)
+                        // When no plan prefers PC, the PC ratio is locked and the mobile ratio is
+                        // editable. When all prefer PC, the reverse. Otherwise both stay editable.
+                        if (PlanList.All(p => p.BidPrefer != EBidPrefer.PC))
                         {
                             TheControl.TextBox_PCRadio.IsEnabled = false;
                             TheControl.TextBox_MobileRadio.IsEnabled = true;
                         }
-                        else if (PlanList.Count == 0)
+                        else if (PlanList.All(p => p.BidPrefer == EBidPrefer.PC))
                         {
                             TheControl.TextBox_PCRadio.IsEnabled = true;
                             TheControl.TextBox_MobileRadio.IsEnabled = false;
