@@ -45,12 +45,12 @@ namespace Editor.DalSQLite.EditorDB
                     SELECT Index_ FROM Dic WHERE Level = 0 AND Key_Index = (
                     SELECT Index_ FROM TCBasicClassification WHERE Classification_key = 1 ORDER BY Index_ LIMIT  0, 1))
                     AND Index_ IN (    
-            SELECT Dic_Index FROM TCBasicAssociate WHERE Associate_Index = @AssedIndex  AND Associate_Table = 'TCBasicMain' )
+            SELECT Dic_Index FROM TCBasicAssociate WHERE Associate_Index IN (" + String.Join(", ", aIndexs.Select((x, i) => "@AssedIndex" + i)) + @")  AND Associate_Table = 'TCBasicMain' )
                     )
                                 GROUP BY Title))");
 
             xSql.Append(@" ORDER BY TagSort ");
-            xParams.Add(new SQLiteParameter() { ParameterName = "@AssedIndex", Value = String.Join(",", aIndexs) });
+            xParams.AddRange(aIndexs.Select((x, i) => new SQLiteParameter() { ParameterName = "@AssedIndex" + i, Value = x }));
             DbCommand xComm = new SQLiteCommand();
             xComm.Connection = aConn;
             xComm.CommandText = xSql.ToString();
@@ -127,9 +127,9 @@ namespace Editor.DalSQLite.EditorDB
             // Parameters are bound by name, so their order here need not follow the column list.
             // For example, PlanID is added before GroupID.
             xParams.Add(new SQLiteParameter() { ParameterName = "@IsSelfTag", Value = 0L });
-            xParams.Add(new SQLiteParameter() { ParameterName = "@ID_", Value = 0L });
-            xParams.Add(new SQLiteParameter() { ParameterName = "@PlanID", Value = 0L });
-            xParams.Add(new SQLiteParameter() { ParameterName = "@GroupID", Value = 0 });
+            xParams.Add(new SQLiteParameter() { ParameterName = "@ID_", Value = aID });
+            xParams.Add(new SQLiteParameter() { ParameterName = "@PlanID", Value = aPlanID });
+            xParams.Add(new SQLiteParameter() { ParameterName = "@GroupID", Value = aGroupID });
             xParams.Add(new SQLiteParameter() { ParameterName = "@Index_", Value = 0 });
             // Latest is taken when the command is built, not when it runs, so a command built
             // early and run later carries the earlier time.
