@@ -53,7 +53,7 @@ namespace Editor.DalSQLite.EditorDB
                 {
                     if(string.IsNullOrEmpty(tCol.TableName))
                     {                        
-                        tSB.Append(tCol.ColumnName + ",");
+                        tSB.Append(" " + tCol.ColumnName + ",");
                     }
                     else
                     {
@@ -93,8 +93,8 @@ namespace Editor.DalSQLite.EditorDB
 	       tSB.Append("\r\n");
 
            SqlClauseHelper.AppendWhereClause(tSB, aWhere, tPs);
-           SqlClauseHelper.AppendOrderByClause(tSB, aSorts);
            SqlClauseHelper.AppendGroupByClause(tSB, aGroups);
+           SqlClauseHelper.AppendOrderByClause(tSB, aSorts);
 
            tSB.Append(" ");
 
@@ -164,10 +164,10 @@ namespace Editor.DalSQLite.EditorDB
             List<SqlWhere> tWhereLs = new List<SqlWhere>();
             tWhereLs.Add(tWhere);
 
-            // Totals are grouped by the report table's Scope column.
+            // Totals are grouped by the report table's KeywordId column.
             List<SqlGroup> tGroupLs = new List<SqlGroup>();
             SqlGroup tGroup = new SqlGroup();
-            tGroup.ColumnName = "Scope";
+            tGroup.ColumnName = "KeywordId";
             tGroup.TableName = JW_KeywordRpt.TableName;
             tGroupLs.Add(tGroup);
 
@@ -187,7 +187,7 @@ namespace Editor.DalSQLite.EditorDB
                 {
                     if(string.IsNullOrEmpty(tCol.TableName))
                     {                        
-                        selectColumns.Append(tCol.ColumnName + ",");
+                        selectColumns.Append(" " + tCol.ColumnName + ",");
                     }
                     else
                     {
@@ -245,9 +245,9 @@ namespace Editor.DalSQLite.EditorDB
             // The caller's filter applies to the outer query, after the report subquery has
             // already been summed.
             SqlClauseHelper.AppendWhereClause(selectColumns, aWhere, tPs);
-            SqlClauseHelper.AppendOrderByClause(selectColumns, aSorts);
-
             SqlClauseHelper.AppendGroupByClause(selectColumns, aGroups); 
+
+            SqlClauseHelper.AppendOrderByClause(selectColumns, aSorts);
 
             selectColumns.Append(" ");
 
