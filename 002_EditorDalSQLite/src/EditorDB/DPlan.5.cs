@@ -85,7 +85,7 @@ namespace Editor.DalSQLite.EditorDB
             // A null or empty column list selects every plan column.
             if (aColumns == null || aColumns.Length == 0)
             {
-                tSql.Append(JW_Plan.TableName + @".* ");
+                tSql.Append(JW_Plan.TableName + @".*, ");
             }
             else
             {
@@ -118,9 +118,9 @@ namespace Editor.DalSQLite.EditorDB
             ///
             SqlClauseHelper.AppendWhereClause(tSql, aWhere, tParams);
             ///
-            SqlClauseHelper.AppendOrderByClause(tSql, aSorts);
-            ///
             SqlClauseHelper.AppendGroupByClause(tSql, aGroups);
+            ///
+            SqlClauseHelper.AppendOrderByClause(tSql, aSorts);
             tSql.Append(@";");
             ///
             DbCommand tRtnResult = new SQLiteCommand();
