@@ -98,9 +98,9 @@ namespace Editor.Domain.Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override bool Equals(object obj)
         {
-            // Compares hash codes of any object, not just DBKey; unequal strings with colliding
-            // hashes also count as equal.
-            return obj != null && GetHashCode().Equals(obj.GetHashCode());
+            // Compares the identity text of another DBKey; any other object is unequal.
+            DBKey other = obj as DBKey;
+            return other != null && string.Equals(ToString(), other.ToString(), StringComparison.Ordinal);
         }
     }
 }

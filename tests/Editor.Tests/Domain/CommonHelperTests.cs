@@ -92,6 +92,7 @@ namespace Editor.Tests.Domain
             Assert.Equal(a, b);
             Assert.Equal(a.GetHashCode(), b.GetHashCode());
             Assert.NotEqual(a, new DBKey { DBType = EDBType.EditorReport, Key = "7" });
+            Assert.False(a.Equals("EditorDB_7"));
             Assert.Equal("EditorReport", new DBKey { DBType = EDBType.EditorReport }.GetName());
             Dictionary<DBKey, int> byKey = new Dictionary<DBKey, int> { { a, 1 } };
             Assert.Equal(1, byKey[b]);
