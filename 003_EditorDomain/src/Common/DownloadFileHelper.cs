@@ -73,7 +73,10 @@ namespace Editor.Domain.Common
                             while (i > 0)
                             {
                                 if (aCommand != null && aCommand.IsCancel)
-                                    return null;
+                                {
+                                    result.status = Privonex.baiduapi.ResultStatus.Cancel;
+                                    return result;
+                                }
 
                                 downLoadFile.Write(buffer, 0, i);
                                 downloadedSize += i;
