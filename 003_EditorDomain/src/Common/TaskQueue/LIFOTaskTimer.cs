@@ -110,6 +110,8 @@ namespace Editor.Domain.Common.TaskQueue
                 lock (workTimer)
                 {
                     LIFOTaskState state = workTimer.Tag as LIFOTaskState;
+                    workTimer.Stop();
+                    workTimer.Tag = null;
                     // The job started before this one is flagged to cancel, not waited for.
                     if (taskDictionary.ContainsKey(currentIndex))
                     {
@@ -166,9 +168,9 @@ namespace Editor.Domain.Common.TaskQueue
             }
             finally
             {
-                // Only the newest job stops the timer, so a repeated tick does not start the same
-                // state again; an older job finishing leaves the timer alone.
-                if (workIndex == currentIndex)
+                // Only the newest job stops the timer, and only when no newer state is waiting;
+                // an older job finishing leaves the timer alone.
+                if (workIndex == currentIndex && workTimer.Tag == null)
                 {
                     workTimer.Stop();
                 }
