@@ -127,13 +127,13 @@ namespace Editor.Domain.Common
             try
             {                
                 string headerldTemp = "";
-                if (o.StartsWith("https://"))
+                if (o != null && o.StartsWith("https://"))
                 {
                     headerldTemp = "https://";
                     var orgValue = o.Substring(headerldTemp.Length);
                 }
 
-                if (o.StartsWith("https://"))
+                if (o != null && o.StartsWith("https://"))
                 {
                     headerldTemp = "https://";
                     var orgValue = o.Substring(headerldTemp.Length);

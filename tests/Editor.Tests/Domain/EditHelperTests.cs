@@ -63,8 +63,8 @@ namespace Editor.Tests.Domain
             Assert.Equal("http://b.com", URLEditHelper.URLEditHttp("a.com", model).NewValue);
             model.URLString = "https://c.com";
             Assert.Equal("https://c.com", URLEditHelper.URLEditHttp("http://a.com", model).NewValue);
-            // A null old value fails the URL edit: logged, null result.
-            Assert.Null(URLEditHelper.URLEditHttp(null, new URLEditModel { URLOpt = EURLEditOpt.URL, URLString = "b.com" }));
+            // An empty (null) old value takes the new URL with http added.
+            Assert.Equal("http://b.com", URLEditHelper.URLEditHttp(null, new URLEditModel { URLOpt = EURLEditOpt.URL, URLString = "b.com" }).NewValue);
         }
 
         [Fact]
