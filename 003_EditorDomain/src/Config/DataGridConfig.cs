@@ -580,7 +580,7 @@ namespace Editor.Domain.Config
                      // order values are listed with the newest-numbered id first. The sort column
                      // string is matched against JW_Keyword as written, with its spelling and
                      // casing exactly as given.
-                     ColumnName = "KeyWorldOrderby",        //KeyWorldOrderby
+                     ColumnName = "KeyWordOrderby",        //KeyWordOrderby
                      Order = Editor.Domain.SQL.Enum.ESqlOrder.Asc,
                      TableName = Editor.Domain.EditorDB.JW_Keyword.TableName
                 },
