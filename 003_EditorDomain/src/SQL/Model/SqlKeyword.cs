@@ -35,9 +35,8 @@ namespace Editor.Domain.SQL.Model
             WHERE = " WHERE ";
             GROUPBY = " GROUP BY ";
             ORDERBY = " ORDER BY ";
-            // BETWEEN holds the same text as IN, so code that uses this field emits an IN clause,
-            // not a range test.
-            BETWEEN = "IN ";
+            // BETWEEN emits a range test, distinct from the IN set-membership clause.
+            BETWEEN = "BETWEEN ";
             AND = "AND ";
             OR = "OR ";
             IN = "IN ";
