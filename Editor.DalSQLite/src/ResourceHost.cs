@@ -1,10 +1,11 @@
 namespace Editor.DalSQLite
 {
     /// <summary>
-    /// Stand-in for the obfuscator's string table that DGroup.2 and DKeyword.5 read their SQL
-    /// fragments and parameter names from. The strings are hidden: nothing is decoded and every
-    /// lookup gives an empty string, so the commands built from them (the group's SetParameter
-    /// overloads and repeat check, the keyword's delete-and-re-add) carry no SQL of their own.
+    /// Stand-in for the obfuscator's string table that DGroup.ParametersAndValidation and
+    /// DKeyword.DeleteReAdd read their SQL fragments and parameter names from. The strings are
+    /// hidden: nothing is decoded and every lookup gives an empty string, so the commands built
+    /// from them (the group's SetParameter overloads and repeat check, the keyword's
+    /// delete-and-re-add) carry no SQL of their own.
     /// </summary>
     internal static class ResourceHost
     {

@@ -11,7 +11,7 @@ using Editor.DalSQLite.Basic;
 namespace Editor.DalSQLite.EditorDB
 {
     /// <summary>
-    /// The group builders that DGroup.cs and DGroup.2.cs lack, on the editor's group columns
+    /// The group builders that DGroup.cs and DGroup.ParametersAndValidation.cs lack, on the editor's group columns
     /// (CGroup), in DAccount's pattern.
     /// </summary>
     public partial class DGroup : DBasic, IGroup
