@@ -430,7 +430,7 @@ namespace Editor.Application.Operate.Advanced
                     // A double-byte character therefore counts as 2 toward the limit of 40.
                     if (Encoding.Default.GetByteCount(key) > 40) // 20181119 TextBox_Negative_TextChanged 已经过滤了非法字符，但是编辑器中仍然存在非法字符，导致判断字符数大于40，报错
                     {
-                        Display_FormalyTip(new List<Domain.Error.ValidResult>() { Domain.Error.ErrorManager.GetValidationResult(901443) }, NegativeBeginOffsetDic[key], TextBox_NegativeError);
+                        Display_FormalyTip(new List<Domain.Error.ValidResult>() { Domain.Error.ErrorManager.GetValidationResult((long)Domain.Error.ValidationEnum.NegativeWordOutOfBytes) }, NegativeBeginOffsetDic[key], TextBox_NegativeError);
                         return false;
                     }
                     int sameExactNegativeFirstLine = -1;
@@ -438,7 +438,7 @@ namespace Editor.Application.Operate.Advanced
                     // the first line in each editor where the word appears.
                     if (ExactNegativeBeginOffsetDic.TryGetValue(key, out sameExactNegativeFirstLine))
                     {
-                        Display_ExistTip(new List<Domain.Error.ValidResult>() { Domain.Error.ErrorManager.GetValidationResult(901259) }, NegativeBeginOffsetDic[key], sameExactNegativeFirstLine, TextBox_NegativeError);
+                        Display_ExistTip(new List<Domain.Error.ValidResult>() { Domain.Error.ErrorManager.GetValidationResult((long)Domain.Error.ValidationEnum.ExistSameExcatNegativeWordAndNegativeWord) }, NegativeBeginOffsetDic[key], sameExactNegativeFirstLine, TextBox_NegativeError);
                         return false;
                     }
                 }
@@ -446,7 +446,7 @@ namespace Editor.Application.Operate.Advanced
                 {
                     if (Encoding.Default.GetByteCount(key) > 40)  // 20181119 TextBox_Negative_TextChanged 已经过滤了非法字符，但是编辑器中仍然存在非法字符，导致判断字符数大于40，报错
                     {
-                        Display_FormalyTip(new List<Domain.Error.ValidResult>() { Domain.Error.ErrorManager.GetValidationResult(901444) }, ExactNegativeBeginOffsetDic[key], TextBox_ExactNegativeError);
+                        Display_FormalyTip(new List<Domain.Error.ValidResult>() { Domain.Error.ErrorManager.GetValidationResult((long)Domain.Error.ValidationEnum.ExcatNegativeWordOutOfBytes) }, ExactNegativeBeginOffsetDic[key], TextBox_ExactNegativeError);
                         return false;
                     }
                 }

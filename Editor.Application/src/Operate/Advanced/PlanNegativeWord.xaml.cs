@@ -278,10 +278,10 @@ namespace Editor.Application.Operate.Advanced
                     aStr = Regex.Replace(aStr, tmpRegexFilter, "");
                     if (!string.IsNullOrWhiteSpace(aStr))
                     {
-                        int tmpV2 = 0;
+                        int tmpLineIndex = 0;
                         // A repeated line keeps the line number of its first occurrence and adds
                         // nothing to the count.
-                        if (!this.exactNegativeWords.TryGetValue(aStr, out tmpV2))
+                        if (!this.exactNegativeWords.TryGetValue(aStr, out tmpLineIndex))
                         {
                             this.exactNegativeWords[aStr] = i + 1;
                         }
@@ -322,8 +322,8 @@ namespace Editor.Application.Operate.Advanced
                     aStr = Regex.Replace(aStr, tmpRegexFilter, "");
                     if (!string.IsNullOrWhiteSpace(aStr))
                     {
-                        int tmpV2 = 0;
-                        if (!this.negativeWords.TryGetValue(aStr, out tmpV2))
+                        int tmpLineIndex = 0;
+                        if (!this.negativeWords.TryGetValue(aStr, out tmpLineIndex))
                         {
                             this.negativeWords[aStr] = i + 1;
                         }
@@ -455,7 +455,7 @@ namespace Editor.Application.Operate.Advanced
                 // respected without reopening the dialog.
                 if (this.negativeWords.Count > tmpnCount)
                 {
-                    this.ShowCountError(new List<ValidResult>() { ErrorManager.GetValidationResult(901251) },
+                    this.ShowCountError(new List<ValidResult>() { ErrorManager.GetValidationResult((long)ValidationEnum.NoMoreNegativeWord) },
                         this.TextBox_NegativeError, tmpnCount);
 
                     return false;
@@ -463,7 +463,7 @@ namespace Editor.Application.Operate.Advanced
 
                 if (this.exactNegativeWords.Count > tmpExactnCount)
                 {
-                    this.ShowCountError(new List<ValidResult>() { ErrorManager.GetValidationResult(901252) },
+                    this.ShowCountError(new List<ValidResult>() { ErrorManager.GetValidationResult((long)ValidationEnum.NoMoreExcatNegativeWord) },
                         this.TextBox_ExactNegativeError, tmpExactnCount);
 
                     return false;
@@ -476,19 +476,19 @@ namespace Editor.Application.Operate.Advanced
                     // The limit is 40 bytes.
                     if (Encoding.Default.GetByteCount(kv.Key) > 40)
                     {
-                        this.ShowRowError(new List<ValidResult>() { ErrorManager.GetValidationResult(901443) }, kv.Value,
+                        this.ShowRowError(new List<ValidResult>() { ErrorManager.GetValidationResult((long)ValidationEnum.NegativeWordOutOfBytes) }, kv.Value,
                             this.TextBox_NegativeError);
                         return false;
                     }
 
-                    int tmpV2 = -1;
+                    int tmpLineIndex = -1;
                     // A word may not be both negative and exact negative. This is checked only
                     // from the negative side, which is enough because both directions find the
                     // same pair. The message shows the two 1-based line numbers.
-                    if (this.exactNegativeWords.TryGetValue(kv.Key, out tmpV2))
+                    if (this.exactNegativeWords.TryGetValue(kv.Key, out tmpLineIndex))
                     {
-                        this.ShowDuplicateError(new List<ValidResult>() { ErrorManager.GetValidationResult(901259) }, kv.Value,
-                            tmpV2, this.TextBox_NegativeError);
+                        this.ShowDuplicateError(new List<ValidResult>() { ErrorManager.GetValidationResult((long)ValidationEnum.ExistSameExcatNegativeWordAndNegativeWord) }, kv.Value,
+                            tmpLineIndex, this.TextBox_NegativeError);
                         return false;
                     }
                 }
@@ -497,7 +497,7 @@ namespace Editor.Application.Operate.Advanced
                 {
                     if (Encoding.Default.GetByteCount(kv.Key) > 40)
                     {
-                        this.ShowRowError(new List<ValidResult>() { ErrorManager.GetValidationResult(901444) }, kv.Value,
+                        this.ShowRowError(new List<ValidResult>() { ErrorManager.GetValidationResult((long)ValidationEnum.ExcatNegativeWordOutOfBytes) }, kv.Value,
                             this.TextBox_ExactNegativeError);
                         return false;
                     }
