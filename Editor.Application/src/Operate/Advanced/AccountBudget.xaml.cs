@@ -40,7 +40,7 @@ namespace Editor.Application.Operate.Advanced
         /// <summary>
         /// 初始化界面
         /// </summary>
-        private void Init(EBudgetType a, double b)
+        private void Init(EBudgetType aBudgetType, double aBudget)
         {
             //在这里处理显示信息
             InvokeHelper.Invoke(this, () =>
@@ -55,7 +55,7 @@ namespace Editor.Application.Operate.Advanced
                 // raises its Checked handler and the budget controls' visibility follows the
                 // initial type. Any other EBudgetType value leaves both buttons unchecked and
                 // every control visible.
-                switch (a)
+                switch (aBudgetType)
                 {
                     case EBudgetType.Unlimited:
                         this.RadioButton_NoLimit.IsChecked = true;
@@ -65,7 +65,7 @@ namespace Editor.Application.Operate.Advanced
                     // "300" and 1500.5 shows "1500.5".
                     case EBudgetType.Daily:
                         this.RadioButton_Day.IsChecked = true;
-                        this.TextBox_Budget.Text = b.ToString();
+                        this.TextBox_Budget.Text = aBudget.ToString();
                         break;
                 }
             }, System.Windows.Threading.DispatcherPriority.Normal);
@@ -105,11 +105,11 @@ namespace Editor.Application.Operate.Advanced
                 {
                     if (this.RadioButton_Day.IsChecked == true)
                     {
-                        double a = 0;
-                        a = MyConvert.ToDouble(this.TextBox_Budget.Text);
+                        double budget = 0;
+                        budget = MyConvert.ToDouble(this.TextBox_Budget.Text);
                         // Both bounds are inclusive: 10 and 500000 pass, 9.99 and 500000.01 show
                         // the tip and leave ReturnData unchanged.
-                        if (a < 10 || a > 500000)
+                        if (budget < 10 || budget > 500000)
                         {
                             ShowTips("预算有效范围10-50万");
                             resu = false;
@@ -118,7 +118,7 @@ namespace Editor.Application.Operate.Advanced
                         // ReturnData is written only when validation passes, so the caller sees a
                         // type and amount that satisfy the range rule.
                         this.ReturnData.BudgetType = EBudgetType.Daily;
-                        this.ReturnData.Budget = a;
+                        this.ReturnData.Budget = budget;
                         resu = true;
                     }
                     else
