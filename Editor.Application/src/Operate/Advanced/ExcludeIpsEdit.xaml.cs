@@ -44,7 +44,7 @@ namespace Editor.Application.Operate.Advanced
         /// Any parse failure is logged inside ResetExcludeIpsCollections, so the dialog still
         /// opens, just with an empty editor.
         /// </summary>
-        private void InitialSomeComponents(string a)
+        private void InitialSomeComponents(string aExcludeIps)
         {
             InvokeHelper.Invoke(this, () =>
             {
@@ -55,7 +55,7 @@ namespace Editor.Application.Operate.Advanced
                 // The load must come after the TextChanged hookup. Setting Text here is skipped by
                 // that handler because the window is not loaded yet, so this method fills Dic
                 // itself.
-                ResetExcludeIpsCollections(a);
+                ResetExcludeIpsCollections(aExcludeIps);
                 ShowTipMessage();
             });
 
