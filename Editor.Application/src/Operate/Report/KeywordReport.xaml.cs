@@ -255,17 +255,17 @@ namespace Editor.Application.Operate.Report
         /// Builds one row from the current reader position and returns null on any failure, so
         /// callers skip that row instead of aborting the whole list.
         /// </summary>
-        private static KeywordReportModel RdrToModel(System.Data.Common.DbDataReader a)
+        private static KeywordReportModel RdrToModel(System.Data.Common.DbDataReader aReader)
         {
             try
             {
                 KeywordReportModel model = new KeywordReportModel();
-                model.Click = a["click"].ToLong();
-                model.Impression = a["impression"].ToLong();
-                model.PlanName = a["plan_name"].ToString();
-                model.GroupName = a["group_name"].ToString();
-                model.Word = a["word"].ToString();
-                model.Cost = a["cost"].ToDouble();
+                model.Click = aReader["click"].ToLong();
+                model.Impression = aReader["impression"].ToLong();
+                model.PlanName = aReader["plan_name"].ToString();
+                model.GroupName = aReader["group_name"].ToString();
+                model.Word = aReader["word"].ToString();
+                model.Cost = aReader["cost"].ToDouble();
                 // Cost is rounded to two decimals before Ctr and Cpc are derived, so Cpc is
                 // computed from the rounded cost, not the raw column value.
                 model.Cost = model.Cost.ToString("f02").ToDouble();
