@@ -291,7 +291,7 @@ namespace Editor.Application.Operate.Report
                 {
                     // Cpc is cost per click rounded to one decimal, e.g. cost 12.34 over 5 clicks
                     // gives 2.468, shown as 2.5.
-                    var d = (double)(model.Cost) / model.Click;
+                    var d = model.Cost / model.Click;
                     model.Cpc = d.ToString("f01").ToDouble();
                 }
                 return model;

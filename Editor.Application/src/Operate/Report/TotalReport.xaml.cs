@@ -99,7 +99,7 @@ namespace Editor.Application.Operate.Report
                         {
                             // Cost per click: cost 12.50 over 50 clicks gives 0.25, shown as
                             // "0.2500".
-                            double _cpc = (double)aData.Cost / (double)aData.Click;
+                            double _cpc = aData.Cost / (double)aData.Click;
                             // Same precision rule as the rate: two decimals at 1 or above, four
                             // below.
                             if (_cpc >= 1)
