@@ -1019,12 +1019,12 @@
                           errors.Add(ErrorManager.GetValidationResult((long)aViewInfo.RepeatStatus).Message);
                       }
                       //自检
-                      var arr = JsonHelper.Deserialize<List<LocalStatusModel>>(aViewInfo.LocalStatus);
-                      if (arr != null && arr.Count > 0)
+                      var localStatusList = JsonHelper.Deserialize<List<LocalStatusModel>>(aViewInfo.LocalStatus);
+                      if (localStatusList != null && localStatusList.Count > 0)
                       {
-                          foreach (var stram in arr)
+                          foreach (var localStatus in localStatusList)
                           {
-                              errors.Add(ErrorManager.GetValidationResult(stram.ErrorCode).Message);
+                              errors.Add(ErrorManager.GetValidationResult(localStatus.ErrorCode).Message);
                           }
                       }
                       InvokeHelper.Invoke(MemberControl, new Action(() => MemberControl.Record_Error.ErrorSource = errors), DispatcherPriority.Normal);
@@ -1151,10 +1151,10 @@
                       else
                       {
                           int negativeCount = negative == null ? 0 : negative.Count;
-                          int exactNegativecCount = exactNegative == null ? 0 : exactNegative.Count;
+                          int exactNegativeCount = exactNegative == null ? 0 : exactNegative.Count;
                           // Shows the count of each list, broad first, then exact. For example, 3
                           // broad and 2 exact gives "设置否定词:3/2".
-                          string msg = string.Format("设置否定词:{0}/{1}", negativeCount, exactNegativecCount);
+                          string msg = string.Format("设置否定词:{0}/{1}", negativeCount, exactNegativeCount);
                           MemberControl.Button_NegativeWord.Content = msg;
                       }
                       // All three ratios at 0 means no ratio is set. Otherwise the button shows
