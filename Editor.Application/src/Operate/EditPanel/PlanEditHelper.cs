@@ -1088,20 +1088,20 @@ namespace Editor.Application.Operate.EditPanel
                         // produced by the same string.GetHashCode implementation that runs here. A
                         // schedule that matches none of them shows the generic "click to edit"
                         // label.
-                        int GetHashCode = aModel.Schedule.GetHashCode();
-                        if (GetHashCode == DafaultValueConfig.ScheduleNoneHashCode)
+                        int tHashCode = aModel.Schedule.GetHashCode();
+                        if (tHashCode == DafaultValueConfig.ScheduleNoneHashCode)
                         {
                             TheControl.Button_Schedule.Content = "投放时间段[全天]";
                         }
-                        else if (GetHashCode == DafaultValueConfig.ScheduleWorkDayHashCode)
+                        else if (tHashCode == DafaultValueConfig.ScheduleWorkDayHashCode)
                         {
                             TheControl.Button_Schedule.Content = "投放时间段[工作日]";
                         }
-                        else if (GetHashCode == DafaultValueConfig.ScheduleWeekendHashCode)
+                        else if (tHashCode == DafaultValueConfig.ScheduleWeekendHashCode)
                         {
                             TheControl.Button_Schedule.Content = "投放时间段[休息日]";
                         }
-                        else if (GetHashCode == DafaultValueConfig.ScheduleAllHashCode)
+                        else if (tHashCode == DafaultValueConfig.ScheduleAllHashCode)
                         {
                             TheControl.Button_Schedule.Content = "投放时间段[自定义]";
                         }
