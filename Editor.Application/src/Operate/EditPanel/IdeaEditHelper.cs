@@ -909,26 +909,26 @@ namespace Editor.Application.Operate.EditPanel
 
         string New_GetMultiSelectedIDs(List<long> aSelectedUuid)
         {
-            string anyWay = "";
+            string selectedIDs = "";
             try
             {
                 var count = aSelectedUuid.Count;
                 switch (count)
                 {
-                    case 1: anyWay = "共选中" + count + "项," + "其ID为" + aSelectedUuid[0]; break;
-                    case 2: anyWay = "共选中" + count + "项," + "其ID为" + aSelectedUuid[0] + " 和 " + aSelectedUuid[1]; break;
+                    case 1: selectedIDs = "共选中" + count + "项," + "其ID为" + aSelectedUuid[0]; break;
+                    case 2: selectedIDs = "共选中" + count + "项," + "其ID为" + aSelectedUuid[0] + " 和 " + aSelectedUuid[1]; break;
                     default:
                         // Example: five ids [11,12,13,14,15] give middle = 2, so the text names
                         // 11, 13 and 15 along with the count of 5.
                         int middle = count / 2;
-                        anyWay = "共选中" + count + "项," + "其ID为" + aSelectedUuid[0] + "," + aSelectedUuid[middle] + "..." + aSelectedUuid[count - 1]; break;
+                        selectedIDs = "共选中" + count + "项," + "其ID为" + aSelectedUuid[0] + "," + aSelectedUuid[middle] + "..." + aSelectedUuid[count - 1]; break;
                 }
             }
             catch (Exception ex)
             {
                 LogHelper.Print.Error(ex);
             }
-            return anyWay;
+            return selectedIDs;
         }
 
         void Do_TextPreview(object sender, EventArgs e)
@@ -1134,9 +1134,9 @@ namespace Editor.Application.Operate.EditPanel
                 var LocalStatus = JsonHelper.Deserialize<List<LocalStatusModel>>(aModel.LocalStatus);
                 if (LocalStatus != null && LocalStatus.Count > 0)
                 {
-                    foreach (var x in LocalStatus)
+                    foreach (var status in LocalStatus)
                     {
-                        errors.Add(ErrorManager.GetValidationResult(x.ErrorCode).Message);
+                        errors.Add(ErrorManager.GetValidationResult(status.ErrorCode).Message);
                     }
                 }
 
