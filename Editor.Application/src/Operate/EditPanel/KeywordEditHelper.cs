@@ -392,8 +392,8 @@ namespace Editor.Application.Operate.EditPanel
                 // If the mouse is over the group bid box when the price box loses focus, the user
                 // is clicking that box. The box's own Checked or Unchecked handler then decides,
                 // and the price text is not written.
-                CheckBox ob = GetElementHelper.GetElementUnderMouse<CheckBox>();
-                if (ob != null && ob.Name == "CheckBox_IsGroupPrice")
+                CheckBox checkBox = GetElementHelper.GetElementUnderMouse<CheckBox>();
+                if (checkBox != null && checkBox.Name == "CheckBox_IsGroupPrice")
                 {
                     return;
                 }
@@ -1043,14 +1043,14 @@ namespace Editor.Application.Operate.EditPanel
                 InvokeHelper.Invoke(_Kc, delegate
                 {
                     //移动焦点到行
-                    FrameworkElement ow = (FrameworkElement)aFocus.Parent;
+                    FrameworkElement parent = (FrameworkElement)aFocus.Parent;
                     // Walks up to the first focusable ancestor and gives it focus inside the same
                     // focus scope. If none is found, null is set as the focused element.
-                    while (ow != null && ow != null && ow.Focusable == false)
+                    while (parent != null && parent != null && parent.Focusable == false)
                     {
-                        ow = (FrameworkElement)ow.Parent;
+                        parent = (FrameworkElement)parent.Parent;
                     }
-                    FocusManager.SetFocusedElement(FocusManager.GetFocusScope(aFocus), ow);
+                    FocusManager.SetFocusedElement(FocusManager.GetFocusScope(aFocus), parent);
                 }, DispatcherPriority.Normal);
             }
         }
