@@ -263,8 +263,8 @@ namespace Editor.Application.Command
                         break;
                     case "Name":
                     case "Name_Multi":
-                        string planName = (string)aValue;
-                        result = BGroup.EditName(a, aKey, aSelectedUuid, planName);
+                        string groupName = (string)aValue;
+                        result = BGroup.EditName(a, aKey, aSelectedUuid, groupName);
                         break;
                     case "Negative":
                     case "Negative_Multi":
