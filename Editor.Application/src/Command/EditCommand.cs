@@ -152,8 +152,8 @@ namespace Editor.Application.Command
                 switch (aColumn)
                 {
                     case "Budget":
-                        double d = (double)aValue;
-                        result = BPlan.EditBudget(a, aKey, aSelectedUuid, d);
+                        double budget = (double)aValue;
+                        result = BPlan.EditBudget(a, aKey, aSelectedUuid, budget);
                         break;
                     case "Name":
                         string planName = (string)aValue;
@@ -258,8 +258,8 @@ namespace Editor.Application.Command
                 {
                     case "Price":
                     case "Price_Multi":
-                        double d = (double)aValue;
-                        result = BGroup.EditPrice(a, aKey, aSelectedUuid, d);
+                        double price = (double)aValue;
+                        result = BGroup.EditPrice(a, aKey, aSelectedUuid, price);
                         break;
                     case "Name":
                     case "Name_Multi":
@@ -479,8 +479,8 @@ namespace Editor.Application.Command
                     case "Price":
                         // The keyword price must be a boxed double; other numeric types fail the
                         // cast and end as "操作失败".
-                        double d = (double)aValue;
-                        result = BKeyword.EditPrice(a, aKey, aSelectedUuid, d);
+                        double price = (double)aValue;
+                        result = BKeyword.EditPrice(a, aKey, aSelectedUuid, price);
                         break;
                     case "Word":
                         string word = (string)aValue;
