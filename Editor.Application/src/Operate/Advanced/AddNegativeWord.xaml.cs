@@ -157,8 +157,8 @@ namespace Editor.Application.Operate.Advanced
 
                         // Each word is turned into an ID through the factory with the same DBKey
                         // used for counts and lookups.
-                        long _uu = NegativeWordFactory.GetNegativeUUID(DBKey, word);
-                        ReturnData.Negative.Add(_uu);
+                        long uuid = NegativeWordFactory.GetNegativeUUID(DBKey, word);
+                        ReturnData.Negative.Add(uuid);
                     }
                 }
 
@@ -167,8 +167,8 @@ namespace Editor.Application.Operate.Advanced
                     if (!string.IsNullOrEmpty(word))
                     {
 
-                        long _uu = NegativeWordFactory.GetNegativeUUID(DBKey, word);
-                        ReturnData.ExactNegative.Add(_uu);
+                        long uuid = NegativeWordFactory.GetNegativeUUID(DBKey, word);
+                        ReturnData.ExactNegative.Add(uuid);
                     }
                 }
 
