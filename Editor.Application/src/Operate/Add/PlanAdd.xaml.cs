@@ -464,12 +464,12 @@ namespace Editor.Application.Operate.Add
 
 
                 //推广计划的启停状态
-                CommonControlItem tCommonControlItem0 = null;
+                CommonControlItem tPauseItem = null;
                 EPause tEPause = EPause.enable;
-                tCommonControlItem0 = this.ComboBox_Pause.SelectedItem as CommonControlItem;
-                if (tCommonControlItem0 != null)
+                tPauseItem = this.ComboBox_Pause.SelectedItem as CommonControlItem;
+                if (tPauseItem != null)
                 {
-                    tEPause = (EPause)(tCommonControlItem0.Value);
+                    tEPause = (EPause)(tPauseItem.Value);
                 }
                 tModel.Pause = tEPause;
 
@@ -488,12 +488,12 @@ namespace Editor.Application.Operate.Add
 
 
                 //单元出价方式
-                CommonControlItem tCommonControlItem2 = null;
+                CommonControlItem tBidPreferItem = null;
                 EBidPrefer tEBidPrefer = EBidPrefer.Mobile;
-                tCommonControlItem2 = this.ComboBox_BidPrefer.SelectedItem as CommonControlItem;
-                if (tCommonControlItem2 != null)
+                tBidPreferItem = this.ComboBox_BidPrefer.SelectedItem as CommonControlItem;
+                if (tBidPreferItem != null)
                 {
-                    tEBidPrefer = (EBidPrefer)tCommonControlItem2.Value;
+                    tEBidPrefer = (EBidPrefer)tBidPreferItem.Value;
                 }
                 tModel.BidPrefer = tEBidPrefer;
 
