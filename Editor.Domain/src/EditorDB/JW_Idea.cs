@@ -399,31 +399,31 @@ public class JW_Idea : INotifyPropertyChanged
 	       // only if the field still holds what was read. If another thread changed the field in
 	       // between, CompareExchange returns that newer value, the loop retries against it, and
 	       // no concurrent subscription is lost.
-	       PropertyChangedEventHandler handle=this._PropertyChanged;
-	       PropertyChangedEventHandler handle2;
+	       PropertyChangedEventHandler current=this._PropertyChanged;
+	       PropertyChangedEventHandler expected;
            do
            {
-              handle2 = handle;
-              // Delegate.Combine returns a new delegate and leaves handle2 untouched, so a failed
+              expected = current;
+              // Delegate.Combine returns a new delegate and leaves expected untouched, so a failed
               // exchange has nothing to undo.
-              PropertyChangedEventHandler handle3=(PropertyChangedEventHandler)Delegate.Combine(handle2,value);
-              handle =System.Threading.Interlocked.CompareExchange(ref this._PropertyChanged,handle3,handle2);
+              PropertyChangedEventHandler updated=(PropertyChangedEventHandler)Delegate.Combine(expected,value);
+              current =System.Threading.Interlocked.CompareExchange(ref this._PropertyChanged,updated,expected);
            }
-           while (handle !=handle2);
+           while (current !=expected);
 	    }
 	    remove
 	    {
 	       // Same retry pattern as add. Delegate.Remove returns null once the last handler is
 	       // gone, which is why NotifyPropertyChanged tests the field for null.
-	       PropertyChangedEventHandler handle = this._PropertyChanged;
-	       PropertyChangedEventHandler handle2;
+	       PropertyChangedEventHandler current = this._PropertyChanged;
+	       PropertyChangedEventHandler expected;
            do
            {
-              handle2 =handle;
-              PropertyChangedEventHandler handle3 = (PropertyChangedEventHandler)Delegate.Remove(handle2,value);
-              handle=System.Threading.Interlocked.CompareExchange(ref this._PropertyChanged,handle3,handle2);
+              expected =current;
+              PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove(expected,value);
+              current=System.Threading.Interlocked.CompareExchange(ref this._PropertyChanged,updated,expected);
            }
-           while (handle!=handle2);
+           while (current!=expected);
 	    }
     }
 
