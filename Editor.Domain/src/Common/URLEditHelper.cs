@@ -106,13 +106,13 @@ namespace Editor.Domain.Common
 
 
         /// <summary>
-        /// The whole value is replaced by ao; the old value o is not read.
+        /// The whole value is replaced by aUrl; the old value aInput is not read.
         /// </summary>
-        private static URLEditResult URLChange(string o,string ao) {
+        private static URLEditResult URLChange(string aInput,string aUrl) {
             try
             {
               
-                return new URLEditResult() {NewValue = ao,Result = true };
+                return new URLEditResult() {NewValue = aUrl,Result = true };
 
             }
             catch (Exception ex)
@@ -122,33 +122,33 @@ namespace Editor.Domain.Common
             }
         }
 
-        private static URLEditResult URLChangeHttps(string o, string ao)
+        private static URLEditResult URLChangeHttps(string aInput, string aUrl)
         {
             try
             {                
-                string headerldTemp = "";
-                if (o != null && o.StartsWith("https://"))
+                string schemePrefix = "";
+                if (aInput != null && aInput.StartsWith("https://"))
                 {
-                    headerldTemp = "https://";
-                    var orgValue = o.Substring(headerldTemp.Length);
+                    schemePrefix = "https://";
+                    var orgValue = aInput.Substring(schemePrefix.Length);
                 }
 
-                if (o != null && o.StartsWith("https://"))
+                if (aInput != null && aInput.StartsWith("https://"))
                 {
-                    headerldTemp = "https://";
-                    var orgValue = o.Substring(headerldTemp.Length);
+                    schemePrefix = "https://";
+                    var orgValue = aInput.Substring(schemePrefix.Length);
                 }
 
 
                 URLEditResult result = new URLEditResult();
-                result.NewValue = ao;
+                result.NewValue = aUrl;
                 result.Result = true;
 
                 if (!string.IsNullOrEmpty(result.NewValue) && !result.NewValue.StartsWith("http://") && !result.NewValue.StartsWith("https://"))
                 {
-                    if (!string.IsNullOrEmpty(headerldTemp))
+                    if (!string.IsNullOrEmpty(schemePrefix))
                     {
-                        result.NewValue = headerldTemp + result.NewValue;
+                        result.NewValue = schemePrefix + result.NewValue;
                     }
                     else
                     {
@@ -166,21 +166,21 @@ namespace Editor.Domain.Common
         }
 
         /// <summary>
-        /// Removes the query parameter named ao from o; Result is false when nothing changed.
+        /// Removes the query parameter named aKey from aInput; Result is false when nothing changed.
         /// </summary>
-        private static URLEditResult URLParamChange(string o, string ao)
+        private static URLEditResult URLParamChange(string aInput, string aKey)
         {
             try
             {
                 URLEditResult result = new URLEditResult();
 
-                String keyProperty = ao;
+                String keyProperty = aKey;
 
               
-                string inspect = MyTools.RemoveQueryFromUrl(o, keyProperty);
+                string inspect = MyTools.RemoveQueryFromUrl(aInput, keyProperty);
                 // An unchanged string means the parameter was not present, so the value is left
                 // empty and the edit is reported as not applied.
-                if (inspect == o)
+                if (inspect == aInput)
                 {
                     result.Result = false;
                     return result;
