@@ -61,12 +61,12 @@ namespace Editor.Domain.Common
             try
             {                
 
-                string headerldTemp = "";
+                string schemePrefix = "";
                 string aInputNew = aInput;
                 if (aInput.StartsWith("http://"))
                 {
-                    headerldTemp = "http://";
-                    aInputNew = aInput.Substring(headerldTemp.Length);
+                    schemePrefix = "http://";
+                    aInputNew = aInput.Substring(schemePrefix.Length);
                                         
                 }
 
@@ -74,8 +74,8 @@ namespace Editor.Domain.Common
                 // aInput throws and yields null.
                 if (aInput.StartsWith("https://"))
                 {
-                    headerldTemp = "https://";
-                    aInputNew = aInput.Substring(headerldTemp.Length);
+                    schemePrefix = "https://";
+                    aInputNew = aInput.Substring(schemePrefix.Length);
                 }
 
 
@@ -107,9 +107,9 @@ namespace Editor.Domain.Common
 
                 if (!string.IsNullOrEmpty(result.NewValue) && !result.NewValue.StartsWith("http://") && !result.NewValue.StartsWith("https://"))
                 {
-                    if (!string.IsNullOrEmpty(headerldTemp))
+                    if (!string.IsNullOrEmpty(schemePrefix))
                     {
-                        result.NewValue = headerldTemp + result.NewValue;
+                        result.NewValue = schemePrefix + result.NewValue;
                     }
                     else
                     {
