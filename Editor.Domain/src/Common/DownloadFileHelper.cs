@@ -140,7 +140,7 @@ namespace Editor.Domain.Common
                     sizeInfo[1] = totalSize;
                     using (Stream stream = retHttp.GetResponseStream())
                     {
-                        using (FileStream fos = new FileStream(saveFilePath, FileMode.Create))
+                        using (FileStream downLoadFile = new FileStream(saveFilePath, FileMode.Create))
                         {
                             byte[] buffer = new byte[512];
                             int i = 0;
@@ -152,7 +152,7 @@ namespace Editor.Domain.Common
                                     return null;
                                 }
 
-                                fos.Write(buffer, 0, i);
+                                downLoadFile.Write(buffer, 0, i);
                                 downloadedSize += i;
                                 sizeInfo[0] = downloadedSize;
 
