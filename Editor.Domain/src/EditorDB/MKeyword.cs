@@ -228,27 +228,27 @@ namespace Editor.Domain.EditorDB
                 {
                     // RCtr is stored scaled by MyTools.CtrMultiples; dividing by it and
                     // multiplying by 100 gives a percentage. For example, if CtrMultiples were
-                    // 10000 and RCtr were 250, tempData would be 2.5, shown as "2.5%".
-                    double tempData = RCtr / MyTools.CtrMultiples * 100;
+                    // 10000 and RCtr were 250, ctr would be 2.5, shown as "2.5%".
+                    double ctr = RCtr / MyTools.CtrMultiples * 100;
 
                     // Any nonzero rate below 0.01 percent is shown as "0.01" with no percent sign,
                     // so a tiny but real click rate never shows as zero. This branch and the "0"
                     // branch are the only outputs without "%".
-                    if (tempData < 0.01)
+                    if (ctr < 0.01)
                     {
                         VRCtr = "0.01";
                     }
                     else
                     {
-                        tempData = MyConvert.ToDouble(tempData.ToString("N2"));
+                        ctr = MyConvert.ToDouble(ctr.ToString("N2"));
                         // The displayed rate is capped at 100 percent even when the stored figure
                         // would give more.
-                        if (tempData > 100)
+                        if (ctr > 100)
                         {
-                            tempData = 100;
+                            ctr = 100;
                         }
 
-                        VRCtr = tempData + "%";
+                        VRCtr = ctr + "%";
                     }
                 }
             }
