@@ -583,21 +583,18 @@ namespace Editor.Domain.EditorDB
                     {
                         // Every local status entry adds a line, even when the entries share an
                         // error code, so repeated codes give repeated messages.
-                        string tempValue = ErrorManager.GetValidationResult(localStatus.ErrorCode).Message;
-                        sb.AppendLine(tempValue);
+                        sb.AppendLine(ErrorManager.GetValidationResult(localStatus.ErrorCode).Message);
                     }
                 }
                 //与Api冲突
                 if (ConflictsStatus!=0)
                 {
-                    string tempValue = ErrorManager.GetValidationResult(ConflictsStatus).Message;
-                    sb.AppendLine(tempValue);
+                    sb.AppendLine(ErrorManager.GetValidationResult(ConflictsStatus).Message);
                 }
                 //重复状态检测
                 if (RepeatStatus != 0)
                 {
-                    string tempValue = ErrorManager.GetValidationResult(RepeatStatus).Message;
-                    sb.AppendLine(tempValue);
+                    sb.AppendLine(ErrorManager.GetValidationResult(RepeatStatus).Message);
                 }
 
                 VErrorImage = sb.ToString();
