@@ -345,23 +345,23 @@ namespace Editor.Domain.EditorReport
 		
 
 		
-		public virtual DateTime SqlGetReportDate(){ return  (DateTime)this.reportDate ; }
+		public virtual DateTime SqlGetReportDate(){ return  this.reportDate ; }
 
-		public virtual long SqlGetRegionID(){ return  (long)this.regionID ; }
+		public virtual long SqlGetRegionID(){ return  this.regionID ; }
 
-		public virtual string SqlGetProvince(){ return  (string)this.province ; }
+		public virtual string SqlGetProvince(){ return  this.province ; }
 
-		public virtual long SqlGetClick(){ return  (long)this.click ; }
+		public virtual long SqlGetClick(){ return  this.click ; }
 
-		public virtual double SqlGetCost(){ return  (double)this.cost ; }
+		public virtual double SqlGetCost(){ return  this.cost ; }
 
-		public virtual long SqlGetImpression(){ return  (long)this.impression ; }
+		public virtual long SqlGetImpression(){ return  this.impression ; }
 
-		public virtual double SqlGetCpc(){ return  (double)this.cpc ; }
+		public virtual double SqlGetCpc(){ return  this.cpc ; }
 
-		public virtual double SqlGetCtr(){ return  (double)this.ctr ; }
+		public virtual double SqlGetCtr(){ return  this.ctr ; }
 
-		public virtual double SqlGetCpm(){ return  (double)this.cpm ; }
+		public virtual double SqlGetCpm(){ return  this.cpm ; }
 
 		/// <summary>
 		/// The inverse of SqlSetDeviceType: the enum is written back as Int16, so its values must
@@ -369,7 +369,7 @@ namespace Editor.Domain.EditorReport
 		/// </summary>
 		public virtual Int16 SqlGetDeviceType(){ return  (Int16)this.deviceType ; }
 
-		public virtual DateTime SqlGetLastUpdateTime(){ return  (DateTime)this.lastUpdateTime ; }
+		public virtual DateTime SqlGetLastUpdateTime(){ return  this.lastUpdateTime ; }
 
 		#endregion
 
