@@ -222,7 +222,7 @@ public void Copy(MAccount aModel)
                 {
                     // The base copy runs first so SetViewValue reads the new values; the quota
                     // falls back to -1 and shows as not recorded.
-                    base.Copy((JW_Account)aModel);
+                    base.Copy(aModel);
                     SetViewValue();
                 }
             }
@@ -246,7 +246,7 @@ public void BaseCopy(MAccount aModel)
                 if (aModel != null)
                 {
                     // Copies base fields only and leaves the display strings as they were.
-                    base.Copy((JW_Account)aModel);
+                    base.Copy(aModel);
                 }
             }
             catch (Exception ex)
