@@ -77,8 +77,8 @@ namespace SqlClauses {
             // condition index appended; for example a second "Age" condition at index 1 binds as
             // "@Agez1". The first occurrence keeps the bare column name, and the check only looks
             // at names already in the list.
-            SQLiteParameter exit = parameters.Find(l => l.ParameterName == o.ColumnName);
-            if (exit != null) {
+            SQLiteParameter existing = parameters.Find(l => l.ParameterName == o.ColumnName);
+            if (existing != null) {
                 postfix = o.ColumnName + s;
             } else {
                 postfix = o.ColumnName;
@@ -162,19 +162,19 @@ namespace SqlClauses {
                     });
                     break;
                 case ESqlSearchSign.BetweenAnd:    //Between and
-                    object[] dts = ((object[])o.Value);
+                    object[] bounds = ((object[])o.Value);
                     // Between needs exactly two values; anything else writes nothing for this
                     // condition while the connector before it has already been appended.
-                    if (dts != null && dts.Length == 2) {
+                    if (bounds != null && bounds.Length == 2) {
                         // For postfix "Age" the bounds bind as "@Age1" and "@Age2".
                         c.Append(tableName + columnName + " between @" + postfix + "1 and @" + postfix + "2 ");
                         parameters.Add(new SQLiteParameter {
                             ParameterName = postfix + "1",
-                            Value = dts[0]
+                            Value = bounds[0]
                         });
                         parameters.Add(new SQLiteParameter {
                             ParameterName = postfix + "2",
-                            Value = dts[1]
+                            Value = bounds[1]
                         });
                     }
                     break;
@@ -190,8 +190,7 @@ namespace SqlClauses {
                     }
                     // GetInSqlString returns the list already closed with ")", which is why only
                     // the opening parenthesis is written here.
-                    StringBuilder builder = GetInSqlString(o);
-                    c.Append(tableName + columnName + " in (" + builder.ToString() + " ");
+                    c.Append(tableName + columnName + " in (" + GetInSqlString(o).ToString() + " ");
                     break;
                 case ESqlSearchSign.NotContain:  //Not in
                     // When Tag is set it is used as the whole NOT IN list (for example a subquery)
