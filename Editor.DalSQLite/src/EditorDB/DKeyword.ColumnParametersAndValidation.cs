@@ -8,6 +8,7 @@ using Editor.DalInterface.EditorDB;
 using Editor.DalSQLite.Basic;
 using Editor.Domain.EditorDB;
 using Editor.Domain.EditorDB.TableColumn;
+using Editor.Domain.Error;
 
 namespace Editor.DalSQLite.EditorDB
 {
@@ -104,11 +105,11 @@ namespace Editor.DalSQLite.EditorDB
             // The first statement reads the rows not yet flagged (LocalStatus not 901631) whose
             // Repeat equals the parent; it runs before the UPDATE, so rows the UPDATE flags in
             // this same command are still returned.
-            _sqls.AppendLine("SELECT * FROM " + JW_Keyword.TableName + " WHERE " + CKeyword.ConflictsStatus + "=" + 0 + " AND " + CKeyword.LocalStatus + "!=" + 901631 + " AND " + CKeyword.Repeat + "=@" + CKeyword.Repeat + "; ");
+            _sqls.AppendLine("SELECT * FROM " + JW_Keyword.TableName + " WHERE " + CKeyword.ConflictsStatus + "=" + EXCEPTION_MESSAGE.SUCCESS + " AND " + CKeyword.LocalStatus + "!=" + 901631 + " AND " + CKeyword.Repeat + "=@" + CKeyword.Repeat + "; ");
             // A row with ConflictsStatus 0 is flagged 901631 when its Word equals the WordBak of
             // any row under the same parent whose ConflictsStatus is nonzero and whose LocalStatus
             // is not 2. If the subquery finds nothing, no row changes.
-            _sqls.AppendLine("UPDATE " + JW_Keyword.TableName + " SET " + CKeyword.LocalStatus + "=" + 901631 + " WHERE " + CKeyword.ConflictsStatus + "=" + 0 + " AND " + CKeyword.Word + " IN" + " (SELECT " + CKeyword.WordBak + " FROM " + JW_Keyword.TableName + " WHERE " + CKeyword.ConflictsStatus + "!=" + 0 + " AND " + CKeyword.LocalStatus + "!=" + 2 + " AND " + CKeyword.Repeat + "=@" + CKeyword.Repeat + "); ");
+            _sqls.AppendLine("UPDATE " + JW_Keyword.TableName + " SET " + CKeyword.LocalStatus + "=" + 901631 + " WHERE " + CKeyword.ConflictsStatus + "=" + EXCEPTION_MESSAGE.SUCCESS + " AND " + CKeyword.Word + " IN" + " (SELECT " + CKeyword.WordBak + " FROM " + JW_Keyword.TableName + " WHERE " + CKeyword.ConflictsStatus + "!=" + EXCEPTION_MESSAGE.SUCCESS + " AND " + CKeyword.LocalStatus + "!=" + 2 + " AND " + CKeyword.Repeat + "=@" + CKeyword.Repeat + "); ");
 
             // Both statements use the single @Repeat parameter, so one value, the parent's UUID,
             // serves both.

@@ -7,6 +7,7 @@ using Editor.Domain.SQL.Model;
 using System.Runtime.CompilerServices;
 using Editor.DalInterface.EditorDB;
 using Editor.Domain.EditorDB.TableColumn;
+using Editor.Domain.Error;
 
 namespace Editor.DalSQLite.EditorDB
 {
@@ -213,7 +214,7 @@ namespace Editor.DalSQLite.EditorDB
 			// parameters.
 			sqlBuilder.Append(@"SELECT 1 " +
 								@"FROM " + JW_Plan.TableName + @" " +
-								@"WHERE " + CPlan.RepeatStatus + @" > " + 0 + @" " +
+								@"WHERE " + CPlan.RepeatStatus + @" > " + EXCEPTION_MESSAGE.SUCCESS + @" " +
 								@"AND " + CPlan.LocalStatus + @" < " + 901203 + @" ");
 
 			// The second branch matches a row whose repeat status is still 0 while its name
@@ -223,7 +224,7 @@ namespace Editor.DalSQLite.EditorDB
 			sqlBuilder.Append(@"UNION SELECT 1 " +
 								@"FROM " + JW_Plan.TableName + @" " +
 								@"WHERE " + CPlan.LocalStatus + @" < " + 901203 + @" " +
-								@"AND " + CPlan.RepeatStatus + @" = " + 0 + @" " +
+								@"AND " + CPlan.RepeatStatus + @" = " + EXCEPTION_MESSAGE.SUCCESS + @" " +
 								@"AND " + CPlan.Name + @" IN (SELECT " + CPlan.Name + @" FROM " + JW_Plan.TableName + @" " +
 								@"WHERE " + CPlan.UUID + @" = " + 0 + @" " +
 								@"GROUP BY " + CPlan.Name + @" HAVING COUNT(*) >= " + 2 + @") " +
