@@ -1346,8 +1346,7 @@ namespace Editor.DalSQLite.EditorDB
             List<SqlColumn> mResult = new List<SqlColumn>();
             foreach (string mCol in aColumnName)
             {
-                SqlColumn mColumn = GetColumn(mTableName, mCol);
-                mResult.Add(mColumn);
+                mResult.Add(GetColumn(mTableName, mCol));
             }
             return mResult.ToArray();
         }
@@ -1496,8 +1495,7 @@ namespace Editor.DalSQLite.EditorDB
         {
             // This only forwards to GetSelectCommand, so a union select on this table gives the
             // same SQL and parameters as a plain select.
-            DbCommand mCmd = GetSelectCommand(aConn, aWhere, aSorts, aGroups, aColumns);
-            return mCmd;
+            return GetSelectCommand(aConn, aWhere, aSorts, aGroups, aColumns);
         }
         #endregion
 
@@ -1508,8 +1506,7 @@ namespace Editor.DalSQLite.EditorDB
                                     List<SqlGroup> aGroups,
                                     params SqlColumn[] aColumns)
         {
-            DbCommand mCmd = GetSelectCommand(aConn, aWhere, aSorts, aGroups, aColumns);
-            return mCmd;
+            return GetSelectCommand(aConn, aWhere, aSorts, aGroups, aColumns);
         }
         #endregion
     }

@@ -321,8 +321,7 @@ namespace Editor.DalSQLite.EditorDB
             // Gives one column per name in the given order, and duplicate names are kept.
             foreach (string xItem in aColumnName)
             {
-                SqlColumn xSqlColumn = GetColumn(keywordTableName, xItem);
-                xList.Add(xSqlColumn);
+                xList.Add(GetColumn(keywordTableName, xItem));
             }
             return xList.ToArray();
         }
