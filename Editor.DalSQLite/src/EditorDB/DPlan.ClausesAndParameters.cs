@@ -69,18 +69,17 @@ namespace Editor.DalSQLite.EditorDB
             {
                 return null;
             }
-            List<SqlColumn> comm = new List<SqlColumn>();
+            List<SqlColumn> columns = new List<SqlColumn>();
             // Columns come out in the same order as the names passed in, and duplicate names give
             // duplicate entries.
             foreach (string item in aColumnName)
             {
                 // Each name is resolved against the plan table. Whatever GetColumn returns for an
                 // unknown name is added to the result as it is.
-                SqlColumn ss = GetColumn(planTableName, item);
-                comm.Add(ss);
+                columns.Add(GetColumn(planTableName, item));
             }
 
-            return comm.ToArray();
+            return columns.ToArray();
         }
         #endregion
 
