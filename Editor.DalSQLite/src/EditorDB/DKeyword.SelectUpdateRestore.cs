@@ -43,17 +43,17 @@ namespace Editor.DalSQLite.EditorDB
             }
             else
             {
-                foreach (SqlColumn aTemp in aColumns)
+                foreach (SqlColumn aColumn in aColumns)
                 {
                     // A column without a table name is written bare, which relies on the name
                     // being unambiguous in the query.
-                    if (string.IsNullOrEmpty(aTemp.TableName))
+                    if (string.IsNullOrEmpty(aColumn.TableName))
                     {
-                        aCommandSql.AppendFormat("{0},", aTemp.ColumnName);
+                        aCommandSql.AppendFormat("{0},", aColumn.ColumnName);
                     }
                     else
                     {
-                        aCommandSql.AppendFormat("{0}.{1},", aTemp.TableName, aTemp.ColumnName);
+                        aCommandSql.AppendFormat("{0}.{1},", aColumn.TableName, aColumn.ColumnName);
                     }
                 }
                 // Drops the comma after the last column. The branch only runs with at least one
@@ -97,12 +97,12 @@ namespace Editor.DalSQLite.EditorDB
             StringBuilder aCommandSql = new StringBuilder();
             List<SQLiteParameter> aParameter = new List<SQLiteParameter>();
             aCommandSql.Append("UPDATE " + JW_Keyword.TableName + " SET ");
-            foreach (string aTemp in aColumns)
+            foreach (string aColumn in aColumns)
             {
                 // Each column is bound to a parameter of the same name, e.g. Name=@Name. Only the
                 // filter parameters are added here, so the caller must add a value for every
                 // listed column before executing.
-                aCommandSql.AppendFormat("{0}=@{0},", aTemp);
+                aCommandSql.AppendFormat("{0}=@{0},", aColumn);
             }
             // The guard above ensures at least one column, so this removes the trailing comma
             // rather than part of SET.
@@ -131,9 +131,9 @@ namespace Editor.DalSQLite.EditorDB
             StringBuilder aCommandSql = new StringBuilder();
             List<SQLiteParameter> aParameter = new List<SQLiteParameter>();
             aCommandSql.Append("UPDATE " + JW_Keyword.TableName + " SET ");
-            foreach (string aTemp in aColumns)
+            foreach (string aColumn in aColumns)
             {
-                aCommandSql.AppendFormat("{0}=@{0},", aTemp);
+                aCommandSql.AppendFormat("{0}=@{0},", aColumn);
             }
             aCommandSql.Remove(aCommandSql.Length - 1, 1);
             //添加Where条件
