@@ -52,7 +52,7 @@ namespace Editor.Application.Command
 
                 MainManager.ToDisplayReport(new DBKey { DBType = EDBType.EditorDB, Key = aAccountID.ToString() });
 
-                if (lResult == null || lResult.status == ResultStatus.Cancel)
+                if (lResult.status == ResultStatus.Cancel)
                 {
                     a.Complate(null, null, "操作取消", 0);
                 }

@@ -49,7 +49,7 @@ namespace Editor.BLL.EditorReport
         /// 下载账户报告: asks the platform's API for the report of account aAccountID from aStartDate to
         /// aEndDate, downloads its file into EditorConfig.DownloadReportPath (DownloadFileHelper) and
         /// stores its rows in the account's report database. The answer of the request, or of the
-        /// download (Success once the rows are stored; Cancel, or null, when cancelled).
+        /// download (Success once the rows are stored; Cancel when cancelled).
         /// </summary>
         public static ApiResult<object> Download(TaskCommand aTask, long aAccountID, DateTime aStartDate, DateTime aEndDate)
         {
