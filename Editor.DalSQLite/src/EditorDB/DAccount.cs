@@ -881,10 +881,9 @@ namespace Editor.DalSQLite.EditorDB
             // tag row are therefore never selected, despite the LEFT JOIN.
             lSB.Append("          LEFT JOIN " + "JW_AccountTag" + " AS Base");
             lSB.Append("          ON JW.UUID = Base.AdvertiserUUID");
-            lSB.Append("          WHERE Base.BUUID IN (@BUUID))");
-            // The ids are joined into one text value, so [3, 7] is bound as the single string
-            // "3,7" in the IN list. An empty list binds an empty string.
-            mParamList.Add(new SQLiteParameter { ParameterName = "@BUUID", Value = string.Join(",", aIndexs) });
+            // Each id is bound as a parameter of its own, so [3, 7] is "IN (@BUUID0, @BUUID1)".
+            lSB.Append("          WHERE Base.BUUID IN (" + string.Join(", ", aIndexs.Select((x, i) => "@BUUID" + i)) + "))");
+            mParamList.AddRange(aIndexs.Select((x, i) => new SQLiteParameter { ParameterName = "@BUUID" + i, Value = x }));
 
             DbCommand mCmd = new SQLiteCommand();
             mCmd.Connection = aConn;
@@ -975,7 +974,7 @@ namespace Editor.DalSQLite.EditorDB
             lSB.Append(" , IsDynamicCreativeBak = IsDynamicCreative ");
             lSB.Append(" , IsDynamicTagSublinkBak = IsDynamicTagSublink ");
             lSB.Append(" , IsDynamicHotRedirectBak = IsDynamicHotRedirect ");
-            // After an upload-add the ID is reset to 0 through the @ID parameter bound below, and
+            // After an upload-add the ID is the one the platform gave (aID, bound below), and
             // LocalStatus and NeedSync are set to 0.
             lSB.Append(" , ID = @ID ");
             lSB.Append(" , LocalStatus = @LocalStatus ");
@@ -984,7 +983,7 @@ namespace Editor.DalSQLite.EditorDB
             lSB.Remove(lSB.Length - 1, 1);
             lSB.Append(" WHERE ");
             lSB.Append(" UUID = @UUID; ");
-            mParamList.Add(new SQLiteParameter { ParameterName = "@ID", Value = 0L });
+            mParamList.Add(new SQLiteParameter { ParameterName = "@ID", Value = aID });
             mParamList.Add(new SQLiteParameter { ParameterName = "@UUID", Value = aUuid });
             mParamList.Add(new SQLiteParameter { ParameterName = "@NeedSync", Value = 0 });
 

@@ -46,16 +46,21 @@ namespace SqlClauses {
             if (where == null || where.Count == 0) {
                 return;
             }
+            int start = c.Length;
             for (int i = 0; i < where.Count; i++) {
-                if (i > 0) {
-                    // The connector (for example AND or OR) is written before every condition
-                    // except the first, so the first condition's Connection value is never used.
+                // The suffix is "z" plus the position in this list, so nested groups restart at
+                // "z0"; GetQueryContent keeps adding it until the parameter name is free.
+                StringBuilder condition = new StringBuilder();
+                GetQueryContent(condition, where[i], parameters, "z" + i.ToString());
+                if (condition.Length == 0) {
+                    continue;
+                }
+                // The connector (for example AND or OR) is written before every condition
+                // except the first one that writes text, whose Connection value is never used.
+                if (c.Length > start) {
                     c.Append(where[i].Connection.ToString() + " ");
                 }
-                // The suffix is "z" plus the position in this list, so nested groups restart at
-                // "z0"; the same column at the same position in two levels can produce the same
-                // parameter name.
-                GetQueryContent(c, where[i], parameters, "z" + i.ToString());
+                c.Append(condition);
             }
         }
 
@@ -72,16 +77,13 @@ namespace SqlClauses {
             }
             string tableName = (string.IsNullOrEmpty(o.TableName) ? string.Empty : QuoteIdentifier(o.TableName) + ".");
             string columnName = QuoteIdentifier(o.ColumnName);
-            string postfix = "";
+            string postfix = o.ColumnName;
             // Parameter names collide when two conditions share a column, so a later one gets the
             // condition index appended; for example a second "Age" condition at index 1 binds as
-            // "@Agez1". The first occurrence keeps the bare column name, and the check only looks
-            // at names already in the list.
-            SQLiteParameter existing = parameters.Find(l => l.ParameterName == o.ColumnName);
-            if (existing != null) {
-                postfix = o.ColumnName + s;
-            } else {
-                postfix = o.ColumnName;
+            // "@Agez1". The first occurrence keeps the bare column name. A name is taken when it,
+            // or the "1"/"2" pair a Between binds under it, is already in the list.
+            while (parameters.Exists(l => l.ParameterName == postfix || l.ParameterName == postfix + "1" || l.ParameterName == postfix + "2")) {
+                postfix += s;
             }
             // When the right side is another column, Value is written into the SQL as-is and no
             // parameter is added, so it must already be a valid column reference.
@@ -164,7 +166,7 @@ namespace SqlClauses {
                 case ESqlSearchSign.BetweenAnd:    //Between and
                     object[] bounds = ((object[])o.Value);
                     // Between needs exactly two values; anything else writes nothing for this
-                    // condition while the connector before it has already been appended.
+                    // condition, and GetWhere then writes no connector for it.
                     if (bounds != null && bounds.Length == 2) {
                         // For postfix "Age" the bounds bind as "@Age1" and "@Age2".
                         c.Append(tableName + columnName + " between @" + postfix + "1 and @" + postfix + "2 ");

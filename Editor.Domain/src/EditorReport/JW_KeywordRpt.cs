@@ -55,7 +55,7 @@ namespace Editor.Domain.EditorReport
             _LastUpdateTime = DateTime.Now;
         }
 
-        public static readonly string TableName = "JW_KeywordRptLJKSNFD@KLBG@";
+        public static readonly string TableName = "JW_KeywordRpt";
 
         /// <summary>
         /// Composite key: one row per ID, report date and device type. The same keyword appears

@@ -23,7 +23,7 @@ namespace Editor.Domain.EditorReport
             _ReportDate = DateTime.Now;
         }
 
-        public static readonly string TableName = "JW_LogRptGMNCLYKIUVNXGBIEAUPY";
+        public static readonly string TableName = "JW_LogRpt";
 
         /// <summary>
         /// Keyed by ReportDate alone, so there is at most one status entry per date value.

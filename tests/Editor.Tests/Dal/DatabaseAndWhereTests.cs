@@ -72,6 +72,37 @@ namespace Editor.Tests.Dal
             Assert.Equal("summer", lRead[0].Name);
         }
 
+        /// <summary>
+        /// Entries that write nothing (a null entry, a Between without two values) leave no stray
+        /// connector, and two Betweens on one column bind their own bounds.
+        /// </summary>
+        [Fact]
+        public void Select_WhereListSkipsEmptyEntriesAndBindsRepeatedColumnsApart()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DPlan lDal = new DPlan();
+            for (long lUuid = 1; lUuid <= 5; lUuid++)
+            {
+                DbCommand lInsert = lDal.GetAddCommand(lConn);
+                lDal.SetModelParameter(lInsert, new JW_Plan { UUID = lUuid, Name = "plan" });
+                lInsert.ExecuteNonQuery();
+            }
+            Func<object[], SqlWhere> lBetween = v => new SqlWhere { ColumnName = CPlan.UUID, Connection = ESqlConnectionSign.And, Search = ESqlSearchSign.BetweenAnd, Value = v };
+            var lWhere = new List<SqlWhere> { null, lBetween(new object[] { 1L, 3L }), lBetween(new object[] { 9L }), lBetween(new object[] { 3L, 5L }) };
+            List<JW_Plan> lRead = lDal.GetList<JW_Plan>(lDal.GetSelectCommand(lConn, lWhere, null, null, lDal.GetColumns(CPlan.UUID)));
+            Assert.Equal(new long[] { 3 }, lRead.Select(r => r.UUID));
+        }
+
+        [Fact]
+        public void KeywordSelect_GroupsThenSorts()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DKeyword lDal = new DKeyword();
+            lDal.GetCustomCommand(lConn, "INSERT INTO JW_KEYWORD (UUID, PlanID) VALUES (1, 1), (2, 1), (3, 2)").ExecuteNonQuery();
+            DbCommand lSelect = lDal.GetSelectCommand(lConn, null, new List<SqlSort> { lDal.GetSort(CKeyword.PlanID, ESqlOrder.Desc) }, new List<SqlGroup> { lDal.GetGroup(CKeyword.PlanID) }, lDal.GetColumns(CKeyword.PlanID));
+            Assert.Equal(new long[] { 2, 1 }, lDal.GetList<JW_Keyword>(lSelect).Select(r => r.PlanID));
+        }
+
         [Fact]
         public void Select_BadColumnThrows()
         {
@@ -89,6 +120,9 @@ namespace Editor.Tests.Dal
             lDal.GetCustomCommand(lConn, "INSERT INTO editor_keyword (date, plan_id, group_id, adgroup_id, keywordid, kw, keyword, click, impression, cost) VALUES (20240305, 1, 2, 3, 4, 'shoes', 'shoes', 6, 60, 3.5), (20240401, 1, 2, 3, 5, 'hats', 'hats', 9, 90, 1)").ExecuteNonQuery();
             lDal.GetCustomCommand(lConn, "INSERT INTO editor_keyword_pc_mobile (date, plan_id, group_id, adgroup_id, keywordid, device) VALUES (20240305, 1, 2, 3, 4, 1)").ExecuteNonQuery();
             string lSql = "select A.click, A.keyword as word from editor_keyword A inner join (select distinct date,plan_id,group_id,adgroup_id,keywordid from editor_keyword_pc_mobile where date>=20240301 and date<=20240331 and device=1) B on B.date=A.date and A.plan_id=B.plan_id and A.group_id=B.group_id and A.adgroup_id=B.adgroup_id and A.keywordid=B.keywordid order by A.click desc limit 10";
+            // The report entities name the tables the report database has.
+            Assert.Equal(0L, lDal.GetCustomCommand(lConn, "SELECT COUNT(*) FROM " + Editor.Domain.EditorReport.JW_KeywordRpt.TableName).ExecuteScalar());
+            Assert.Equal(0L, lDal.GetCustomCommand(lConn, "SELECT COUNT(*) FROM " + Editor.Domain.EditorReport.JW_LogRpt.TableName).ExecuteScalar());
             using (DbDataReader lRead = lDal.GetCustomCommand(lConn, lSql).ExecuteReader())
             {
                 Assert.True(lRead.Read());

@@ -49,6 +49,39 @@ namespace Editor.Tests.Dal
                 CAccount.BudgetType, r => r.BudgetType = EBudgetType.Week, (c, r) => lDal.SetParameter(c, r, CAccount.BudgetType));
         }
 
+        /// <summary>
+        /// After an upload-add the account keeps the id the platform gave.
+        /// </summary>
+        [Fact]
+        public void Account_UploadAddStoresTheNewId()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DAccount lDal = new DAccount();
+            DbCommand lInsert = lDal.GetInsertCommand(lConn);
+            lDal.SetParameter(lInsert, new JW_Account { UUID = 7, Name = "acc" });
+            lInsert.ExecuteNonQuery();
+            Assert.Equal(1, lDal.GetUploadAddCommand(lConn, 7, 555).ExecuteNonQuery());
+            Assert.Equal(555, DalTestDb.SelectByUuid<JW_Account>(lDal, lConn, 7).Single().ID);
+        }
+
+        /// <summary>
+        /// The default-tag update with a list of tag ids changes the accounts of every id listed.
+        /// </summary>
+        [Fact]
+        public void Account_DefaultTagChangesTheAccountsOfEveryListedTag()
+        {
+            DbConnection lConn = DalTestDb.Open(EDBType.EditorDB);
+            DAccount lDal = new DAccount();
+            foreach (long lUuid in new long[] { 1, 2, 3 })
+            {
+                DbCommand lInsert = lDal.GetInsertCommand(lConn);
+                lDal.SetParameter(lInsert, new JW_Account { UUID = lUuid, Name = "acc" });
+                lInsert.ExecuteNonQuery();
+                lDal.GetCustomCommand(lConn, "INSERT INTO JW_AccountTag (AdvertiserUUID, BUUID) VALUES (" + lUuid + ", " + lUuid * 10 + ")").ExecuteNonQuery();
+            }
+            Assert.Equal(2, lDal.GetDefaultTagCommand(lConn, new List<long> { 10, 30 }).ExecuteNonQuery());
+        }
+
         [Fact]
         public void Plan_RoundTrip()
         {
